@@ -1,0 +1,251 @@
+using DataSourceManager.UI;
+using DrawToolLib;
+using DrawToolLib.SettingDialog;
+using MultiLingual;
+using System;
+using System.Windows.Forms;
+
+namespace DockForms.DisplayAttribute
+{
+    public partial class PanelQRCodeForm : Form
+    {
+        /// <summary>
+        /// Every edit is raised with a key and a value. The key is usually the control's Tag, such
+        /// as "Data", "ECLevel", "QRCodeType" or "Rectangle".
+        /// </summary>
+        public event WindowsFontEventHandler FontEventHandler;
+        public delegate void WindowsFontEventHandler(string Key, object Value);
+
+        DrawQRCode dg;
+
+        public PanelQRCodeForm()
+        {
+            // The UI culture is set before InitializeComponent so that ApplyResources loads the
+            // strings for the chosen language.
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(LanguageAdmin._DefaultLanguage);
+            InitializeComponent();
+            // The type list loaded by the designer is removed, so the box shows only the text that
+            // SetProperty writes.
+            cmbBarcodeType.Items.Clear();
+        }
+        public void SetProperty(DrawQRCode dgb)
+        {
+            dg = dgb;
+            Text.Text = dgb.Name;
+            cmbDataSources.SelectedIndex = dgb.DataSource.DataSourceType;
+            txtText.Text = dgb.Data;
+            // X is written with its handler detached, so this assignment raises no Rectangle edit.
+            txtX.TextChanged -= QRCodeposition_TextChanged;
+            txtX.Text = dgb.Rectangle.X.ToString();
+            txtX.TextChanged += QRCodeposition_TextChanged;
+            txtY.Text = dgb.Rectangle.Y.ToString();
+            txtLong.Text = dgb.Rectangle.Height.ToString();
+            txtWide.Text = dgb.Rectangle.Width.ToString();
+            // The type is set before the level, so RefreshFixRate has already loaded the level
+            // list that matches it.
+            cmbBarcodeType.Text = dgb.QRCodeType;
+            cmbFixRate.Text = GetECLevel1(dgb.ECLevel);
+        }
+        /// <summary>
+        /// The match is on exact text. Any other type leaves the level list empty.
+        /// </summary>
+        void RefreshFixRate(string path)
+        {
+            cmbFixRate.Items.Clear();
+            switch (path)
+            {
+                case "QR_CODE":
+                    cmbFixRate.Items.AddRange(new object[] { "Low", "Medium", "Medium High", "High" });
+                    break;
+                case "PDF_417":
+                    cmbFixRate.Items.AddRange(new object[] { "L0", "L1", "L2", "L3", "L4", "L5", "L6", "L7", "L8", "AUTO" });
+                    break;
+
+
+            }
+        }
+        /// <summary>
+        /// "L", "M", "Q" and "H" map to display names, so "Q" becomes "Medium High". Any other
+        /// text, such as "L3" or "Low", is returned unchanged.
+        /// </summary>
+        string GetECLevel1(string ecl)
+        {
+            switch (ecl)
+            {
+                case "L":
+                    return "Low";
+                case "M":
+                    return "Medium";
+                case "Q":
+                    return "Medium High";
+                case "H":
+                    return "High";
+                default:
+                    return ecl;
+            }
+        }
+
+        void delegat(string Key, object Value)
+        {
+            // The local copy makes the null check and the call use the same delegate.
+            WindowsFontEventHandler handler = FontEventHandler;
+            if (handler != null)
+            {
+                handler(Key, Value);
+            }
+        }
+        private void QRCode_TextChanged(object sender, EventArgs e)
+        {
+            Control c1 = (Control)sender;
+            string key = (string)c1.Tag;
+            object valu = c1.Text;
+            delegat(key, valu);
+
+        }
+        private void ECLevel_TextChanged(object sender, EventArgs e)
+        {
+            Control c1 = (Control)sender;
+            string key = (string)c1.Tag;
+            object valu = GetECLevel1(c1.Text);
+            delegat(key, valu);
+
+        }
+
+        private void QRCodeposition_TextChanged(object sender, EventArgs e)
+        {
+            // This returns early while any box is empty, because int.Parse("") would throw.
+            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            { return; }
+            int X = int.Parse(txtX.Text);
+            int Y = int.Parse(txtY.Text);
+            int wide = int.Parse(txtWide.Text);
+            int Long = int.Parse(txtLong.Text);
+            // The "Long" box holds the height. For example, X=10, Y=20, wide=50 and Long=30 give
+            // Rectangle(10, 20, 50, 30).
+            System.Drawing.Rectangle r = new System.Drawing.Rectangle(X, Y, wide, Long);
+            string key = ((TextBox)sender).Tag.ToString();
+            object valu = r;
+            delegat(key, valu);
+        }
+
+        private void btnContent_Click(object sender, EventArgs e)
+        {
+            // Tag holds "true" or "false" as a string, and the designer starts it at "true".
+            bool b = !Convert.ToBoolean(btnContent.Tag);
+            btnContent.Tag = b.ToString();
+            panelDataSources.Visible = b;
+            // Showing the section again re-runs the selection handler, so only the panel for the
+            // current source is shown.
+            if (b)
+                cmbDataSources_SelectedIndexChanged(sender, e);
+            else
+            {
+                panelPlainText.Visible = b;
+                panelSelfIncreasingData.Visible = b;
+                panelDatabaseData.Visible = b;
+            }
+
+        }
+        private void cmbDataSources_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            //隐藏所有
+            panelPlainText.Visible = false;
+            panelSelfIncreasingData.Visible = false;
+            panelDatabaseData.Visible = false;
+
+            // Index 2 also shows the database panel. panelSelfIncreasingData stays hidden in every
+            // case.
+            switch (cmbDataSources.SelectedIndex)
+            {
+                case 0://纯文本
+                    panelPlainText.Visible = true;
+                    break;
+                case 1://数据库数据
+                    panelDatabaseData.Visible = true;
+                    break;
+                case 2://递增数据
+                    panelDatabaseData.Visible = true;
+                    break;
+
+            }
+        }
+        private void btnStyle_Click(object sender, EventArgs e)
+        {
+            bool b = !Convert.ToBoolean(btnStyle.Tag);
+            btnStyle.Tag = b.ToString();
+            panelStyle.Visible = b;
+        }
+
+
+        private void btnPosition_Click(object sender, EventArgs e)
+        {
+            bool b = !Convert.ToBoolean(btnPosition.Tag);
+            btnPosition.Tag = b.ToString();
+            panelPosition.Visible = b;
+        }
+
+        /// <summary>
+        /// This is also wired to the width and height boxes, so they accept no typed characters.
+        /// </summary>
+        private void cmb_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            //不写这样子会导致按键时，触发查询的改变
+            e.Handled = true;
+        }
+        private void text_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only digits and Backspace get through, so X and Y never hold a sign.
+            if (e.KeyChar != (char)System.Windows.Forms.Keys.Back)   //(char)是删除键      
+            {
+                if ((e.KeyChar < '0' || e.KeyChar > '9'))
+                {
+                    e.Handled = true;//输入非数字字符时，文本框不会变化              
+                }
+            }
+        }
+
+
+
+        private void btnCurConn_Click(object sender, EventArgs e)
+        {
+            using (FrmSelect frm = new FrmSelect())
+            {
+                frm.ShowDialog();
+            }
+        }
+
+        private void btnInsert_Click(object sender, EventArgs e)
+        {
+            using (ItemInsertDialog ItemInsertDialog = new ItemInsertDialog())
+            {
+                if (ItemInsertDialog.IsClose)
+                    //判断是否要退出
+                    if (ItemInsertDialog.ShowDialog() == DialogResult.OK)
+                    {
+                        delegat("FirstValue", ItemInsertDialog.FirstValue);
+                        delegat("ColumnName", ItemInsertDialog.ColumnName);
+                        delegat("QuerySql", ItemInsertDialog.QuerySql);
+                        delegat("ConnectionStr", ItemInsertDialog.ConnectionStr);
+                        delegat("TableName", ItemInsertDialog.TableName);
+
+                        // The type is set directly on the element, and 1 matches the database
+                        // entry in cmbDataSources.
+                        dg.DataSource.DataSourceType = 1; //数据库数据
+                        // Data becomes the column name in brackets. For example, column Code gives
+                        // "[Code]".
+                        delegat("Data", "[" + ItemInsertDialog.ColumnName + "]");
+                    }
+            }
+        }
+
+        private void cmbBarcodeType_TextChanged(object sender, EventArgs e)
+        {
+            Control c1 = (Control)sender;
+            var value = c1.Text;
+            string key = (string)c1.Tag;
+            object valu = c1.Text;
+            delegat(key, valu);
+            RefreshFixRate(value.ToString());
+        }
+    }
+}
