@@ -62,6 +62,7 @@ namespace MultiLingual
         public static String _TSDDNMTBCR;
         public static String _IsSave;
         public static String _label;
+        public static String _LabelFile;
 
         public static String _InitializationComplete;
         public static String _AlignLeft;
