@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace LabelDesigner.Tests
 {
@@ -13,11 +19,15 @@ namespace LabelDesigner.Tests
     {
         public static readonly string Dir;
 
+        /// <summary> The stand-in server's address in the tests (the CloudServer setting of App.config). </summary>
+        public const string CloudServerUrl = "http://127.0.0.1:8766/";
+
         static TestEnv()
         {
             var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
             if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
             Dir = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.CurrentDirectory = Dir;
             SetStatic(typeof(MultiLingual.LanguageAdmin), "LanguageDefine", Dir + "CardsLang/LanguageDefine.xml");
         }
 
@@ -28,6 +38,52 @@ namespace LabelDesigner.Tests
         public static void SetStatic(Type type, string field, object value)
         {
             type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).SetValue(null, value);
+        }
+
+        static bool serverStarted;
+
+        /// <summary> Starts the stand-in server once, in this process, with an empty data folder. </summary>
+        public static void StartCloudServer()
+        {
+            if (serverStarted) return;
+            serverStarted = true;
+            string data = Path.Combine(Path.GetTempPath(), "CloudServerTest" + Guid.NewGuid().ToString("N"));
+            new Thread(() => global::CloudServer.Program.Main(new[] { CloudServerUrl, data })) { IsBackground = true }.Start();
+            for (int i = 0; i < 100 && global::CloudServer.Program.DataDir == null; i++) Thread.Sleep(50);
+            Thread.Sleep(200);
+        }
+
+        /// <summary>
+        /// Runs act and answers every modal window that it opens (message boxes included) with
+        /// answer; returns the text of each, the message for a message box, else the title.
+        /// </summary>
+        public static List<string> Dialogs(Action act, DialogResult answer = DialogResult.OK)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                    f.DialogResult = answer;
+                    f.Close();
+                    break;
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
         }
     }
 }
