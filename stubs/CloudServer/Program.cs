@@ -27,7 +27,9 @@ namespace CloudServer
     public static partial class Program
     {
         /// <summary> Handlers by path (without the leading slash); each returns the object sent back as JSON. </summary>
-        static readonly Dictionary<string, Func<Request, object>> Routes = new Dictionary<string, Func<Request, object>>();
+        static readonly Dictionary<string, Func<Request, object>> Routes = new Dictionary<string, Func<Request, object>>
+        {
+        };
 
         /// <summary> The folder that holds the server's data. </summary>
         public static string DataDir;
