@@ -17,7 +17,7 @@ namespace SignInPhone
             string accountNumber = string.Empty;
             string userId = string.Empty; ;
             string headPic = string.Empty;
-            SignIn.LogIn.Signin("pt", "YOUR_APP_KEY", "YOUR_APP_ID", Color.FromArgb(129, 146, 178), out accountNumber, out userId, out headPic);
+            Signin("pt", "YOUR_APP_KEY", "YOUR_APP_ID", Color.FromArgb(129, 146, 178), out accountNumber, out userId, out headPic);
         }
 
         /// <summary> Signin It is used to log in </summary>
@@ -49,6 +49,7 @@ namespace SignInPhone
                         {
                             accountNumber = SignInHelper.Struct.accountNumber;
                             userId = SignInHelper.Public.userId;
+                            head_pic = SignInHelper.Public.head_pic;
                             return true;
                         }
                         else
@@ -66,6 +67,7 @@ namespace SignInPhone
                         {
                             accountNumber = SignInHelper.Struct.accountNumber;
                             userId = SignInHelper.Public.userId;
+                            head_pic = SignInHelper.Public.head_pic;
                             return true;
                         }
                         else

@@ -109,8 +109,8 @@ namespace SignInPhone.Forms
                 byte[] responseArray = webClient.UploadValues(apiUrl, "POST", collection);
                 string return_Json = System.Text.Encoding.UTF8.GetString(responseArray);
                 //Deserialize the JSON response 
-                Json.RegistrationReturn1 rr;
-                rr = Newtonsoft.Json.JsonConvert.DeserializeObject<Json.RegistrationReturn1>(return_Json);
+                SignInHelper.Json.RegistrationReturn1 rr;
+                rr = Newtonsoft.Json.JsonConvert.DeserializeObject<SignInHelper.Json.RegistrationReturn1>(return_Json);
                 if (rr.Success.ToLower() == "true")
                 {
                     Public.userId = rr.data.userid;
