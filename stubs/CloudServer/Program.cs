@@ -29,6 +29,7 @@ namespace CloudServer
         /// <summary> Handlers by path (without the leading slash); each returns the object sent back as JSON. </summary>
         static readonly Dictionary<string, Func<Request, object>> Routes = new Dictionary<string, Func<Request, object>>
         {
+            { "user", User },
         };
 
         /// <summary> The folder that holds the server's data. </summary>
