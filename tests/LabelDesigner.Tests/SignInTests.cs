@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using SignInEmail.Forms;
+using SignInHelper;
+using SignInPhone;
+using SignInPhone.Forms;
+using Xunit;
+
+namespace LabelDesigner.Tests
+{
+    public class SignInTests
+    {
+        public SignInTests()
+        {
+            TestEnv.StartCloudServer();
+            Struct.appId = "id";
+            LanguageAdmin._DefaultLanguage = "en";
+            language.GetXMLValue("en");
+        }
+
+        static Control Find(Form form, params string[] names)
+        {
+            return names.Select(n => form.Controls.Find(n, true).FirstOrDefault()).First(c => c != null);
+        }
+
+        static List<string> Press(Form form, params string[] button)
+        {
+            return TestEnv.Dialogs(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(form, button), new object[] { EventArgs.Empty }));
+        }
+
+        /// <summary> Types the account and password into the form, presses its button and returns the messages shown. </summary>
+        static List<string> Submit(Form form, string account, string password)
+        {
+            Find(form, "txtAccount", "txtPhoneNumber").Text = account;
+            Find(form, "txtPassword").Text = password;
+            return Press(form, "btnOK", "btnSignIn");
+        }
+
+        [Fact]
+        public void ButtonOpensTheEmailLogin()
+        {
+            Assert.Equal(new[] { "Sign in with email" }, Press(new MainForm(), "button1"));
+        }
+
+        [Fact]
+        public void RegisteredEmailSignsInAndSigninReturnsIt()
+        {
+            var register = new EmailFormRegister();
+            Assert.Empty(Submit(register, "reg@example.com", "secret1"));
+            Assert.Equal(DialogResult.OK, register.DialogResult);
+            string account = null, userId = null, headPic = null;
+            bool ok = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                EmailFormLogIn login = Application.OpenForms.OfType<EmailFormLogIn>().FirstOrDefault();
+                if (login == null) return;
+                timer.Stop();
+                Submit(login, "reg@example.com", "secret1");
+                if (login.DialogResult != DialogResult.OK) login.Close();
+            };
+            timer.Start();
+            ok = MainForm.Signin("en", "key", "id", Color.Red, out account, out userId, out headPic);
+            timer.Dispose();
+            Assert.True(ok);
+            Assert.Equal("reg@example.com", account);
+            Assert.Equal(TestEnv.CloudServerUrl + "files/head_" + userId + ".png", headPic);
+            Assert.NotEmpty(new WebClient().DownloadData(headPic));
+        }
+
+        [Fact]
+        public void AutomaticLogonFillsTheNextLoginForm()
+        {
+            Submit(new EmailFormRegister(), "auto@example.com", "secret1");
+            var login = new EmailFormLogIn();
+            ((CheckBox)Find(login, "AutomaticLogon")).Checked = true;
+            Submit(login, "auto@example.com", "secret1");
+            var next = new EmailFormLogIn();
+            Assert.Equal("auto@example.com", Find(next, "txtPhoneNumber").Text);
+            Assert.Equal("secret1", Find(next, "txtPassword").Text);
+            ((CheckBox)Find(next, "AutomaticLogon")).Checked = false;
+            Press(next, "btnSignIn");
+            Assert.Equal("", Find(new EmailFormLogIn(), "txtPhoneNumber").Text);
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheServersReason()
+        {
+            Submit(new EmailFormRegister(), "wrong@example.com", "secret1");
+            var login = new EmailFormLogIn();
+            Assert.Equal(new[] { "The password is wrong." }, Submit(login, "wrong@example.com", "secret2"));
+            Assert.NotEqual(DialogResult.OK, login.DialogResult);
+        }
+
+        [Fact]
+        public void ShortEmailOrPasswordShowsTheFormsMessage()
+        {
+            Assert.Equal(new[] { language.Peea }, Submit(new EmailFormLogIn(), "ab", "secret1"));
+            Assert.Equal(new[] { language.Plsbb }, Submit(new EmailFormLogIn(), "ab@example.com", "12345"));
+        }
+
+        [Fact]
+        public void ResetPasswordThenSignInWithTheNewOne()
+        {
+            Submit(new EmailFormRegister(), "reset@example.com", "secret1");
+            var reset = new EmailFormResetPassword();
+            Assert.Empty(Submit(reset, "reset@example.com", "newpass1"));
+            Assert.Equal(DialogResult.OK, reset.DialogResult);
+            var login = new EmailFormLogIn();
+            Assert.Empty(Submit(login, "reset@example.com", "newpass1"));
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+        }
+
+        [Fact]
+        public void PhoneNumberRegistersAndSignsIn()
+        {
+            Assert.Empty(Submit(new PhoneFormRegister(), "13800138000", "secret1"));
+            var login = new PhoneFormLogIn();
+            Assert.Empty(Submit(login, "13800138000", "secret1"));
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("13800138000", Struct.accountNumber);
+            Assert.Equal(new[] { language.ErrorPhoneNumber }, Submit(new PhoneFormLogIn(), "1380013800", "secret1"));
+        }
+
+        [Fact]
+        public void SignatureIsTheDigestOfTheSortedPairs()
+        {
+            Assert.Equal("a=1&appKey=k&b=2", Public.GetSignContent(new Dictionary<string, string> { { "b", "2" }, { "appKey", "k" }, { "a", "1" } }));
+            Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", Public.SHA("abc"));
+        }
+    }
+}
