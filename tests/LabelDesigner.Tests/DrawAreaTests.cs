@@ -78,7 +78,7 @@ namespace LabelDesigner.Tests
             // The tool hands back to the pointer: the next press selects instead of drawing.
             Mouse(area, "Down", 300, 200);
             Mouse(area, "Up", 300, 200);
-            Assert.Equal(1, area.GraphicsList.Count);
+            Assert.Single(area.GraphicsList);
             Assert.Null(area.SelectedObject);
 
             using (Bitmap image = area.GetLabelImage())
@@ -187,6 +187,12 @@ namespace LabelDesigner.Tests
             Assert.Equal(new Rectangle(20, 15, 90, 60), a.Rectangle);
             area.Undo();
             Assert.Equal(new Rectangle(20, 15, 80, 50), area.SelectedObject.Rectangle);
+
+            area.SetActiveTool("Text");
+            area.CancelTool();
+            Mouse(area, "Down", 300, 200);
+            Mouse(area, "Up", 300, 200);
+            Assert.Equal(2, area.GraphicsList.Count);
 
             // A band from an empty spot selects what it touches.
             Drag(area, 5, 5, 210, 110);
