@@ -5,7 +5,5 @@ namespace PrinterManager
     /// </summary>
     public class Printer
     {
-        /// <summary> The system printer's name; null for the default printer. </summary>
-        public string PrinterName { get; set; }
     }
 }
