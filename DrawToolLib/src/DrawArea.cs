@@ -32,6 +32,9 @@ namespace DrawToolLib
             { "RoundRectangle", () => new DrawRoundRectangle() }
         };
 
+        /// <summary> Other names of tools, for the buttons whose Tags name them otherwise. </summary>
+        public static readonly Dictionary<string, string> ToolAliases = new Dictionary<string, string>();
+
         readonly List<DrawObject> selection = new List<DrawObject>();
         string tool = "Pointer";
         float zoom = 1;
@@ -109,6 +112,8 @@ namespace DrawToolLib
 
         public void SetActiveTool(string name)
         {
+            string alias;
+            if (ToolAliases.TryGetValue(name, out alias)) name = alias;
             tool = name;
             Cursor = name == "Pointer" ? Cursors.Default : Cursors.Cross;
         }

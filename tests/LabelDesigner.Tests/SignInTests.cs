@@ -13,6 +13,8 @@ using Xunit;
 
 namespace LabelDesigner.Tests
 {
+    using MainForm = SignInPhone.MainForm;
+
     public class SignInTests
     {
         public SignInTests()

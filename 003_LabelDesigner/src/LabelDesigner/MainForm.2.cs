@@ -5,7 +5,6 @@ using obleTix.Properties;
 using LabelDesigner.Hepler;
 using MultiLingual;
 using PublicTool.Forms;
-using PublicTool.Hepler;
 using PublicTool.HeplerClass;
 using System;
 using System.Collections.Generic;
@@ -55,8 +54,8 @@ namespace LabelDesigner
                     else if (result == LocalizedStrings.StringTable.KffYsygVJv(8708))
                     {
                         // For this result, the same sender and event arguments are passed on to
-                        // zDHyAITUgM.
-                        zDHyAITUgM(sender, e);
+                        // CloseChildDocument.
+                        CloseChildDocument(sender, e);
                     }
                 }
             }
@@ -198,12 +197,12 @@ namespace LabelDesigner
                 {
                     // There must be an active target before a tool can be set. Without one, the
                     // user is told to create the task first.
-                    if (nsRyDH1ftN() == null)
+                    if (GetActiveDocument() == null)
                     {
                         MessageBox.Show(MultiLingual.PublicLanguage._CreateTheTaskFirst);
                         return;
                     }
-                    nsRyDH1ftN()?.SetActiveTool(iconName);
+                    GetActiveDocument()?.SetActiveTool(iconName);
                 }
                
             }
@@ -358,7 +357,7 @@ namespace LabelDesigner
             if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid))
             {
                 
-                if (SignIn.LogIn.Signin(currentLanguage, LocalizedStrings.StringTable.KffYsygVJv(10840), LocalizedStrings.StringTable.KffYsygVJv(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
+                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.KffYsygVJv(10840), LocalizedStrings.StringTable.KffYsygVJv(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
                 {
                 PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = headphoto;
                 // If sign-in succeeds but yields an empty id, the method stops and the button
@@ -443,7 +442,7 @@ namespace LabelDesigner
                 }
                 else if (tag == LocalizedStrings.StringTable.KffYsygVJv(7520))
                 {
-                        using (AidForm.SharedTemplates sharedTemplates = new AidForm.SharedTemplates())
+                        using (obleTix.AidForm.SharedTemplates sharedTemplates = new obleTix.AidForm.SharedTemplates())
                         {
                             sharedTemplates.StartPosition = FormStartPosition.CenterParent;
                             sharedTemplates.Currentlang = currentLanguage;
@@ -488,7 +487,7 @@ namespace LabelDesigner
             if (PublicTool.HeplerClass.Post.CloudUserid != string.Empty)
             {
                 // Without an active target, no background task is started.
-                if(nsRyDH1ftN() == null)
+                if(GetActiveDocument() == null)
                 {
                     return;
                 }

@@ -340,39 +340,44 @@ namespace LabelDesigner
             fileDialog.RestoreDirectory = true;
 
             if (fileDialog.ShowDialog(this) == DialogResult.OK)
+                OpenFile(fileDialog.FileName);
+        }
+
+        /// <summary>
+        /// Opens the label file filepath in a new document window.
+        /// </summary>
+        private void OpenFile(string filepath)
+        {
+            // The folder of the opened file is kept on the document, which the save and
+            // preview paths read back later.
+            string orginalpath = new FileInfo(filepath).DirectoryName;
+            // The document window is created and shown before the file is parsed. If parsing
+            // fails, the window is closed again so that no empty document is left open.
+            var newForm = CreateDocument(filepath);
+            newForm.OpentFilePath = orginalpath;
+            drawArea = newForm.GetDrawArea();
+
+            drawArea.CurrentPrinter = CurrentPrinter;
+
+            if (dockPanel.DocumentStyle == DocumentStyle.SystemMdi)
             {
-                string filepath = fileDialog.FileName;
-                // The folder of the opened file is kept on the document, which the save and
-                // preview paths read back later.
-                string orginalpath = new FileInfo(filepath).DirectoryName;
-                // The document window is created and shown before the file is parsed. If parsing
-                // fails, the window is closed again so that no empty document is left open.
-                var newForm = CreateDocument(filepath);
-                newForm.OpentFilePath = orginalpath;
-                drawArea = newForm.GetDrawArea();
+                newForm.MdiParent = this;
+                newForm.Show();
+            }
+            else
+            {
+                newForm.Show(dockPanel);
+            }
 
-                drawArea.CurrentPrinter = CurrentPrinter;
-
-                if (dockPanel.DocumentStyle == DocumentStyle.SystemMdi)
-                {
-                    newForm.MdiParent = this;
-                    newForm.Show();
-                }
-                else
-                {
-                    newForm.Show(dockPanel);
-                }
-
-                try
-                {
-                    docManager.OpenDocument(filepath);
-                }
-                catch (Exception ex)
-                {
-                    newForm.Close();
-                    MessageBoxEx.Show(this, ex.Message);
-                    SimpleLog.Log(ex);
-                }
+            try
+            {
+                if (!docManager.OpenDocument(filepath)) newForm.Close();
+            }
+            catch (Exception ex)
+            {
+                newForm.Close();
+                MessageBoxEx.Show(this, ex.Message);
+                SimpleLog.Log(ex);
             }
         }
 
