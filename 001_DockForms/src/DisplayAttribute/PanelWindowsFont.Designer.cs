@@ -71,12 +71,12 @@ namespace DockForms.DisplayAttribute
                 txtQuantity.Text = "";
             }
             #endregion
-            SetStyle(dwt.font.Style.ToString());
+            SetStyle(dwt.Font.Style.ToString());
             txtText.Text = dwt.Data;
             cmbFont.TextChanged -= Font_TextChanged;
-            cmbFont.Text = dwt.font.Name;
-            cmbFontSize.Text = dwt.font.Size.ToString();
-            font = dwt.font;
+            cmbFont.Text = dwt.Font.Name;
+            cmbFontSize.Text = dwt.Font.Size.ToString();
+            font = dwt.Font;
             cmbFont.TextChanged += Font_TextChanged;
             txtX.TextChanged -= Style_TextChanged;
             txtX.Text = dwt.Rectangle.X.ToString();
