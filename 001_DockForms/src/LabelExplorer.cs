@@ -19,6 +19,7 @@ namespace DockForms
         {
             Text = "Explorer";
             DockAreas = DockAreas.DockLeft | DockAreas.DockRight | DockAreas.Float;
+            HideOnClose = true;
             Controls.Add(treeObjects);
             treeObjects.NodeMouseClick += TreeObjects_NodeMouseClick;
         }

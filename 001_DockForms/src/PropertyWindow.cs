@@ -30,6 +30,7 @@ namespace DockForms
         {
             Text = "Properties";
             DockAreas = DockAreas.DockLeft | DockAreas.DockRight | DockAreas.Float;
+            HideOnClose = true;
             barcodeForm = new symeDexBarcodeForm(HMarkProperty);
             qrCodeForm = new iDPRTQRCodeForm(HMarkProperty);
             windowsFont = new symeDexWindowsFont(HMarkProperty);
