@@ -20,7 +20,7 @@ namespace LabelDesigner.Tests
         public static readonly string Dir;
 
         /// <summary> The stand-in server's address in the tests (the CloudServer setting of App.config). </summary>
-        public const string CloudServerUrl = "http://127.0.0.1:8766/";
+        public const string CloudServerUrl = "http://127.0.0.1:8767/";
 
         static TestEnv()
         {
