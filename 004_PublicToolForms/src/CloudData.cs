@@ -14,12 +14,10 @@ using PublicTool.HeplerClass;
 using CustomControls.CYK;
 
 using PublicTool.HeplerClass.Json;
-using PublicTool.Printer.File;
 using System.Security.Cryptography;
 using PublicTool;
 using static PublicTool.HeplerClass.Post;
 using CustomControls.CloudControls;
-using PublicTool.Printer.Net;
 using MultiLingual;
 
 namespace PublicTool.Forms

@@ -1,6 +1,6 @@
 using iDPRTForm;
 using MultiLingual;
-using PublicTool.HeplerClass.Post;
+using static PublicTool.HeplerClass.Post;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -81,7 +81,7 @@ namespace PublicTool.Forms
                     "FName");
                 // Preselect the current folder when present; otherwise the first entry.
                 // SelectedIndex = 0 throws when the filtered list is empty.
-                var obj = folders.Where(o => o.FGuid == CurFolderGuid).FirstOrDefault();
+                var obj = cbb_folders.Items.Cast<FolderClass>().Where(o => o.FGuid == CurFolderGuid).FirstOrDefault();
                 if (obj == null) this.cbb_folders.SelectedIndex = 0;
                 else this.cbb_folders.SelectedItem = obj;
             }

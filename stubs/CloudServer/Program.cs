@@ -29,6 +29,19 @@ namespace CloudServer
         /// <summary> Handlers by path (without the leading slash); each returns the object sent back as JSON. </summary>
         static readonly Dictionary<string, Func<Request, object>> Routes = new Dictionary<string, Func<Request, object>>
         {
+            { "cloud/data/list", r => CloudList("clouddata", r) },
+            { "cloud/data/folder/add", r => CloudFolderAdd("clouddata", r) },
+            { "cloud/data/folder/edit", r => CloudFolderEdit("clouddata", r) },
+            { "cloud/data/folder/delete", r => CloudFolderDelete("clouddata", r) },
+            { "cloud/data/file/add", r => CloudFileAdd("clouddata", r) },
+            { "cloud/data/file/edit", r => CloudFileEdit("clouddata", r) },
+            { "cloud/data/file/delete", r => CloudFileDelete("clouddata", r) },
+            { "cloud/template/list", r => CloudList("cloudtemplates", r) },
+            { "cloud/template/folder/add", r => CloudFolderAdd("cloudtemplates", r) },
+            { "cloud/template/folder/edit", r => CloudFolderEdit("cloudtemplates", r) },
+            { "cloud/template/folder/delete", r => CloudFolderDelete("cloudtemplates", r) },
+            { "cloud/template/file/edit", r => CloudFileEdit("cloudtemplates", r) },
+            { "cloud/template/file/delete", r => CloudFileDelete("cloudtemplates", r) },
         };
 
         /// <summary> The folder that holds the server's data. </summary>

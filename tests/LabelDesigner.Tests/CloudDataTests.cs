@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CustomControls.CloudControls;
+using MultiLingual;
+using PublicTool.Forms;
+using PublicTool.HeplerClass;
+using Xunit;
+
+namespace LabelDesigner.Tests
+{
+    public class CloudDataTests : IDisposable
+    {
+        static readonly string Files = Path.Combine(Path.GetTempPath(), "CloudDataTests") + "/";
+        readonly CloudData form;
+
+        public CloudDataTests()
+        {
+            SignIn();
+            Directory.CreateDirectory(Files);
+            form = new CloudData(Post.CloudUserid);
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        /// <summary> Starts the stand-in server and signs in a new user, who has no folders yet. </summary>
+        internal static void SignIn()
+        {
+            TestEnv.Init();
+            TestEnv.SetStatic(typeof(LanguageAdmin), "_DefaultLanguage", "en-US");
+            PublicLanguage.GetXMLValue("en-US");
+            TestEnv.StartCloudServer();
+            // Under Mono the in-process server's System.Web swaps the configuration system for one
+            // without appSettings; trigger that now and put the client one back, as in the program.
+            System.Web.HttpUtility.ParseQueryString("a=1");
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+            Post.CloudUserid = Guid.NewGuid().ToString("N");
+        }
+
+        internal static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+            Assert.True(done());
+        }
+
+        internal static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        internal static List<ButtonEx> Folders(Form f)
+        {
+            return Field<FlowLayoutPanel>(f, "flp_content1").Controls.OfType<ButtonEx>().ToList();
+        }
+
+        static List<CloudDataLableItem> Items(Form f)
+        {
+            return Field<FlowLayoutPanel>(f, "flp_content2").Controls.OfType<CloudDataLableItem>().ToList();
+        }
+
+        /// <summary> Like TestEnv.Dialogs, but types the name (when given) into the name dialog before OK. </summary>
+        internal static List<string> Answer(Action act, string name)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                if (f == null) return;
+                var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                if (f is FCloudCreateEditII && name != null) ((FCloudCreateEditII)f).txtfoldername = name;
+                f.DialogResult = DialogResult.OK;
+                f.Close();
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        internal static ButtonEx Create(Form f, string name)
+        {
+            int count = Folders(f).Count;
+            Answer(() => Call(f, "btn_create_Click", null, EventArgs.Empty), name);
+            Until(() => Folders(f).Count > count);
+            return Folders(f).Last();
+        }
+
+        /// <summary>
+        /// Uploads a file into a folder as the upload button does after its file dialog (which the
+        /// tests leave out), then refreshes the window.
+        /// </summary>
+        void Upload(ButtonEx folder, string name)
+        {
+            File.WriteAllBytes(Files + name, new byte[100]);
+            if (name.EndsWith(".png")) new System.Drawing.Bitmap(8, 8).Save(Files + name);
+            var value = Tools.UploadToQiniuCloud.UploadData(name, Files + name, true);
+            new WebClient().UploadValues(Post.CloudDataAddFile, new NameValueCollection { { "url", value.key }, { "name", name }, { "user_id", Post.CloudUserid }, { "tid", (string)folder.Tag } });
+            Call(form, "btn_refresh_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary> A folder with a picture and a sheet, listed in the window. </summary>
+        ButtonEx Seed()
+        {
+            ButtonEx folder = Create(form, "Photos");
+            Upload(folder, "cat.png");
+            Upload(folder, "prices.xlsx");
+            Until(() => Items(form).Count == 2);
+            return Folders(form).Last();
+        }
+
+        CloudDataLableItem Item(string name)
+        {
+            Until(() => Items(form).Any(i => i.SetLableName == name));
+            return Items(form).First(i => i.SetLableName == name);
+        }
+
+        [Fact]
+        public void CreateFolderProposesTheNextFreeName()
+        {
+            Create(form, null);
+            Create(form, null);
+            Assert.Equal(new[] { "Folder1", "Folder2" }, Folders(form).Select(b => b.realname));
+        }
+
+        [Fact]
+        public void UploadedFilesAreListedWithThumbnails()
+        {
+            Seed();
+            Assert.Equal(new[] { "cat.png", "prices.xlsx" }, Items(form).Select(i => i.SetLableName));
+            Until(() => Items(form)[0].SetPictureBox != null);
+            Assert.Equal(new System.Drawing.Size(8, 8), Items(form)[0].SetPictureBox.Size);
+            Assert.NotNull(Items(form)[1].SetPictureBox);
+        }
+
+        [Fact]
+        public void SearchListsTheMatchingNames()
+        {
+            Seed();
+            Field<CustomControls.CYK.TextBoxEx2>(form, "txt_search").TextBoxText = "pri";
+            Call(form, "txt_search_TextBoxKeyPress", null, new KeyPressEventArgs('\r'));
+            Until(() => Items(form).Count == 1);
+            Assert.Equal("prices.xlsx", Items(form)[0].SetLableName);
+        }
+
+        [Fact]
+        public void RenameKeepsTheExtension()
+        {
+            Seed();
+            Answer(() => Call(form, "CloudLabelItemRenameFileClick", Item("cat.png"), EventArgs.Empty), "dog");
+            Item("dog.png");
+        }
+
+        [Fact]
+        public void MoveToAnotherFolder()
+        {
+            Seed();
+            ButtonEx sheets = Create(form, "Sheets");
+            Answer(() => Call(form, "CloudLabelItemMobileFileClick", Item("prices.xlsx"), EventArgs.Empty), null);
+            Until(() => Items(form).Count == 1);
+            Call(form, "ButtonExButtonSingleClick", sheets, null);
+            Until(() => Items(form).Count == 1 && Items(form)[0].SetLableName == "prices.xlsx");
+        }
+
+        [Fact]
+        public void DownloadReplacesAFileOfTheSameName()
+        {
+            Seed();
+            string target = Files + "copy.xlsx";
+            File.WriteAllBytes(target, new byte[1000]);
+            Assert.True(HttpDown.HttpDownload(Item("prices.xlsx").ItemFileUrl, target));
+            Assert.Equal(File.ReadAllBytes(Files + "prices.xlsx"), File.ReadAllBytes(target));
+        }
+
+        [Fact]
+        public void OpenClosesWithTheDownloadedFile()
+        {
+            Seed();
+            Call(form, "CloudLabelItemOpenClick", Item("cat.png"), EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(File.ReadAllBytes(Files + "cat.png"), File.ReadAllBytes(form.ReturnFilePath));
+        }
+
+        [Fact]
+        public void DeleteAFileThenItsFolder()
+        {
+            ButtonEx folder = Seed();
+            Assert.Contains(PublicLanguage._ExecuteSucc, TestEnv.Dialogs(() => Call(form, "CloudLabelItemDeleteFileClick", Item("cat.png"), EventArgs.Empty)));
+            Until(() => Items(form).Count == 1);
+            var menu = Field<ContextMenuStrip>(form, "cms_FolderRight");
+            menu.Tag = folder;
+            menu.Show(form, 0, 0);
+            TestEnv.Dialogs(() => Call(form, "tsmi_FolderDelete_Click", Field<ToolStripMenuItem>(form, "tsmi_FolderDelete"), EventArgs.Empty));
+            Until(() => Folders(form).Count == 0 && Items(form).Count == 0);
+        }
+    }
+}
