@@ -79,10 +79,9 @@ namespace PublicTool.Forms
                     folders.Where(o => o.FGuid > 0 && o.FGuid != CurFolderGuid).ToList(),
                     "FGuid",
                     "FName");
-                // Preselect the current folder when present; otherwise the first entry.
-                // SelectedIndex = 0 throws when the filtered list is empty.
+                // Preselect the current folder when present; otherwise the first entry, if any.
                 var obj = cbb_folders.Items.Cast<FolderClass>().Where(o => o.FGuid == CurFolderGuid).FirstOrDefault();
-                if (obj == null) this.cbb_folders.SelectedIndex = 0;
+                if (obj == null && cbb_folders.Items.Count > 0) this.cbb_folders.SelectedIndex = 0;
                 else this.cbb_folders.SelectedItem = obj;
             }
 

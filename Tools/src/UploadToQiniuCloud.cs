@@ -6,7 +6,7 @@ using System.Net;
 namespace Tools
 {
     /// <summary>
-    /// 上传文件到云存储（CloudServer 的 files/）
+    /// Uploads files to the cloud file store (CloudServer + "files/").
     /// </summary>
     public class UploadToQiniuCloud
     {
@@ -16,7 +16,8 @@ namespace Tools
         }
 
         /// <summary>
-        /// unique 为 true 时在 key 前加唯一前缀，以免同名文件互相覆盖；失败返回 null
+        /// Stores the file under key, prefixed with a unique part when unique is set so that files of
+        /// the same name do not replace each other; returns null when the upload fails.
         /// </summary>
         public static Result UploadData(string key, string path, bool unique)
         {

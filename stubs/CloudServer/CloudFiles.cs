@@ -32,10 +32,11 @@ namespace CloudServer
 
     public static partial class Program
     {
-        /// <summary> The user's folders with their files. </summary>
+        /// <summary> The user's folders with their files, after an entry with id 0 that the forms show as every folder. </summary>
         static object CloudList(string table, Request r)
         {
-            return new { code = 200, message = "OK", data = Load<CloudTable>(table).folders.Where(f => f.user_id == r.Form["user_id"]) };
+            var all = new CloudFolder { name = "All" };
+            return new { code = 200, message = "OK", data = new[] { all }.Concat(Load<CloudTable>(table).folders.Where(f => f.user_id == r.Form["user_id"])) };
         }
 
         static object CloudFolderAdd(string table, Request r)

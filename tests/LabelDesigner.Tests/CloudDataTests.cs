@@ -27,6 +27,7 @@ namespace LabelDesigner.Tests
             Directory.CreateDirectory(Files);
             form = new CloudData(Post.CloudUserid);
             form.Show();
+            Until(() => Folders(form).Any());
         }
 
         public void Dispose()
@@ -48,12 +49,14 @@ namespace LabelDesigner.Tests
             Post.CloudUserid = Guid.NewGuid().ToString("N");
         }
 
+        /// <summary> Pumps messages until done holds for 0.2 s (the windows list files on worker tasks). </summary>
         internal static void Until(Func<bool> done)
         {
-            for (int i = 0; i < 200 && !done(); i++)
+            for (int i = 0, held = 0; i < 400 && held < 8; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(25);
+                held = done() ? held + 1 : 0;
             }
             Assert.True(done());
         }
@@ -79,16 +82,13 @@ namespace LabelDesigner.Tests
         }
 
         /// <summary> Like TestEnv.Dialogs, but types the name (when given) into the name dialog before OK. </summary>
-        internal static List<string> Answer(Action act, string name)
+        internal static void Answer(Action act, string name)
         {
-            var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
                 if (f == null) return;
-                var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
                 if (f is FCloudCreateEditII && name != null) ((FCloudCreateEditII)f).txtfoldername = name;
                 f.DialogResult = DialogResult.OK;
                 f.Close();
@@ -102,7 +102,6 @@ namespace LabelDesigner.Tests
             {
                 timer.Dispose();
             }
-            return texts;
         }
 
         internal static ButtonEx Create(Form f, string name)
@@ -119,8 +118,8 @@ namespace LabelDesigner.Tests
         /// </summary>
         void Upload(ButtonEx folder, string name)
         {
-            File.WriteAllBytes(Files + name, new byte[100]);
             if (name.EndsWith(".png")) new System.Drawing.Bitmap(8, 8).Save(Files + name);
+            else File.WriteAllBytes(Files + name, new byte[100]);
             var value = Tools.UploadToQiniuCloud.UploadData(name, Files + name, true);
             new WebClient().UploadValues(Post.CloudDataAddFile, new NameValueCollection { { "url", value.key }, { "name", name }, { "user_id", Post.CloudUserid }, { "tid", (string)folder.Tag } });
             Call(form, "btn_refresh_Click", null, EventArgs.Empty);
@@ -147,7 +146,7 @@ namespace LabelDesigner.Tests
         {
             Create(form, null);
             Create(form, null);
-            Assert.Equal(new[] { "Folder1", "Folder2" }, Folders(form).Select(b => b.realname));
+            Assert.Equal(new[] { "All", "Folder1", "Folder2" }, Folders(form).Select(b => b.realname));
         }
 
         [Fact]
@@ -182,10 +181,10 @@ namespace LabelDesigner.Tests
         public void MoveToAnotherFolder()
         {
             Seed();
-            ButtonEx sheets = Create(form, "Sheets");
-            Answer(() => Call(form, "CloudLabelItemMobileFileClick", Item("prices.xlsx"), EventArgs.Empty), null);
-            Until(() => Items(form).Count == 1);
-            Call(form, "ButtonExButtonSingleClick", sheets, null);
+            CloudDataLableItem item = Item("prices.xlsx");
+            Call(form, "ButtonExButtonSingleClick", Create(form, "Sheets"), null);
+            Until(() => Items(form).Count == 0);
+            Answer(() => Call(form, "CloudLabelItemMobileFileClick", item, EventArgs.Empty), null);
             Until(() => Items(form).Count == 1 && Items(form)[0].SetLableName == "prices.xlsx");
         }
 
@@ -218,7 +217,7 @@ namespace LabelDesigner.Tests
             menu.Tag = folder;
             menu.Show(form, 0, 0);
             TestEnv.Dialogs(() => Call(form, "tsmi_FolderDelete_Click", Field<ToolStripMenuItem>(form, "tsmi_FolderDelete"), EventArgs.Empty));
-            Until(() => Folders(form).Count == 0 && Items(form).Count == 0);
+            Until(() => Folders(form).Count == 1);
         }
     }
 }

@@ -19,9 +19,8 @@ namespace LabelDesigner.Tests
             SignIn();
             form = new CloudShareTemplates(Post.CloudUserid);
             form.Show();
-            Answer(() => Call(form, "btn_create_Click", Field<Button>(form, "btn_create"), EventArgs.Empty), "Labels");
-            Until(() => Folders(form).Count == 1);
-            folder = Folders(form)[0];
+            Until(() => Folders(form).Any());
+            folder = Create(form, "Labels");
             var menu = Field<ContextMenuStrip>(form, "cms_FolderRight");
             menu.Tag = folder;
             menu.Show(form, 0, 0);
@@ -42,14 +41,14 @@ namespace LabelDesigner.Tests
         public void RenameFolder()
         {
             Answer(() => Call(form, "tsmi_FolderRename_Click", Field<ToolStripMenuItem>(form, "tsmi_FolderRename"), EventArgs.Empty), "Designs");
-            Until(() => Folders(form).Single().realname == "Designs");
+            Until(() => Folders(form)[1].realname == "Designs");
         }
 
         [Fact]
         public void DeleteFolder()
         {
             TestEnv.Dialogs(() => Call(form, "tsmi_FolderDelete_Click", Field<ToolStripMenuItem>(form, "tsmi_FolderDelete"), EventArgs.Empty));
-            Until(() => Folders(form).Count == 0);
+            Until(() => Folders(form).Count == 1);
         }
     }
 }
