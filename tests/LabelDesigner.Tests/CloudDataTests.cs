@@ -23,7 +23,7 @@ namespace LabelDesigner.Tests
 
         public CloudDataTests()
         {
-            SignIn();
+            SignInCloudUser();
             Directory.CreateDirectory(Files);
             form = new CloudData(Post.CloudUserid);
             form.Show();
@@ -36,7 +36,7 @@ namespace LabelDesigner.Tests
         }
 
         /// <summary> Starts the stand-in server and signs in a new user, who has no folders yet. </summary>
-        internal static void SignIn()
+        internal static void SignInCloudUser()
         {
             TestEnv.Init();
             TestEnv.SetStatic(typeof(LanguageAdmin), "_DefaultLanguage", "en-US");

@@ -16,7 +16,7 @@ namespace LabelDesigner.Tests
 
         public CloudTemplatesTests()
         {
-            SignIn();
+            SignInCloudUser();
             form = new CloudShareTemplates(Post.CloudUserid);
             form.Show();
             Until(() => Folders(form).Any());
