@@ -51,6 +51,10 @@ namespace LabelDesigner.Tests
             new Thread(() => global::CloudServer.Program.Main(new[] { CloudServerUrl, data })) { IsBackground = true }.Start();
             for (int i = 0; i < 100 && global::CloudServer.Program.DataDir == null; i++) Thread.Sleep(50);
             Thread.Sleep(200);
+            // Under Mono the in-process server's System.Web swaps the configuration system for one
+            // without appSettings; trigger that now and put the client one back, as in the program.
+            System.Web.HttpUtility.ParseQueryString("a=1");
+            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
 
         /// <summary>
