@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Net;
 
@@ -24,9 +23,8 @@ namespace Tools
             try
             {
                 if (unique) key = Guid.NewGuid().ToString("N") + "_" + key;
-                string server = ConfigurationManager.AppSettings["CloudServer"] ?? "http://127.0.0.1:8765/";
                 using (WebClient wc = new WebClient())
-                    wc.UploadData(server + "files/" + Uri.EscapeDataString(key), "PUT", File.ReadAllBytes(path));
+                    wc.UploadData(ServerSetting.CloudServer + "files/" + Uri.EscapeDataString(key), "PUT", File.ReadAllBytes(path));
                 return new Result { key = key };
             }
             catch (Exception ex)

@@ -117,11 +117,14 @@ namespace LabelDesigner.Tests
         static List<string> Modal(Action act, params Action<Form>[] answers)
         {
             var texts = new List<string>();
+            var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
+                // A window answered already may still be listed while it closes.
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !answered.Contains(x));
                 if (f == null) return;
+                answered.Add(f);
                 var field = f.GetType().GetField("msgbox_text", Any);
                 texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
                 (texts.Count <= answers.Length ? answers[texts.Count - 1] : Press(DialogResult.OK))(f);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -19,8 +21,8 @@ namespace LabelDesigner.Tests
     {
         public static readonly string Dir;
 
-        /// <summary> The stand-in server's address in the tests (the CloudServer setting of App.config). </summary>
-        public const string CloudServerUrl = "http://127.0.0.1:8766/";
+        /// <summary> The stand-in server's address in the tests: a free port, so that test runs may overlap. </summary>
+        public static readonly string CloudServerUrl;
 
         static TestEnv()
         {
@@ -29,6 +31,11 @@ namespace LabelDesigner.Tests
             Dir = AppDomain.CurrentDomain.BaseDirectory;
             Environment.CurrentDirectory = Dir;
             SetStatic(typeof(MultiLingual.LanguageAdmin), "LanguageDefine", Dir + "CardsLang/LanguageDefine.xml");
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            CloudServerUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
+            probe.Stop();
+            SetStatic(typeof(Tools.ServerSetting), "CloudServer", CloudServerUrl);
         }
 
         public static void Init()
@@ -51,10 +58,6 @@ namespace LabelDesigner.Tests
             new Thread(() => global::CloudServer.Program.Main(new[] { CloudServerUrl, data })) { IsBackground = true }.Start();
             for (int i = 0; i < 100 && global::CloudServer.Program.DataDir == null; i++) Thread.Sleep(50);
             Thread.Sleep(200);
-            // Under Mono the in-process server's System.Web swaps the configuration system for one
-            // without appSettings; trigger that now and put the client one back, as in the program.
-            System.Web.HttpUtility.ParseQueryString("a=1");
-            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
 
         /// <summary>

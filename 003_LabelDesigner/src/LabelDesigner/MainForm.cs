@@ -797,10 +797,10 @@ namespace LabelDesigner
                             if (closeChildResult == "OK") CloseChildDocument(currentDoc, e);
                         }
                     }
-                    else
+                    else if (closeResult == "No")
                     {
-                        // Any other result means the user chose not to save, so the dirty flag is
-                        // cleared and the close goes ahead without asking again.
+                        // "No" means the user chose not to save, so the dirty flag is cleared and
+                        // the close goes ahead without asking again.
                         GetActiveDocument().Dirty = false;
                     }
                 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Configuration;
 using PublicTool.HeplerClass.Json;
 
 namespace PublicTool.HeplerClass
@@ -11,7 +10,7 @@ namespace PublicTool.HeplerClass
         /// 云用户ID，未登录时为空
         /// </summary>
         public static string CloudUserid = string.Empty;
-        static readonly string Server = ConfigurationManager.AppSettings["CloudServer"] ?? "http://127.0.0.1:8765/";
+        static readonly string Server = Tools.ServerSetting.CloudServer;
 
         //云数据
         public static string CloudData = Server + "cloud/data/list";

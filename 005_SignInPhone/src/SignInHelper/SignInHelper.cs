@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Drawing;
 using System.Linq;
 using System.Net;
@@ -54,7 +53,7 @@ namespace SignInHelper
     /// <summary> The server address, the request signature and what the login hands back </summary>
     public class Public
     {
-        public static string urlRegister = ConfigurationManager.AppSettings["CloudServer"] + "user";
+        public static string urlRegister = Tools.ServerSetting.CloudServer + "user";
         public static string userId;
         public static string head_pic;
 
