@@ -29,9 +29,17 @@ namespace DockForms
         {
             if (this.drawArea != drawArea)
             {
-                if (this.drawArea != null) this.drawArea.Changed -= DrawArea_Changed;
+                if (this.drawArea != null)
+                {
+                    this.drawArea.Changed -= DrawArea_Changed;
+                    this.drawArea.SelectionChanged -= DrawArea_SelectionChanged;
+                }
                 this.drawArea = drawArea;
-                if (drawArea != null) drawArea.Changed += DrawArea_Changed;
+                if (drawArea != null)
+                {
+                    drawArea.Changed += DrawArea_Changed;
+                    drawArea.SelectionChanged += DrawArea_SelectionChanged;
+                }
             }
             this.docName = docName;
             treeObjects.Nodes.Clear();
@@ -45,6 +53,13 @@ namespace DockForms
         private void DrawArea_Changed(object sender, EventArgs e)
         {
             RefreshExplorer(docName, drawArea);
+        }
+
+        /// <summary> A label loaded from a file changes the objects without a change of its own. </summary>
+        private void DrawArea_SelectionChanged(object sender, EventArgs e)
+        {
+            if (treeObjects.Nodes.Count == 0 || treeObjects.Nodes[0].Nodes.Count != drawArea.GraphicsList.Count)
+                RefreshExplorer(docName, drawArea);
         }
 
         private void TreeObjects_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

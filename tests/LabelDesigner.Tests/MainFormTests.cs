@@ -338,6 +338,7 @@ namespace LabelDesigner.Tests
             form = Start(path);
             Assert.Equal(boxes, Boxes(Area(form)));
             Assert.Equal(path, Doc(form).FileName);
+            Assert.Equal(3, Get<DockForms.LabelExplorer>(form, "labelExplorer").Controls.OfType<TreeView>().Single().Nodes[0].Nodes.Count);
             Close(form);
         }
 
