@@ -16,7 +16,7 @@ using System.Net;
 using System.Net.Sockets;
 using DataSourceManager.XML;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using System.Threading;
 
 namespace LabelDesigner.AidForm

@@ -79,7 +79,7 @@ namespace obleTix.Hepler
 
                         // The template is registered only after both images have uploaded, because
                         // the record carries both storage keys.
-                        byte[] sRespData1 = webClient1.UploadValues(Post.urlCloudTemplateAddFile, "POST", collection1);
+                        byte[] sRespData1 = webClient1.UploadValues(PublicTool.HeplerClass.Post.urlCloudTemplateAddFile, "POST", collection1);
 
                         String sResult1 = System.Text.Encoding.UTF8.GetString(sRespData1);
                         Post.Root result1 = JsonConvert.DeserializeObject<Post.Root>(sResult1);
@@ -94,7 +94,7 @@ namespace obleTix.Hepler
                                 // posted to the cover endpoint only if the user chooses Yes.
                                 if (DialogResult.Yes == MessageBoxEx.Show(fm, MultiLingual.PublicLanguage._FileCobertura, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                                 {
-                                    sRespData1 = webClient1.UploadValues(Post.urlCloudTemplateCoverFile, "POST", collection1);
+                                    sRespData1 = webClient1.UploadValues(PublicTool.HeplerClass.Post.urlCloudTemplateCoverFile, "POST", collection1);
                                     sResult1 = System.Text.Encoding.UTF8.GetString(sRespData1);
                                     result1 = JsonConvert.DeserializeObject<Post.Root>(sResult1);
                                     if (result1 != null)

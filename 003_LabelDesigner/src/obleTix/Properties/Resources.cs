@@ -19,5 +19,9 @@ namespace obleTix.Properties
         internal static Bitmap ImageResource182() => Blank();
         internal static Bitmap ImageResource188() => Blank();
         internal static Bitmap MoreImage() => Blank();
+        internal static Bitmap zc => Blank();
+        internal static Bitmap senp1 => Blank();
+        internal static Bitmap phoneIcon => Blank();
+        internal static Bitmap hF => Blank();
     }
 }

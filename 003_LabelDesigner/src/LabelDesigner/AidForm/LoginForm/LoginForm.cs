@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using obleTix.Properties;
 using Newtonsoft.Json;
+using PhoneRegistrationForm = SignInPhone.Forms.PhoneFormRegister;
 
 namespace LabelDesigner.AidForm.LoginForm
 {
