@@ -2,10 +2,10 @@ namespace SignInEmail.Forms
 {
     partial class EmailFormRegister
     {
-        private System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.TextBox txtAccount;
-        private System.Windows.Forms.TextBox txtPassword;
+        protected System.Windows.Forms.TextBox txtAccount;
+        protected System.Windows.Forms.TextBox txtPassword;
         protected System.Windows.Forms.Button btnOK;
         private System.ComponentModel.IContainer components = null;
 

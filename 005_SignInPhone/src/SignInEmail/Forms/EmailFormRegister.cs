@@ -16,6 +16,18 @@ namespace SignInEmail.Forms
             label2.Text = language.Password;
         }
 
+        /// <summary> The message for an account that can't be sent, or null </summary>
+        protected virtual string CheckAccount()
+        {
+            return txtAccount.Text.Length < 3 ? language.Peea : null;
+        }
+
+        /// <summary> Sends the account and password for the operation fun </summary>
+        protected virtual SignInHelper.Json.RegistrationReturn1 Send()
+        {
+            return Public.Post(new Struct.SignInEmail { phone = "", signature = "", requestType = "User", fun = fun, appId = Struct.appId, email = txtAccount.Text, accountType = "2", password = txtPassword.Text });
+        }
+
         /// <summary>
         /// 将账户密码传送至服务端，成功则关闭窗体
         /// </summary>
@@ -23,9 +35,10 @@ namespace SignInEmail.Forms
         {
             try
             {
-                if (txtAccount.Text.Length < 3)
+                string error = CheckAccount();
+                if (error != null)
                 {
-                    MessageBox.Show(language.Peea);
+                    MessageBox.Show(error);
                     return;
                 }
                 else if (txtPassword.Text.Length < 6 || txtPassword.Text.Length > 16)
@@ -33,7 +46,7 @@ namespace SignInEmail.Forms
                     MessageBox.Show(language.Plsbb);
                     return;
                 }
-                SignInHelper.Json.RegistrationReturn1 jsonResult = Public.Post(new Struct.SignInEmail { phone = "", signature = "", requestType = "User", fun = fun, appId = Struct.appId, email = txtAccount.Text, accountType = "2", password = txtPassword.Text });
+                SignInHelper.Json.RegistrationReturn1 jsonResult = Send();
                 if (jsonResult.Success.ToLower() == "true")
                 {
                     this.DialogResult = DialogResult.OK;

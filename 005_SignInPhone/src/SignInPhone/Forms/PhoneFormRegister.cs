@@ -1,51 +1,24 @@
-using System;
-using System.Windows.Forms;
 using SignInHelper;
 
 namespace SignInPhone.Forms
 {
-    /// <summary> Registers a phone number account </summary>
-    public partial class PhoneFormRegister : Form
+    /// <summary> Registers a phone number account, in the email register form's layout </summary>
+    public class PhoneFormRegister : SignInEmail.Forms.EmailFormRegister
     {
-        protected string fun = "newRegister";//The operating type
-
         public PhoneFormRegister()
         {
-            InitializeComponent();
             label1.Text = language.Phone;
-            label2.Text = language.Password;
+            Text = "Register with phone number";
         }
 
-        /// <summary> Send the account to the server, close when it succeeds </summary>
-        private void btnOK_Click(object sender, EventArgs e)
+        protected override string CheckAccount()
         {
-            try
-            {
-                if (!Public.IsPhoneNumber(txtAccount.Text))
-                {
-                    MessageBox.Show(language.ErrorPhoneNumber);
-                    return;
-                }
-                if (txtPassword.Text.Length < 6 || txtPassword.Text.Length > 16)
-                {
-                    MessageBox.Show(language.Plsbb);
-                    return;
-                }
-                SignInHelper.Json.RegistrationReturn1 rr = Public.Post(new Struct.SignIn { phone = txtAccount.Text, signature = "", requestType = "User", fun = fun, appId = Struct.appId, accountType = "1", password = txtPassword.Text });
-                if (rr.Success.ToLower() == "true")
-                {
-                    this.DialogResult = DialogResult.OK;
-                    this.Close();
-                }
-                else
-                {
-                    MessageBox.Show(rr.Reason);
-                }
-            }
-            catch (Exception es)
-            {
-                SimpleLog_SignIn.Log(Text, es.Message);
-            }
+            return Public.IsPhoneNumber(txtAccount.Text) ? null : language.ErrorPhoneNumber;
+        }
+
+        protected override SignInHelper.Json.RegistrationReturn1 Send()
+        {
+            return Public.Post(new Struct.SignIn { phone = txtAccount.Text, signature = "", requestType = "User", fun = fun, appId = Struct.appId, accountType = "1", password = txtPassword.Text });
         }
     }
 }
