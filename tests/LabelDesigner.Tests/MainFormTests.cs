@@ -27,24 +27,24 @@ namespace LabelDesigner.Tests
             PublicLanguage.GetXMLValue("en-US");
         }
 
-        static MainForm Start(string path = null)
+        internal static MainForm Start(string path = null)
         {
             var form = new MainForm(path);
             form.Show();
             return form;
         }
 
-        static object Call(object target, string method, params object[] args)
+        internal static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethods(Any).First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(target, args);
         }
 
-        static T Get<T>(MainForm form, string field)
+        internal static T Get<T>(MainForm form, string field)
         {
             return (T)typeof(MainForm).GetField(field, Any).GetValue(form);
         }
 
-        static DrawArea Area(MainForm form)
+        internal static DrawArea Area(MainForm form)
         {
             return Get<DrawArea>(form, "drawArea");
         }
@@ -55,7 +55,7 @@ namespace LabelDesigner.Tests
         }
 
         /// <summary> A left click on the canvas at a label point (the face starts 30 px in). </summary>
-        static DrawObject ClickCanvas(MainForm form, int x, int y)
+        internal static DrawObject ClickCanvas(MainForm form, int x, int y)
         {
             foreach (string action in new[] { "OnMouseDown", "OnMouseUp" })
                 Call(Area(form), action, new MouseEventArgs(MouseButtons.Left, 1, x + 30, y + 30, 0));
@@ -76,7 +76,7 @@ namespace LabelDesigner.Tests
             return form;
         }
 
-        static void Close(MainForm form)
+        internal static void Close(MainForm form)
         {
             foreach (var doc in form.Controls.OfType<DockPanel>().Single().Documents.OfType<DockForms.LabelDoc>()) doc.Dirty = false;
             form.Close();
@@ -101,7 +101,7 @@ namespace LabelDesigner.Tests
         /// Types path into a file dialog (Mono's own form) and accepts it, after the timer's tick,
         /// so that a message that the dialog shows is answered too.
         /// </summary>
-        static Action<Form> FileName(string path)
+        internal static Action<Form> FileName(string path)
         {
             return f =>
             {
@@ -114,7 +114,7 @@ namespace LabelDesigner.Tests
         /// Runs act and answers the modal windows that it opens, in turn, with answers (OK when
         /// they run out); returns each one's message, or its title.
         /// </summary>
-        static List<string> Modal(Action act, params Action<Form>[] answers)
+        internal static List<string> Modal(Action act, params Action<Form>[] answers)
         {
             var texts = new List<string>();
             var answered = new HashSet<Form>();
@@ -141,7 +141,7 @@ namespace LabelDesigner.Tests
             return texts;
         }
 
-        static string TempFile(string extension)
+        internal static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), "MainFormTest" + Guid.NewGuid().ToString("N") + extension);
         }
