@@ -7,6 +7,6 @@ namespace Tools
     /// </summary>
     public static class ServerSetting
     {
-        public static readonly string CloudServer = ConfigurationManager.AppSettings["CloudServer"] ?? "http://127.0.0.1:8765/";
+        public static string CloudServer = ConfigurationManager.AppSettings["CloudServer"] ?? "http://127.0.0.1:8765/";
     }
 }

@@ -10,29 +10,29 @@ namespace PublicTool.HeplerClass
         /// 云用户ID，未登录时为空
         /// </summary>
         public static string CloudUserid = string.Empty;
-        static readonly string Server = Tools.ServerSetting.CloudServer;
+        static string Server => Tools.ServerSetting.CloudServer;
 
         //云数据
-        public static string CloudData = Server + "cloud/data/list";
-        public static string CloudDataAddFolder = Server + "cloud/data/folder/add";
-        public static string CloudDataEditFolder = Server + "cloud/data/folder/edit";
-        public static string CloudDataDeleteFolder = Server + "cloud/data/folder/delete";
-        public static string CloudDataAddFile = Server + "cloud/data/file/add";
-        public static string CloudDataEditFile = Server + "cloud/data/file/edit";
-        public static string CloudDataDeleteFile = Server + "cloud/data/file/delete";
+        public static string CloudData => Server + "cloud/data/list";
+        public static string CloudDataAddFolder => Server + "cloud/data/folder/add";
+        public static string CloudDataEditFolder => Server + "cloud/data/folder/edit";
+        public static string CloudDataDeleteFolder => Server + "cloud/data/folder/delete";
+        public static string CloudDataAddFile => Server + "cloud/data/file/add";
+        public static string CloudDataEditFile => Server + "cloud/data/file/edit";
+        public static string CloudDataDeleteFile => Server + "cloud/data/file/delete";
         //云模板
-        public static string urlCloudTemplateList = Server + "cloud/template/list";
-        public static string urlCloudTemplateAddFolder = Server + "cloud/template/folder/add";
-        public static string urlCloudTemplateEditFolder = Server + "cloud/template/folder/edit";
-        public static string urlCloudTemplateDeleteFolder = Server + "cloud/template/folder/delete";
-        public static string urlCloudTemplateAddFile = Server + "cloud/template/file/add";
-        public static string urlCloudTemplateCoverFile = Server + "cloud/template/file/cover";
-        public static string urlCloudTemplateEditFile = Server + "cloud/template/file/edit";
-        public static string urlCloudTemplateDeleteFile = Server + "cloud/template/file/delete";
+        public static string urlCloudTemplateList => Server + "cloud/template/list";
+        public static string urlCloudTemplateAddFolder => Server + "cloud/template/folder/add";
+        public static string urlCloudTemplateEditFolder => Server + "cloud/template/folder/edit";
+        public static string urlCloudTemplateDeleteFolder => Server + "cloud/template/folder/delete";
+        public static string urlCloudTemplateAddFile => Server + "cloud/template/file/add";
+        public static string urlCloudTemplateCoverFile => Server + "cloud/template/file/cover";
+        public static string urlCloudTemplateEditFile => Server + "cloud/template/file/edit";
+        public static string urlCloudTemplateDeleteFile => Server + "cloud/template/file/delete";
         //共享模板
-        public static string urlTemplateList = Server + "template/types";
-        public static string urlTemplateData = Server + "template/list";
-        public static string urlTemplateSearchData = Server + "template/search";
+        public static string urlTemplateList => Server + "template/types";
+        public static string urlTemplateData => Server + "template/list";
+        public static string urlTemplateSearchData => Server + "template/search";
 
         /// <summary>
         /// 目录（云数据）或共享模板

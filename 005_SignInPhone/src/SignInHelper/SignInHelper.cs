@@ -53,7 +53,7 @@ namespace SignInHelper
     /// <summary> The server address, the request signature and what the login hands back </summary>
     public class Public
     {
-        public static string urlRegister = Tools.ServerSetting.CloudServer + "user";
+        public static string urlRegister => Tools.ServerSetting.CloudServer + "user";
         public static string userId;
         public static string head_pic;
 
