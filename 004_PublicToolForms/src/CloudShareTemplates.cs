@@ -413,7 +413,7 @@ namespace PublicTool.Forms
                 // A trailing separator is appended before the prefix test, so "...\Cloud\12" does
                 // not count as containing "...\Cloud\123\x.png". The comparison ignores case, as
                 // Windows paths do. Any path GetFullPath rejects counts as outside.
-                string root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + "\\";
+                string root = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
                 string full = System.IO.Path.GetFullPath(file);
                 return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
             }

@@ -1,6 +1,7 @@
-// Stand-in for the cloud data and cloud template services: each user's folders and their files,
-// kept in the tables "clouddata" and "cloudtemplates" of the data folder. A file's address is
-// this server's file store (files/<key>).
+// Stand-in for the cloud data, cloud template and shared template services: each user's folders
+// and their files, kept in the tables "clouddata" and "cloudtemplates" of the data folder. A file's
+// address is this server's file store (files/<key>). The shared templates are the cloud templates
+// of every user, a folder's name being their type.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -124,6 +125,53 @@ namespace CloudServer
         static CloudFolder CloudFileFolder(CloudTable t, Request r)
         {
             return t.folders.FirstOrDefault(f => f.user_id == r.Form["user_id"] && f.data.Any(x => x.id.ToString() == r.Form["id"]));
+        }
+
+        /// <summary>
+        /// Registers the template that the designer uploads (userid, FolderGUID, name, width, height and
+        /// its two pictures' file store keys): 405 when the folder holds one of that name already,
+        /// unless cover is set, which overwrites it.
+        /// </summary>
+        static object CloudTemplateAdd(Request r, bool cover)
+        {
+            CloudTable t = Load<CloudTable>("cloudtemplates");
+            CloudFolder f = t.folders.FirstOrDefault(x => x.user_id == r.Form["userid"] && x.id.ToString() == r.Form["FolderGUID"]);
+            if (f == null) return new { code = 404, message = "Folder not found" };
+            CloudFile file = f.data.FirstOrDefault(x => x.name == r.Form["name"]);
+            if (file != null && !cover) return new { code = 405, message = "A template of this name is there already." };
+            if (file == null) f.data.Add(file = new CloudFile { id = ++t.last, name = r.Form["name"] });
+            file.width = r.Form["width"];
+            file.height = r.Form["height"];
+            file.image_address = r.FilesUrl + Uri.EscapeDataString(r.Form["KeyForImage300Dpi"]);
+            file.file_pc = r.FilesUrl + Uri.EscapeDataString(r.Form["KeyForImage600Dpi"]);
+            file.add_time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Save("cloudtemplates", t);
+            return new { code = 200, message = "OK" };
+        }
+
+        /// <summary> The folders of every user that hold templates. </summary>
+        static List<CloudFolder> SharedFolders()
+        {
+            return Load<CloudTable>("cloudtemplates").folders.Where(f => f.data.Count > 0).ToList();
+        }
+
+        /// <summary> The types: one per folder name, its id being that of the first such folder. </summary>
+        static object SharedTypes(Request r)
+        {
+            return new { code = 200, message = "OK", data = SharedFolders().GroupBy(f => f.name).Select(g => new { id = g.Min(f => f.id), name = g.Key }) };
+        }
+
+        static string SharedTypeName(string id)
+        {
+            return SharedFolders().Where(f => f.id.ToString() == id).Select(f => f.name).FirstOrDefault();
+        }
+
+        /// <summary> Page pno (from 1) of psize templates; count is the number of them all. </summary>
+        static object SharedPage(Request r, IEnumerable<CloudFile> files)
+        {
+            List<CloudFile> all = files.ToList();
+            int size = int.Parse(r.Form["psize"]);
+            return new { code = 200, message = "OK", count = all.Count, data = all.Skip((int.Parse(r.Form["pno"]) - 1) * size).Take(size) };
         }
     }
 }

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Web;
@@ -41,8 +42,13 @@ namespace CloudServer
             { "cloud/template/folder/add", r => CloudFolderAdd("cloudtemplates", r) },
             { "cloud/template/folder/edit", r => CloudFolderEdit("cloudtemplates", r) },
             { "cloud/template/folder/delete", r => CloudFolderDelete("cloudtemplates", r) },
+            { "cloud/template/file/add", r => CloudTemplateAdd(r, false) },
+            { "cloud/template/file/cover", r => CloudTemplateAdd(r, true) },
             { "cloud/template/file/edit", r => CloudFileEdit("cloudtemplates", r) },
             { "cloud/template/file/delete", r => CloudFileDelete("cloudtemplates", r) },
+            { "template/types", SharedTypes },
+            { "template/list", r => SharedPage(r, SharedFolders().Where(f => f.name == SharedTypeName(r.Form["type_id"])).SelectMany(f => f.data)) },
+            { "template/search", r => SharedPage(r, SharedFolders().SelectMany(f => f.data).Where(x => x.name.IndexOf(r.Form["keyword"] ?? "", StringComparison.OrdinalIgnoreCase) >= 0)) },
         };
 
         /// <summary> The folder that holds the server's data. </summary>

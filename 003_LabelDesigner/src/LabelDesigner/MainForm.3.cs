@@ -169,12 +169,20 @@ namespace LabelDesigner
         }
 
         /// <summary>
-        /// Opens a template that was fetched to path as a new label.
+        /// Opens a template that was fetched to path, a label's 600 dpi picture (CheckTemplates), as a
+        /// new label of that label's size that shows the picture.
         /// </summary>
         private void OG5PQPwWEQ(string path)
         {
             FormCreateNewDoc();
-            docManager.OpenDocument(path);
+            using (Bitmap picture = HttpDown.ReadImageFile(path))
+            {
+                drawArea.PictureArea.Size = new Size((int)Math.Round(picture.Width * 203.2 / 600), (int)Math.Round(picture.Height * 203.2 / 600));
+                drawArea.GraphicsList.Add(new DrawImage { ID = 1, Name = "Image1", Rectangle = new Rectangle(Point.Empty, drawArea.PictureArea.Size), Image = new Bitmap(picture) });
+            }
+            // The zoom set again fits the canvas to the label's new size.
+            drawArea.Zoom = drawArea.Zoom;
+            UpdateDocumentViews();
         }
 
         /// <summary>
@@ -191,7 +199,7 @@ namespace LabelDesigner
         /// </summary>
         private void a67y3q2vup(string message)
         {
-            if (UploadTemplate.Upload(this, currentLanguage, cloudUserId, GetActiveDocument().FileName, drawArea.PictureArea.Size))
+            if (UploadTemplate.Upload(this, currentLanguage, Post.CloudUserid, GetActiveDocument().FileName, drawArea.PictureArea.Size))
                 MessageBoxEx.Show(this, MultiLingual.PublicLanguage._UploadSucceeded);
         }
     }

@@ -224,6 +224,7 @@ namespace obleTix.AidForm
             {
                 System.IO.File.Delete(temp);
             }
+            Directory.CreateDirectory(string.Format(@"{0}\{1}", CacheFile, "temp"));
             bool result = PublicTool.HeplerClass.HttpDown.HttpDownload(s[0], temp);
             if (result)
             {

@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using CustomControls.VELRERIA;
+using DrawToolLib;
+using MultiLingual;
+using Newtonsoft.Json;
+using PublicTool.Forms;
+using PublicTool.HeplerClass;
+using Xunit;
+using static LabelDesigner.Tests.CloudDataTests;
+
+namespace LabelDesigner.Tests
+{
+    /// <summary> The designer's cloud template commands against the stand-in server. </summary>
+    public class CloudJobsTests : IDisposable, IClassFixture<CloudJobsTests.Setup>
+    {
+        /// <summary>
+        /// Points the program at the test server before the constructor below, whose compiling gives
+        /// Post its addresses, is compiled.
+        /// </summary>
+        public class Setup
+        {
+            public Setup()
+            {
+                TestEnv.Init();
+            }
+        }
+
+        readonly MainForm form;
+        readonly string folder = "Folder" + Guid.NewGuid().ToString("N");
+
+        public CloudJobsTests()
+        {
+            SignInCloudUser();
+            new WebClient().UploadValues(Post.urlCloudTemplateAddFolder, new NameValueCollection { { "name", folder }, { "user_id", Post.CloudUserid } });
+            form = new MainForm(null);
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            foreach (var doc in Control<WeifenLuo.WinFormsUI.Docking.DockPanel>("dockPanel").Documents.OfType<DockForms.LabelDoc>()) doc.Dirty = false;
+            form.Close();
+            form.Dispose();
+        }
+
+        DrawArea Area
+        {
+            get { return (DrawArea)typeof(MainForm).GetField("drawArea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
+        }
+
+        T Control<T>(string name)
+        {
+            return Field<T>(form, name);
+        }
+
+        /// <summary>
+        /// Runs act, handing each modal window that opens to answer (a message box is answered Yes
+        /// if it asks Yes or No, else OK, as is any window without answer) until done holds of the
+        /// windows' messages, or titles.
+        /// </summary>
+        static List<string> Modal(Action act, Func<List<string>, bool> done, Action<Form> answer = null)
+        {
+            var texts = new List<string>();
+            var answered = new HashSet<Form>();
+            Exception failure = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !answered.Contains(x));
+                if (f == null) return;
+                answered.Add(f);
+                var field = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                texts.Add(field != null ? (string)field.GetValue(f) : f.Text);
+                if (answer != null && field == null)
+                    try
+                    {
+                        answer(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Left to the message loop it would open a window that nothing answers.
+                        failure = ex;
+                    }
+                    finally
+                    {
+                        if (f.DialogResult == DialogResult.None) f.Close();
+                    }
+                else
+                {
+                    f.DialogResult = texts.Last() == PublicLanguage._FileCobertura ? DialogResult.Yes : DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                if (failure != null) throw failure;
+                Until(() => done(texts));
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary> Uploads the active label with the upload button, into the folder that the folder dialog offers first. </summary>
+        List<string> Upload()
+        {
+            return Modal(() => Control<Button>("uploadButton").PerformClick(), texts => texts.Contains(PublicLanguage._UploadSucceeded));
+        }
+
+        /// <summary> Makes a new label with a rectangle and uploads it. </summary>
+        List<string> UploadNewLabel()
+        {
+            Control<Button>("newButton").PerformClick();
+            Area.SetActiveTool("Rectangle");
+            foreach (string action in new[] { "OnMouseDown", "OnMouseUp" })
+                Call(Area, action, new MouseEventArgs(MouseButtons.Left, 1, 60, 60, 0));
+            return Upload();
+        }
+
+        static List<Post.NewRoot.DataItem2> Templates(string name)
+        {
+            byte[] data = new WebClient().UploadValues(Post.urlCloudTemplateList, new NameValueCollection { { "user_id", Post.CloudUserid } });
+            return JsonConvert.DeserializeObject<Post.NewRoot.Root>(System.Text.Encoding.UTF8.GetString(data)).data.Single(f => f.name == name).data;
+        }
+
+        /// <summary> The new label that an opened template gives shows the uploaded label's picture, at its size. </summary>
+        void AssertShowsTheUploadedLabel(Size size)
+        {
+            var image = Assert.IsType<DrawImage>(Area.GraphicsList.Single());
+            Assert.Equal(size, Area.PictureArea.Size);
+            Assert.Equal(new Rectangle(Point.Empty, size), image.Rectangle);
+            Assert.Equal((int)(size.Width * 600 / 203.2), image.Image.Width);
+        }
+
+        [Fact]
+        public void UploadSendsTheLabelsPicturesAndOverwritesWithConsent()
+        {
+            Assert.Equal(new[] { PublicLanguage._CloudTemplates, PublicLanguage._UploadSucceeded }, UploadNewLabel());
+            Post.NewRoot.DataItem2 first = Templates(folder).Single();
+            Assert.Equal(Area.PictureArea.Size.Width.ToString(), first.width);
+            using (var picture = new Bitmap(new System.IO.MemoryStream(new WebClient().DownloadData(first.file_pc))))
+                Assert.Equal((int)(Area.PictureArea.Size.Height * 600 / 203.2), picture.Height);
+
+            Assert.Equal(new[] { PublicLanguage._CloudTemplates, PublicLanguage._FileCobertura, PublicLanguage._UploadSucceeded }, Upload());
+            Post.NewRoot.DataItem2 again = Templates(folder).Single();
+            Assert.Equal(first.name, again.name);
+            Assert.NotEqual(first.file_pc, again.file_pc);
+        }
+
+        [Fact]
+        public void ACloudTemplateOpensAsANewLabel()
+        {
+            UploadNewLabel();
+            Size size = Area.PictureArea.Size;
+            Modal(() => Control<Button>("cloudTemplatesButton").PerformClick(), texts => texts.Count == 1, f =>
+            {
+                var tiles = Field<FlowLayoutPanel>(f, "flp_content2").Controls;
+                // The tile is opened once it shows its thumbnail, as a user would see it.
+                Until(() => tiles.Count == 1 && ((CloudLabelItem)tiles[0]).PanelImageBackgroundImage.Width == 140);
+                Call(f, "CloudLabelItemOpenFileClick", tiles[0], EventArgs.Empty);
+            });
+            Until(() => Area.GraphicsList.Count == 1 && Area.GraphicsList[0] is DrawImage);
+            AssertShowsTheUploadedLabel(size);
+        }
+
+        /// <summary>
+        /// The shared templates: the folder's name is a category whose templates come ten a page as
+        /// the list scrolls; a search finds them by name; opening one gives a new label.
+        /// </summary>
+        [Fact]
+        public void SharedTemplatesByCategoryPagesAndSearchOpenAsANewLabel()
+        {
+            UploadNewLabel();
+            Size size = Area.PictureArea.Size;
+            Post.NewRoot.DataItem2 template = Templates(folder).Single();
+            string tag = Guid.NewGuid().ToString("N");
+            var fields = new NameValueCollection { { "userid", Post.CloudUserid }, { "FolderGUID", "" }, { "width", "1" }, { "height", "1" }, { "KeyForImage300Dpi", "a" }, { "KeyForImage600Dpi", "b" } };
+            byte[] list = new WebClient().UploadValues(Post.urlCloudTemplateList, new NameValueCollection { { "user_id", Post.CloudUserid } });
+            fields["FolderGUID"] = JsonConvert.DeserializeObject<Post.NewRoot.Root>(System.Text.Encoding.UTF8.GetString(list)).data.Single(f => f.name == folder).id.ToString();
+            for (int i = 0; i < 10; i++)
+            {
+                fields["name"] = tag + i;
+                new WebClient().UploadValues(Post.urlCloudTemplateAddFile, fields);
+            }
+
+            Modal(() => Control<Button>("sharedTemplatesButton").PerformClick(), texts => texts.Count == 1, f =>
+            {
+                var cards = Field<FlowLayoutPanel>(f, "panelSheet").Controls;
+                Func<Button> category = () => Field<FlowLayoutPanel>(f, "panelButtons").Controls.OfType<Button>().SingleOrDefault(b => b.Text == folder);
+                Until(() => category() != null);
+                Call(f, "btn_Click", category(), EventArgs.Empty);
+                Until(() => cards.Count == 10);
+                Call(f, "panelSheet_LastRowVisibleChange", null, EventArgs.Empty);
+                Until(() => cards.Count == 11);
+
+                var search = Field<CustomControls.CYK.TextBoxEx2>(f, "bgTextBoxEx_searcher");
+                search.TextBoxText = tag;
+                Call(f, "bgTextBoxEx1_searcher_ButtonClick", null, EventArgs.Empty);
+                Until(() => cards.Count == 10 && cards.Cast<Control>().All(c => c.Tag.ToString().Contains("," + tag)));
+
+                search.TextBoxText = search.TextBoxDefaultText;
+                Call(f, "btn_Click", category(), EventArgs.Empty);
+                Until(() => cards.Count == 10 && cards[0].Tag.ToString() == template.file_pc + "," + template.name);
+                Call(f, "HttpDownload", cards[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            });
+            Until(() => Area.GraphicsList.Count == 1 && Area.GraphicsList[0] is DrawImage);
+            AssertShowsTheUploadedLabel(size);
+        }
+    }
+}
