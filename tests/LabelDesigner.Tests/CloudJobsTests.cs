@@ -18,20 +18,8 @@ using static LabelDesigner.Tests.CloudDataTests;
 namespace LabelDesigner.Tests
 {
     /// <summary> The designer's cloud template commands against the stand-in server. </summary>
-    public class CloudJobsTests : IDisposable, IClassFixture<CloudJobsTests.Setup>
+    public class CloudJobsTests : IDisposable
     {
-        /// <summary>
-        /// Points the program at the test server before the constructor below, whose compiling gives
-        /// Post its addresses, is compiled.
-        /// </summary>
-        public class Setup
-        {
-            public Setup()
-            {
-                TestEnv.Init();
-            }
-        }
-
         readonly MainForm form;
         readonly string folder = "Folder" + Guid.NewGuid().ToString("N");
 

@@ -36,6 +36,9 @@ namespace LabelDesigner.Tests
             CloudServerUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
             SetStatic(typeof(Tools.ServerSetting), "CloudServer", CloudServerUrl);
+            // Mono may give Post its addresses already when it compiles the first test that names it,
+            // before this runs; they are made again from the test server's address.
+            typeof(PublicTool.HeplerClass.Post).TypeInitializer.Invoke(null, null);
         }
 
         public static void Init()
