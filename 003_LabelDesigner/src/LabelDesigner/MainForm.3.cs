@@ -175,7 +175,7 @@ namespace LabelDesigner
         private void OG5PQPwWEQ(string path)
         {
             FormCreateNewDoc();
-            using (Bitmap picture = HttpDown.ReadImageFile(path))
+            using (Bitmap picture = PublicTool.HeplerClass.HttpDown.ReadImageFile(path))
             {
                 drawArea.PictureArea.Size = new Size((int)Math.Round(picture.Width * 203.2 / 600), (int)Math.Round(picture.Height * 203.2 / 600));
                 drawArea.GraphicsList.Add(new DrawImage { ID = 1, Name = "Image1", Rectangle = new Rectangle(Point.Empty, drawArea.PictureArea.Size), Image = new Bitmap(picture) });
@@ -199,7 +199,7 @@ namespace LabelDesigner
         /// </summary>
         private void a67y3q2vup(string message)
         {
-            if (UploadTemplate.Upload(this, currentLanguage, Post.CloudUserid, GetActiveDocument().FileName, drawArea.PictureArea.Size))
+            if (UploadTemplate.Upload(this, currentLanguage, PublicTool.HeplerClass.Post.CloudUserid, GetActiveDocument().FileName, drawArea.PictureArea.Size))
                 MessageBoxEx.Show(this, MultiLingual.PublicLanguage._UploadSucceeded);
         }
     }
