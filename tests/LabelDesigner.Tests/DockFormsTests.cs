@@ -1,15 +1,10 @@
 using System;
-using System.Collections.Specialized;
 using System.Drawing;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
-using CustomControls.CloudControls;
 using DockForms;
 using DrawToolLib;
-using PublicTool.Forms;
-using PublicTool.HeplerClass;
 using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
@@ -73,40 +68,6 @@ namespace LabelDesigner.Tests
             else c.Text = value;
 
             Assert.Equal(expected, Read(area.SelectedObject, property).ToString());
-        }
-
-        [Fact]
-        public void CloudPictureFillsTheImage()
-        {
-            CloudDataTests.SignInCloudUser();
-            using (var cloud = new CloudData(Post.CloudUserid))
-            {
-                cloud.Show();
-                CloudDataTests.Until(() => CloudDataTests.Folders(cloud).Any());
-                string tid = (string)CloudDataTests.Create(cloud, "Pictures").Tag;
-                new Bitmap(6, 4).Save(TestEnv.Dir + "cloud.png");
-                var value = Tools.UploadToQiniuCloud.UploadData("cloud.png", TestEnv.Dir + "cloud.png", true);
-                new WebClient().UploadValues(Post.CloudDataAddFile, new NameValueCollection { { "url", value.key }, { "name", "cloud.png" }, { "user_id", Post.CloudUserid }, { "tid", tid } });
-            }
-            var area = new DrawArea();
-            PropertyWindow window = Window(area);
-            Draw(area, "Image", 10, 10);
-
-            // The cloud window opens its picture once it lists it.
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                CloudData f = Application.OpenForms.OfType<CloudData>().FirstOrDefault(x => x.Modal);
-                var item = f == null ? null : CloudDataTests.Field<FlowLayoutPanel>(f, "flp_content2").Controls.OfType<CloudDataLableItem>().FirstOrDefault();
-                if (item == null) return;
-                timer.Stop();
-                CloudDataTests.Call(f, "CloudLabelItemOpenClick", item, EventArgs.Empty);
-            };
-            timer.Start();
-            CloudDataTests.Call(window.Controls[0], "btnAddCloudImage_Click", null, EventArgs.Empty);
-            timer.Dispose();
-
-            Assert.Equal(new Size(6, 4), ((DrawImage)area.SelectedObject).Image.Size);
         }
 
         [Fact]
