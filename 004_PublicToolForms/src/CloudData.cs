@@ -234,7 +234,7 @@ namespace PublicTool.Forms
         /// <param name="controls"></param>
         private void AddFlowlayoutpanel(FlowLayoutPanel flp, Control[] controls)
         {
-            Invoke((MethodInvoker)(() =>
+            BeginInvoke((MethodInvoker)(() =>
             {
                 flp.SuspendLayout();
                 flp.Controls.Clear();

@@ -292,9 +292,10 @@ namespace PublicTool.Forms
         #region 通用方法
         private void AddFlowlayoutpanel(FlowLayoutPanel flp, Control[] controls)
         {
-            // Invoke is used because callers may be on a worker thread. The panel is cleared and
-            // refilled inside one suspended layout.
-            this.Invoke(new MethodInvoker(() =>
+            // Callers may be on a worker thread, so the panel is filled on the window's thread:
+            // BeginInvoke queues it there (during Load, Mono's Invoke would run it on the caller's
+            // thread). The panel is cleared and refilled inside one suspended layout.
+            this.BeginInvoke(new MethodInvoker(() =>
             {
                 flp.SuspendLayout();
                 flp.Controls.Clear();

@@ -40,12 +40,10 @@ namespace CustomControls.CloudControls
         private readonly Label lblName = new Label { Location = new Point(80, 12), AutoSize = true };
         private readonly Label lblTime = new Label { Location = new Point(80, 42), AutoSize = true, ForeColor = Color.Gray };
         private readonly Button btnMove = new Button { Text = "Move" };
-        private readonly ContextMenuStrip menu = new ContextMenuStrip();
 
         public CloudDataLableItem()
         {
             BackColor = Color.FromArgb(234, 234, 234);
-            menu.Items.Add("Open", null, (s, e) => OpenClickNew?.Invoke(this, e));
             Button btnDelete = new Button { Text = "Delete" }, btnRename = new Button { Text = "Rename" }, btnDown = new Button { Text = "Download" };
             btnDelete.Click += (s, e) => DeleteFileClick?.Invoke(this, e);
             btnRename.Click += (s, e) => RenameFileClick?.Invoke(this, e);
@@ -68,9 +66,22 @@ namespace CustomControls.CloudControls
         }
 
         /// <summary>
+        /// 右键菜单在窗口线程上创建（Mono 下菜单在构造时即创建窗口，行控件在工作线程上构造）
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs args)
+        {
+            base.OnHandleCreated(args);
+            if (IsRightClick && ContextMenuStrip == null)
+            {
+                ContextMenuStrip = new ContextMenuStrip();
+                ContextMenuStrip.Items.Add("Open", null, (s, e) => OpenClickNew?.Invoke(this, e));
+            }
+        }
+
+        /// <summary>
         /// 右键菜单可打开文件（选择文件时）
         /// </summary>
-        public bool IsRightClick { get { return ContextMenuStrip != null; } set { ContextMenuStrip = value ? menu : null; } }
+        public bool IsRightClick { get; set; }
         /// <summary>
         /// 可移动到其他文件夹
         /// </summary>

@@ -29,13 +29,23 @@ namespace CustomControls.VELRERIA
         private readonly Panel panelImage = new Panel { Location = new Point(9, 9), Size = new Size(140, 140), BackgroundImageLayout = ImageLayout.Center };
         private readonly Label lblName = new Label { Location = new Point(9, 155), Size = new Size(140, 28) };
         private readonly Label lblSize = new Label { Location = new Point(9, 185), Size = new Size(140, 16) };
-        private readonly ToolStripItem tsmiMove;
+        private ToolStripItem tsmiMove;
 
         public CloudLabelItem()
         {
             Size = new Size(158, 210);
             BorderStyle = BorderStyle.FixedSingle;
             Controls.AddRange(new Control[] { panelImage, lblName, lblSize });
+        }
+
+        /// <summary>
+        /// 右键菜单在窗口线程上创建（Mono 下菜单在构造时即创建窗口，块在工作线程上构造）
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs args)
+        {
+            base.OnHandleCreated(args);
+            if (ContextMenuStrip != null)
+                return;
             ContextMenuStrip = new ContextMenuStrip();
             ContextMenuStrip.Items.Add("Open", null, (s, e) => OpenFileClick?.Invoke(this, e));
             ContextMenuStrip.Items.Add("Download", null, (s, e) => UpdownFileClick?.Invoke(this, e));

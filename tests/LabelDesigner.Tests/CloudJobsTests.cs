@@ -156,10 +156,17 @@ namespace LabelDesigner.Tests
                 var tiles = Field<FlowLayoutPanel>(f, "flp_content2").Controls;
                 // The tile is opened once it shows its thumbnail, as a user would see it.
                 Until(() => tiles.Count == 1 && ((CloudLabelItem)tiles[0]).PanelImageBackgroundImage.Width == 140);
-                Call(f, "CloudLabelItemOpenFileClick", tiles[0], EventArgs.Empty);
+                OpenFromMenu(tiles[0]);
             });
             Until(() => Area.GraphicsList.Count == 1 && Area.GraphicsList[0] is DrawImage);
             AssertShowsTheUploadedLabel(size);
+        }
+
+        /// <summary> Chooses Open in a tile's or row's right-click menu, which the window's thread must own to draw and take clicks. </summary>
+        internal static void OpenFromMenu(Control item)
+        {
+            Assert.False(item.ContextMenuStrip.InvokeRequired);
+            item.ContextMenuStrip.Items[0].PerformClick();
         }
 
         /// <summary>
@@ -187,9 +194,11 @@ namespace LabelDesigner.Tests
                 var cards = Field<FlowLayoutPanel>(f, "panelSheet").Controls;
                 Func<Button> category = () => Field<FlowLayoutPanel>(f, "panelButtons").Controls.OfType<Button>().SingleOrDefault(b => b.Text == folder);
                 Until(() => category() != null);
+                Assert.False(category().InvokeRequired);
                 Call(f, "btn_Click", category(), EventArgs.Empty);
                 Until(() => cards.Count == 10);
-                Call(f, "panelSheet_LastRowVisibleChange", null, EventArgs.Empty);
+                // The first page fits without a scroll bar; the wheel over it asks for the next.
+                Call(Field<FlowLayoutPanel>(f, "panelSheet"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
                 Until(() => cards.Count == 11);
 
                 var search = Field<CustomControls.CYK.TextBoxEx2>(f, "bgTextBoxEx_searcher");

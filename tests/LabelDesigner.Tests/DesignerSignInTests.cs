@@ -135,10 +135,12 @@ namespace LabelDesigner.Tests
             {
                 // The picture opens once its thumbnail, which is downloaded to the same file, is in.
                 CloudDataTests.Until(() => Items(cloud).Any(i => i.SetPictureBox != null));
-                CloudDataTests.Call(cloud, "CloudLabelItemOpenClick", Items(cloud).First(), EventArgs.Empty);
+                CloudJobsTests.OpenFromMenu(Items(cloud).First());
                 return;
             }
+            int count = CloudDataTests.Folders(cloud).Count;
             CloudDataTests.Call(cloud, "btn_create_Click", null, EventArgs.Empty);
+            CloudDataTests.Until(() => CloudDataTests.Folders(cloud).Count > count);
             CloudDataTests.Call(cloud, "ButtonExButtonSingleClick", CloudDataTests.Folders(cloud).Last(), null);
             CloudDataTests.Call(cloud, "btn_updown_Click", null, EventArgs.Empty);
             CloudDataTests.Until(() => Items(cloud).Any());

@@ -400,7 +400,7 @@ namespace obleTix.AidForm
 
         private void WaitCallBack(FlowLayoutPanel panel, Control[] cnts)
         {
-            Invoke(new MethodInvoker(delegate
+            BeginInvoke(new MethodInvoker(delegate
             {
                 panel.SuspendLayout();
                 panel.Controls.AddRange(cnts);
