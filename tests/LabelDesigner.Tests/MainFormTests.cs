@@ -410,14 +410,26 @@ namespace LabelDesigner.Tests
             Close(form);
         }
 
-        /// <summary> The language change writes the chosen language's code and asks to restart. </summary>
+        /// <summary>
+        /// The language dialog opens on the language in use, and OK on it changes nothing; another
+        /// language is written as its code and asks to restart.
+        /// </summary>
         [Fact]
         public void LanguageChangeWritesTheChoiceAndAsksToRestart()
         {
             string define = TestEnv.Dir + "CardsLang/LanguageDefine.xml";
             File.WriteAllText(define, "<Language><SystemLanguage>en</SystemLanguage><DefaultLanguage>en-US</DefaultLanguage></Language>");
             MainForm form = Start();
+            object shown = null;
             List<string> texts = Modal(() => Get<Button>(form, "languageButton").PerformClick(), f =>
+            {
+                shown = f.Controls.OfType<ComboBox>().Single().SelectedItem;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            Assert.Equal("English", shown);
+            Assert.Single(texts);
+            Assert.Equal("en-US", XmlHelper<object>.Read(define, "Language//DefaultLanguage", ""));
+            texts = Modal(() => Get<Button>(form, "languageButton").PerformClick(), f =>
             {
                 f.Controls.OfType<ComboBox>().Single().SelectedItem = "日本語";
                 ((Button)f.AcceptButton).PerformClick();

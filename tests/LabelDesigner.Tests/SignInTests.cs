@@ -129,6 +129,54 @@ namespace LabelDesigner.Tests
             Assert.Equal(new[] { language.ErrorPhoneNumber }, Submit(new PhoneFormLogIn(), "1380013800", "secret1"));
         }
 
+        /// <summary> Runs Signin, handing each sign-in form that it shows, and its number, to onForm. </summary>
+        static bool Signin(Action<Form, int> onForm, out string account, out string userId, out string headPic)
+        {
+            var seen = new List<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && (x is EmailFormLogIn || x is PhoneFormLogIn) && !seen.Contains(x));
+                if (f == null) return;
+                seen.Add(f);
+                int number = seen.Count;
+                f.BeginInvoke((Action)(() => onForm(f, number)));
+            };
+            timer.Start();
+            try
+            {
+                return MainForm.Signin("en", "key", "id", Color.Red, out account, out userId, out headPic);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        static void Click(Form form, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Find(form, name), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// From Signin's e-mail form to the phone form, back and to it again: the phone sign-in ends
+        /// Signin with that account; closing the phone form ends it with false.
+        /// </summary>
+        [Fact]
+        public void PhoneSignInAfterSwitchingEndsSignin()
+        {
+            Assert.Empty(Submit(new PhoneFormRegister(), "13900139000", "secret1"));
+            string account, userId, headPic;
+            Assert.True(Signin((f, number) =>
+            {
+                if (number < 4) Click(f, f is EmailFormLogIn ? "butPhoneLogIn" : "butEmailLogIn");
+                else Submit(f, "13900139000", "secret1");
+            }, out account, out userId, out headPic));
+            Assert.Equal("13900139000", account);
+            Assert.Equal(TestEnv.CloudServerUrl + "files/head_" + userId + ".png", headPic);
+            Assert.False(Signin((f, number) => Click(f, number == 1 ? "butPhoneLogIn" : "CloseWindow"), out account, out userId, out headPic));
+        }
+
         [Fact]
         public void SignatureIsTheDigestOfTheSortedPairs()
         {

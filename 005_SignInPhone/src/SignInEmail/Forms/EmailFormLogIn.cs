@@ -272,8 +272,7 @@ namespace SignInEmail.Forms
         {
             SignInPhone.Forms.PhoneFormLogIn win = new SignInPhone.Forms.PhoneFormLogIn();
             win.StartPosition = FormStartPosition.CenterScreen;
-            this.Close();
-            win.Show();
+            this.DialogResult = win.ShowDialog(this);//手机登录的结果即本窗口的结果
         }
 
         /// <summary>

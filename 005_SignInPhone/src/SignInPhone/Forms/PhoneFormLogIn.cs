@@ -186,7 +186,7 @@ namespace SignInPhone.Forms
         private void butEmailLogIn_Click(object sender, EventArgs e)
         {
             SignInEmail.Forms.EmailFormLogIn emailLogIn = new SignInEmail.Forms.EmailFormLogIn();
-            emailLogIn.StartPosition = FormStartPosition.CenterParent; this.Close(); emailLogIn.Show();
+            emailLogIn.StartPosition = FormStartPosition.CenterParent; this.DialogResult = emailLogIn.ShowDialog(this);//The email sign-in's result is this window's
         }
         /// <summary>  Switch to Phone Register </summary>
         private void btnPhoneRegister_Click(object sender, EventArgs e)
