@@ -123,7 +123,16 @@ namespace DockForms
 
         private void Send(string key, object value)
         {
-            if (!loading) ApplyProperty?.Invoke(key, value);
+            if (loading) return;
+            ApplyProperty?.Invoke(key, value);
+            // A change of the content or the font refits the object; its size boxes take the new
+            // size, which a later X or Y edit sends back with the position.
+            DrawObject o = drawArea == null ? null : drawArea.SelectedObject;
+            if (o == null || key == "Rectangle") return;
+            loading = true;
+            foreach (Control box in Controls[0].Controls.Find("txtWide", true)) box.Text = o.Rectangle.Width.ToString();
+            foreach (Control box in Controls[0].Controls.Find("txtLong", true)) box.Text = o.Rectangle.Height.ToString();
+            loading = false;
         }
     }
 }

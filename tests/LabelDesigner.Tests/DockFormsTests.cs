@@ -89,6 +89,20 @@ namespace LabelDesigner.Tests
             Assert.Equal("3", Ctl<TextBox>(window, "txtQuantity").Text);
         }
 
+        /// <summary> After the font that the font button hands on, an X edit keeps the box that the new font gives. </summary>
+        [Fact]
+        public void PositionEditAfterAFontChangeKeepsTheFittedBox()
+        {
+            var area = new DrawArea();
+            PropertyWindow window = Window(area);
+            DrawObject o = Draw(area, "Text", 10, 10);
+            var panel = (DockForms.Hepler.HMarkProperty)typeof(PropertyWindow).GetField("HMarkProperty", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
+            panel.delegat("Font", new Font(FontFamily.GenericSansSerif, 20));
+            Size fitted = o.Rectangle.Size;
+            Ctl<TextBox>(window, "txtX").Text = "30";
+            Assert.Equal(new Rectangle(new Point(30, 10), fitted), o.Rectangle);
+        }
+
         [Fact]
         public void ShowingAnObjectLeavesItAsItIs()
         {

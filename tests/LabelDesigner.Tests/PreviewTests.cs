@@ -144,6 +144,34 @@ namespace LabelDesigner.Tests
             End(form);
         }
 
+        /// <summary> Plain text chosen again unbinds the object from its column: the panel shows it, and it prints its own text once. </summary>
+        [Theory]
+        [InlineData("Text")]
+        [InlineData("Barcode")]
+        public void PlainTextAgainPrintsTheObjectsOwnText(string tool)
+        {
+            MainForm form = StartWith(tool);
+            BindToExcel(form, "1001", "1002");
+            PropertyWindow window = Get<PropertyWindow>(form, "propertyWindow");
+            var sources = (ComboBox)window.Controls.Find("cmbDataSources", true)[0];
+            DrawObject o = Area(form).SelectedObject;
+            Action selectAgain = () =>
+            {
+                Area(form).ClearSelection();
+                Area(form).SelectObject(o);
+            };
+            selectAgain();
+            Assert.Equal(1, sources.SelectedIndex);
+            sources.SelectedIndex = 0;
+            window.Controls.Find("txtText", true)[0].Text = "4711";
+            selectAgain();
+            Assert.Equal(0, sources.SelectedIndex);
+            var pages = new List<string>();
+            Preview(form, pages);
+            Assert.Equal(new[] { Png(Area(form).GetLabelImage()) }, pages);
+            End(form);
+        }
+
         [Fact]
         public void TheSmallerCountOfTwoSourcesWins()
         {

@@ -196,6 +196,7 @@ namespace DockForms.symeDexAttribute
             {
                 case 0:
                     panelPlainText.Visible = true;
+                    HMarkProperty.delegat("DataSourceType", 0);//改回纯文本
                     break;
                 case 1:
                     panelDatabaseData.Visible = true;        

@@ -142,6 +142,7 @@ namespace DockForms.symeDexAttribute
             {
                 case (int)ConnectType.類型.純文字://0為純文字
                     this.panelPlainText.Visible = true;
+                    HMarkProperty.delegat("DataSourceType", (int)ConnectType.類型.純文字);//改回純文字
                     break;
                 case (int)ConnectType.類型.資料庫://1為純資料庫
                     this.panelDatabaseData.Visible = true;

@@ -738,10 +738,17 @@ namespace LabelDesigner
 
         private void OnTitleBarMouseDown(object sender, MouseEventArgs e)
         {
-            //释放掉windows消息
-            ReleaseCapture();
-            //发送标题栏鼠标拖动消息
-            SendMessage(Handle, WM_SYSCOMMAND, 0xf012, 0);
+            try
+            {
+                //释放掉windows消息
+                ReleaseCapture();
+                //发送标题栏鼠标拖动消息
+                SendMessage(Handle, WM_SYSCOMMAND, 0xf012, 0);
+            }
+            catch (TypeLoadException)
+            {
+                //没有 user32 的这两个函数（如 Mono）时按下标题栏不做任何事
+            }
         }
 
         private void OnExitClicked(object sender, EventArgs e)
