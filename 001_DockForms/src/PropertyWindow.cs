@@ -116,6 +116,8 @@ namespace DockForms
         private void ShowPanel(Form panel)
         {
             if (panel.Parent == this) return;
+            // Under Mono the focus would stay in a removed panel, and the window's keys with it.
+            if (Controls.Count > 0 && Controls[0].ContainsFocus) drawArea?.Focus();
             Controls.Clear();
             Controls.Add(panel);
             panel.Show();

@@ -108,13 +108,16 @@ namespace DrawToolLib
             if (redoList.Count > 0) Restore(undoList, redoList.Pop());
         }
 
-        /// <summary> Puts the label back as xml holds it, keeping the present one on the other list. </summary>
+        /// <summary>
+        /// Puts the label back as xml holds it, keeping the present one on the other list. The
+        /// selection stays, and the objects that come back are selected.
+        /// </summary>
         void Restore(Stack<string> other, string xml)
         {
             other.Push(Snapshot());
-            List<int> ids = selection.Select(o => o.ID).ToList();
+            List<int> ids = selection.Select(o => o.ID).ToList(), present = GraphicsList.Select(o => o.ID).ToList();
             Read(Parse(xml));
-            selection.AddRange(GraphicsList.Where(o => ids.Contains(o.ID)));
+            selection.AddRange(GraphicsList.Where(o => ids.Contains(o.ID) || !present.Contains(o.ID)));
             OnChanged();
             Selected();
         }

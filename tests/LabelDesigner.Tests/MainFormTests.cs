@@ -252,6 +252,17 @@ namespace LabelDesigner.Tests
             key(Keys.Escape);
             ClickCanvas(form, 380, 220);
             Assert.Equal(3, area.GraphicsList.Count);
+
+            // A pasted text's panel takes the focus; the undo that takes that panel away leaves it in the window.
+            // The redo brings the text back selected, for Delete.
+            area.SelectObject(area.GraphicsList.OfType<DrawWinText>().First());
+            key(Keys.Control | Keys.C);
+            key(Keys.Control | Keys.V);
+            key(Keys.Control | Keys.Z);
+            Assert.True(form.ContainsFocus);
+            key(Keys.Control | Keys.Y);
+            key(Keys.Delete);
+            Assert.Equal(3, area.GraphicsList.Count);
             Close(form);
         }
 
