@@ -198,8 +198,13 @@ namespace LabelDesigner.Tests
                 Call(f, "btn_Click", category(), EventArgs.Empty);
                 Until(() => cards.Count == 10);
                 // The first page fits without a scroll bar; the wheel over it asks for the next.
-                Call(Field<FlowLayoutPanel>(f, "panelSheet"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                var sheet = Field<FlowLayoutPanel>(f, "panelSheet");
+                Action wheel = () => Call(sheet, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                wheel();
                 Until(() => cards.Count == 11);
+                // Scrolled to its end, the sheet asks for no more; back from another list, its first page asks again.
+                sheet.AutoScrollPosition = new Point(0, sheet.VerticalScroll.Maximum);
+                wheel();
 
                 var search = Field<CustomControls.CYK.TextBoxEx2>(f, "bgTextBoxEx_searcher");
                 search.TextBoxText = tag;
@@ -209,6 +214,8 @@ namespace LabelDesigner.Tests
                 search.TextBoxText = search.TextBoxDefaultText;
                 Call(f, "btn_Click", category(), EventArgs.Empty);
                 Until(() => cards.Count == 10 && cards[0].Tag.ToString() == template.file_pc + "," + template.name);
+                wheel();
+                Until(() => cards.Count == 11);
                 Call(f, "HttpDownload", cards[0], new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
             });
             Until(() => Area.GraphicsList.Count == 1 && Area.GraphicsList[0] is DrawImage);
