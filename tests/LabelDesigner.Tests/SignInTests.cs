@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -82,9 +84,17 @@ namespace LabelDesigner.Tests
             var login = new EmailFormLogIn();
             ((CheckBox)Find(login, "AutomaticLogon")).Checked = true;
             Submit(login, "auto@example.com", "secret1");
+            Assert.DoesNotContain("secret1", File.ReadAllText(TestEnv.Dir + "AccountPassword.xml"));
             var next = new EmailFormLogIn();
             Assert.Equal("auto@example.com", Find(next, "txtPhoneNumber").Text);
             Assert.Equal("secret1", Find(next, "txtPassword").Text);
+            Submit(new PhoneFormRegister(), "13700137000", "secret2");
+            var phone = new PhoneFormLogIn();
+            ((CheckBox)Find(phone, "AutomaticLogon")).Checked = true;
+            Submit(phone, "13700137000", "secret2");
+            Assert.DoesNotContain("secret2", File.ReadAllText(TestEnv.Dir + "AccountPassword.xml"));
+            Assert.Equal("secret2", Find(new PhoneFormLogIn(), "txtPassword").Text);
+            Assert.Equal("secret2", Find(new EmailFormLogIn(), "txtPassword").Text);
             ((CheckBox)Find(next, "AutomaticLogon")).Checked = false;
             Press(next, "btnSignIn");
             Assert.Equal("", Find(new EmailFormLogIn(), "txtPhoneNumber").Text);

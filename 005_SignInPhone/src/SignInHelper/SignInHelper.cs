@@ -121,6 +121,25 @@ namespace SignInHelper
             XmlHelper<object>.Update(AppDomain.CurrentDomain.BaseDirectory + file, node, attribute, value);
         }
 
+        /// <summary> The password as AccountPassword.xml keeps it: protected for the current user, in Base64 </summary>
+        public static string Protect(string password)
+        {
+            return password.Length == 0 ? "" : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(password), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary> The password back from AccountPassword.xml; "" when the current user did not protect it </summary>
+        public static string Unprotect(string stored)
+        {
+            try
+            {
+                return stored.Length == 0 ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
         /// <summary> The culture name that the server reads from the language header </summary>
         public static string LanguageMappingTable(string language)
         {

@@ -55,7 +55,7 @@ namespace SignInEmail.Forms
                 this.AutomaticLogon.Checked = true; 
                 txtPassword.PasswordChar = '*';
                 this.txtPhoneNumber.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
-                this.txtPassword.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", "");
+                this.txtPassword.Text = LanguageAdmin.Unprotect(LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", ""));
             }
         }
 
@@ -182,12 +182,12 @@ namespace SignInEmail.Forms
         /// </summary>
         /// <param name="check"></param>                 //是否记住密码
         /// <param name="PhoneNumber"></param>            //账户
-        /// <param name="Password"></param>               //密码
+        /// <param name="Password"></param>               //密码（为当前用户加密后保存）
         private void SetDefaultAccountPassword(string check, string PhoneNumber, string Password)
         {
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/AutomaticLogon", "", check);
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", PhoneNumber);
-            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", Password);
+            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", LanguageAdmin.Protect(Password));
         }
         #endregion
 

@@ -44,7 +44,7 @@ namespace SignInPhone.Forms
                 AutomaticLogon.Checked = true;
                 txtPassword.PasswordChar = '*';
                 txtPhoneNumber.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
-                txtPassword.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", "");
+                txtPassword.Text = LanguageAdmin.Unprotect(LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", ""));
             }
         }
 
@@ -116,7 +116,7 @@ namespace SignInPhone.Forms
                     Public.userId = rr.data.userid;
                     Public.head_pic = rr.data.head_pic;
                     if (AutomaticLogon.Checked)
-                        SetDefaultAccountPassword("true", txtPhoneNumber.Text, txtPassword.Text);//Default  Automatic Logon  And preservation PhoneNumber and Password
+                        SetDefaultAccountPassword("true", txtPhoneNumber.Text, txtPassword.Text);//Default  Automatic Logon  And preservation PhoneNumber and the protected Password
                     else SetDefaultAccountPassword("false", "", "");
                     Struct.accountNumber = signIn.phone;//Return account number phone
                     this.DialogResult = DialogResult.OK;
@@ -135,7 +135,7 @@ namespace SignInPhone.Forms
         {
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/AutomaticLogon", "", check);
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", PhoneNumber);
-            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", Password);
+            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", LanguageAdmin.Protect(Password));
         }
         /// <summary>  Sign in to the phone number has changed </summary>
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
