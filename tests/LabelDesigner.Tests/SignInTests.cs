@@ -49,6 +49,16 @@ namespace LabelDesigner.Tests
         public void ButtonOpensTheEmailLogin()
         {
             Assert.Equal(new[] { "Sign in with email" }, Press(new MainForm(), "button1"));
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            try
+            {
+                Assert.Equal(new[] { "Sign in with phone number" }, Press(new MainForm(), "button1"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace SignInPhone
                 SignInHelper.LanguageAdmin._DefaultLanguage = languge;
                 SignInHelper.language.GetXMLValue(languge);
                 string Language = System.Threading.Thread.CurrentThread.CurrentCulture.Name;
-                if(Language=="zh-CN1")
+                if(Language=="zh-CN")
                 {
                     using (PhoneFormLogIn loginForm = new PhoneFormLogIn())
                     {
