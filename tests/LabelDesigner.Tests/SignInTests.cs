@@ -147,6 +147,17 @@ namespace LabelDesigner.Tests
             Assert.Equal(DialogResult.OK, login.DialogResult);
             Assert.Equal("13800138000", Struct.accountNumber);
             Assert.Equal(new[] { language.ErrorPhoneNumber }, Submit(new PhoneFormLogIn(), "1380013800", "secret1"));
+            TestEnv.SetStatic(typeof(Tools.ServerSetting), "CloudServer", "http://127.0.0.1:1/");
+            try
+            {
+                var offline = new PhoneFormLogIn();
+                Assert.NotEmpty(Assert.Single(Submit(offline, "13800138000", "secret1")));
+                Assert.NotEqual(DialogResult.OK, offline.DialogResult);
+            }
+            finally
+            {
+                TestEnv.SetStatic(typeof(Tools.ServerSetting), "CloudServer", TestEnv.CloudServerUrl);
+            }
         }
 
         /// <summary> Runs Signin, handing each sign-in form that it shows, and its number, to onForm. </summary>

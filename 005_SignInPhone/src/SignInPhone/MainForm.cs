@@ -77,8 +77,9 @@ namespace SignInPhone
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 return false;
             }
         }

@@ -174,6 +174,7 @@ namespace SignInEmail.Forms
             catch (Exception es)
             {
                 SimpleLog_SignIn.Log("登录", es.Message);
+                MessageBox.Show(es.Message);
             }
         }
 

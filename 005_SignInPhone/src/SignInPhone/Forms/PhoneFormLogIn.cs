@@ -127,8 +127,9 @@ namespace SignInPhone.Forms
                     MessageBox.Show(rr.Reason);
                 }
             }
-            catch
-            {
+            catch (Exception ex)
+            {//Show why the sign-in could not be made
+                MessageBox.Show(ex.Message);
             }
         }
         void SetDefaultAccountPassword(string check, string PhoneNumber, string Password)
