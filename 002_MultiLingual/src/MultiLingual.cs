@@ -175,9 +175,9 @@ namespace MultiLingual
                 foreach (XmlNode item in xnlist)
                 {
                     // Keys get the "_" prefix so that they line up with the field names; an
-                    // element named OpenFailed fills _OpenFailed. A second call adds the same keys
-                    // again, so Add throws and the outer catch stops before any field is assigned.
-                    DicLanguage.Add("_" + item.Name, item.InnerText);
+                    // element named OpenFailed fills _OpenFailed. A second call (a language switch)
+                    // overwrites the same keys with the texts of the new section.
+                    DicLanguage["_" + item.Name] = item.InnerText;
                 }
                 // Fields are assigned only after every element has been collected. If collecting
                 // fails, all fields keep their earlier values.

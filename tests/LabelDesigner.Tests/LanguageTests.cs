@@ -51,6 +51,8 @@ namespace LabelDesigner.Tests
         [Fact]
         public void GetXMLValueFillsTheFieldsFromTheFile()
         {
+            PublicLanguage.GetXMLValue("zh");
+            Assert.Equal("保存成功。", PublicLanguage._SaveSuccessful);
             PublicLanguage.GetXMLValue("en-US");
             Assert.Equal("Saved successfully.", PublicLanguage._SaveSuccessful);
             Assert.Equal("Label files (*.lab)|*.lab", PublicLanguage._LabelFile);
