@@ -109,17 +109,22 @@ namespace MultiLingual
             // XmlResolver is null, so external entities and DTD references in the file are not
             // fetched.
             XmlReader xmlReader = new XmlTextReader(LanguageDefine) { XmlResolver = null };
-            XmlDocument doc = new XmlDocument();
-            doc.Load(xmlReader);
-            XmlNode root = doc.DocumentElement;
-            XmlNodeList nodeList = root.SelectNodes("/Language/List/Area[Language='" + lang + "']/List/Item");
-            foreach (XmlNode item in nodeList)
+            try
             {
-                li.Add(item.InnerText);
+                XmlDocument doc = new XmlDocument();
+                doc.Load(xmlReader);
+                XmlNode root = doc.DocumentElement;
+                XmlNodeList nodeList = root.SelectNodes("/Language/List/Area[Language='" + lang + "']/List/Item");
+                foreach (XmlNode item in nodeList)
+                {
+                    li.Add(item.InnerText);
+                }
             }
-            // Close only runs when loading and selection succeed; an exception before this point
-            // leaves the reader open.
-            xmlReader.Close();
+            finally
+            {
+                // Close also runs when loading or selection throws, so the file is not left open.
+                xmlReader.Close();
+            }
             return li;
         }
     }

@@ -143,9 +143,12 @@ namespace SignInEmail.Forms
                 #endregion
 
                 //将账户密码传送至服务端进行核实
-                System.Net.WebClient wc = new System.Net.WebClient();
-                wc.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
-                byte[] responseArray = wc.UploadValues(method_url, "POST", form1);
+                byte[] responseArray;
+                using (System.Net.WebClient wc = new System.Net.WebClient())
+                {
+                    wc.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
+                    responseArray = wc.UploadValues(method_url, "POST", form1);
+                }
 
                 string returnValue = System.Text.Encoding.UTF8.GetString(responseArray);
 

@@ -104,9 +104,12 @@ namespace SignInPhone.Forms
                     collection.Add(id.Name, id.GetValue(signIn).ToString());
                 }
                 //Send the sign-in request through POST 
-                WebClient webClient = new WebClient();
-                webClient.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
-                byte[] responseArray = webClient.UploadValues(apiUrl, "POST", collection);
+                byte[] responseArray;
+                using (WebClient webClient = new WebClient())
+                {
+                    webClient.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
+                    responseArray = webClient.UploadValues(apiUrl, "POST", collection);
+                }
                 string return_Json = System.Text.Encoding.UTF8.GetString(responseArray);
                 //Deserialize the JSON response 
                 SignInHelper.Json.RegistrationReturn1 rr;
