@@ -122,10 +122,11 @@ namespace PublicTool.Forms
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 folders = new List<FolderClass>();
                 files = new List<FileClass>();
+                MessageBoxEx.Show(flp_content2, ex.Message);
             }
         }
 
@@ -179,6 +180,9 @@ namespace PublicTool.Forms
             try
             {
                 List<FileClass> tfiles = files.Where(o => (pguid == 0 || (pguid != 0 && o.ParentGuid == pguid)) && (searchstr == "" || (!String.IsNullOrEmpty(searchstr) && o.FName.Contains(searchstr)))).ToList();
+                //排序：1 升序，2 降序，0 不排序；名称和日期都选时先按日期
+                if (sorname != 0) tfiles = (sorname == 1 ? tfiles.OrderBy(o => o.FName) : tfiles.OrderByDescending(o => o.FName)).ToList();
+                if (sortdate != 0) tfiles = (sortdate == 1 ? tfiles.OrderBy(o => o.FTime) : tfiles.OrderByDescending(o => o.FTime)).ToList();
                 List<Control> btns = new List<Control>();
 
                 foreach (FileClass item in tfiles)
@@ -237,7 +241,10 @@ namespace PublicTool.Forms
             BeginInvoke((MethodInvoker)(() =>
             {
                 flp.SuspendLayout();
+                //移除的控件释放
+                Control[] removed = flp.Controls.Cast<Control>().ToArray();
                 flp.Controls.Clear();
+                foreach (Control cl in removed) cl.Dispose();
                 flp.Controls.AddRange(controls);
                 foreach (Control cl in flp.Controls)
                 {
@@ -271,7 +278,7 @@ namespace PublicTool.Forms
             string strTmp = "";
             for (int i = 1; i <= strlength; i++)
             {
-                if (GetMaxTextLength(cl, strTmp) > lengh - 22)
+                if (GetMaxTextLength(cl, strInfo.Substring(0, i)) > lengh - 22)
                 {
                     isover = true;
                     break;
@@ -289,8 +296,11 @@ namespace PublicTool.Forms
         /// <returns></returns>
         public static int GetMaxTextLength(Control cl, string strMax)
         {
-            int strWidth = (int)cl.CreateGraphics().MeasureString(strMax + "...", cl.Font).Width;
-            return strWidth;
+            using (Graphics g = cl.CreateGraphics())
+            {
+                int strWidth = (int)g.MeasureString(strMax + "...", cl.Font).Width;
+                return strWidth;
+            }
         }
 
         /// <summary>
@@ -346,12 +356,18 @@ namespace PublicTool.Forms
                                     g.FillRectangle(new SolidBrush(Color.FromArgb(234, 234, 234)), 0, 0, width, height);
                                     g.DrawImage(img, 0, 0, width, height);//把原始图像绘制成上面所设置宽高的缩小图  
                                 }
-                                cloud.SetPictureBox = (Bitmap)bmp.Clone();
+                                //缩略图交给窗口线程（已释放的行不再设置）
+                                Bitmap thumb = (Bitmap)bmp.Clone();
+                                BeginInvoke((MethodInvoker)(() =>
+                                {
+                                    if (!cloud.IsDisposed) cloud.SetPictureBox = thumb;
+                                }));
                             }
                         }
                     }
                 });
-                Invoke(action, "");
+                //下载和缩放在工作线程上执行
+                action("");
             }
             catch { }
         }
@@ -509,22 +525,33 @@ namespace PublicTool.Forms
                     //上传文件
                     string FileName = Path.GetFileName(ofd.FileName);
                     var value = Tools.UploadToQiniuCloud.UploadData(FileName, ofd.FileName, true);
-                    if (value == null) return;
+                    if (value == null)
+                    {
+                        MessageBoxEx.Show(flp_content2, PublicLanguage._UploadFailed);
+                        return;
+                    }
                     int tag = 0;
                     int.TryParse(btnSelect.Tag.ToString(), out tag);
-                    WebClient wc = new WebClient();
-                    wc.Headers.Add("language", Currentlang);
-                    var values = new NameValueCollection();
-                    values["url"] = value.key;
-                    values["name"] = FileName;
-                    values["user_id"] = CloudUserid;
-                    values["tid"] = tag.ToString();
-                    byte[] result = wc.UploadValues(Post.CloudDataAddFile, "POST", values);
-                    string json = Encoding.UTF8.GetString(result);
-                    Root r = JsonConvert.DeserializeObject<Root>(json);
-                    if (r != null && r.code == 200)
-                        CloudRefreshFiles();
-                    else MessageBoxEx.Show(flp_content2, r.message);
+                    try
+                    {
+                        WebClient wc = new WebClient();
+                        wc.Headers.Add("language", Currentlang);
+                        var values = new NameValueCollection();
+                        values["url"] = value.key;
+                        values["name"] = FileName;
+                        values["user_id"] = CloudUserid;
+                        values["tid"] = tag.ToString();
+                        byte[] result = wc.UploadValues(Post.CloudDataAddFile, "POST", values);
+                        string json = Encoding.UTF8.GetString(result);
+                        Root r = JsonConvert.DeserializeObject<Root>(json);
+                        if (r != null && r.code == 200)
+                            CloudRefreshFiles();
+                        else MessageBoxEx.Show(flp_content2, r != null ? r.message : PublicLanguage._UploadFailed);
+                    }
+                    catch
+                    {
+                        MessageBoxEx.Show(flp_content2, PublicLanguage._UploadFailed);
+                    }
                 }
             }
         }
@@ -770,7 +797,8 @@ Exclamation))
             btnSelect.ForeColor = btnUnSelectFont;
             btn.ForeColor = btnSelectFont;
             btnSelect = btn;
-            btn_updown.Enabled = true;
+            //全部文件分类（id 0）不可上传
+            btn_updown.Enabled = btn.Tag.ToString() != "0";
             //执行
             SearchFile();
         }

@@ -57,6 +57,36 @@ namespace LabelDesigner.Tests
             Assert.True(done());
         }
 
+        /// <summary>
+        /// Holds the stand-in server for 2 s, as a slow network would, runs act and pumps the
+        /// window's messages meanwhile; returns the longest single pump.
+        /// </summary>
+        internal static TimeSpan LongestPumpWhileTheServerWaits(Action act)
+        {
+            object gate = typeof(global::CloudServer.Program).GetField("Gate", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var held = new ManualResetEventSlim();
+            var server = new Thread(() =>
+            {
+                lock (gate)
+                {
+                    held.Set();
+                    Thread.Sleep(2000);
+                }
+            });
+            server.Start();
+            held.Wait();
+            act();
+            TimeSpan longest = TimeSpan.Zero;
+            while (server.IsAlive)
+            {
+                var pump = System.Diagnostics.Stopwatch.StartNew();
+                Application.DoEvents();
+                if (pump.Elapsed > longest) longest = pump.Elapsed;
+                Thread.Sleep(10);
+            }
+            return longest;
+        }
+
         internal static object Call(object o, string method, params object[] args)
         {
             return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
@@ -148,21 +178,45 @@ namespace LabelDesigner.Tests
         [Fact]
         public void UploadedFilesAreListedWithThumbnails()
         {
-            Seed();
+            ButtonEx folder = Seed();
             Assert.Equal(new[] { "cat.png", "prices.xlsx" }, Items(form).Select(i => i.SetLableName));
             Until(() => Items(form)[0].SetPictureBox != null);
             Assert.Equal(new System.Drawing.Size(8, 8), Items(form)[0].SetPictureBox.Size);
             Assert.NotNull(Items(form)[1].SetPictureBox);
+
+            // The thumbnails download off the window's thread: with a slow server the window answers.
+            Assert.True(LongestPumpWhileTheServerWaits(() => Call(form, "ButtonExButtonSingleClick", folder, null)) < TimeSpan.FromSeconds(1));
+            Until(() => Items(form).Count == 2 && Items(form)[0].SetPictureBox != null);
+
+            // An upload with the upload button that the server fails (its list held open) shows the failure.
+            List<string> texts;
+            using (File.Open(Path.Combine(global::CloudServer.Program.DataDir, "clouddata.json"), FileMode.Open, FileAccess.Read, FileShare.None))
+                texts = MainFormTests.Modal(() => Call(form, "btn_updown_Click", null, EventArgs.Empty), MainFormTests.FileName(Files + "cat.png"));
+            Assert.Equal(PublicLanguage._UploadFailed, texts.Last());
         }
 
         [Fact]
         public void SearchListsTheMatchingNames()
         {
             Seed();
+            CloudDataLableItem cat = Item("cat.png");
             Field<CustomControls.CYK.TextBoxEx2>(form, "txt_search").TextBoxText = "pri";
             Call(form, "txt_search_TextBoxKeyPress", null, new KeyPressEventArgs('\r'));
             Until(() => Items(form).Count == 1);
             Assert.Equal("prices.xlsx", Items(form)[0].SetLableName);
+            // The rows taken away are disposed.
+            Assert.True(cat.IsDisposed);
+        }
+
+        [Fact]
+        public void NameSortOrdersTheList()
+        {
+            Seed();
+            Button name = Field<Button>(form, "btn_sort_name");
+            Call(form, "btn_sort_MouseDown", name, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Until(() => Items(form).Select(i => i.SetLableName).SequenceEqual(new[] { "cat.png", "prices.xlsx" }));
+            Call(form, "btn_sort_MouseDown", name, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Until(() => Items(form).Select(i => i.SetLableName).SequenceEqual(new[] { "prices.xlsx", "cat.png" }));
         }
 
         [Fact]
