@@ -187,10 +187,11 @@ namespace PublicTool.Forms
             catch (Exception ex)
             {
                 // On any network or parse failure both lists are left empty, so the window shows
-                // no folders rather than a partial set.
+                // no folders rather than a partial set, and the failure is shown.
                 string msg = ex.Message;
                 folders = new List<PublicTool.HeplerClass.Post.FolderClass>();
                 files = new List<PublicTool.HeplerClass.Post.FileClass>();
+                PublicTool.HeplerClass.MessageBoxEx.Show(flp_content2, msg);
             }
         }
         #endregion
@@ -256,6 +257,13 @@ namespace PublicTool.Forms
                 // test. Otherwise a file matches when its name or its "w*h" size contains the
                 // text, and the match is case-sensitive.
                 List<PublicTool.HeplerClass.Post.FileClass> searchfiles = files.Where(o => ((pguid == 0) || (pguid != 0 && o.ParentGuid == pguid)) && ((searchstr == "") || (!string.IsNullOrEmpty(searchstr) && (o.FName.Contains(searchstr) || o.FSize.Contains(searchstr))))).ToList();
+                // sortway 1 orders by name, 2 by size (width, then height); sortype 1 ascends, 2
+                // descends, and 0 keeps the server's order.
+                Func<PublicTool.HeplerClass.Post.FileClass, IComparable> sortkey = o => sortway == 1 ? (IComparable)(o.FName ?? "") : Tuple.Create(SizePart(o.FSize, 0), SizePart(o.FSize, 1));
+                if (sortway != 0 && sortype == 1)
+                    searchfiles = searchfiles.OrderBy(sortkey).ToList();
+                else if (sortway != 0 && sortype == 2)
+                    searchfiles = searchfiles.OrderByDescending(sortkey).ToList();
                 List<Control> cs = new List<Control>();
                 foreach (PublicTool.HeplerClass.Post.FileClass item in searchfiles)
                 {
@@ -298,7 +306,13 @@ namespace PublicTool.Forms
             this.BeginInvoke(new MethodInvoker(() =>
             {
                 flp.SuspendLayout();
+                // The controls taken away are disposed, so their handles and handlers go with them.
+                Control[] removed = flp.Controls.Cast<Control>().ToArray();
                 flp.Controls.Clear();
+                foreach (Control c in removed)
+                {
+                    c.Dispose();
+                }
                 flp.Controls.AddRange(controls);
                 foreach (Control c in flp.Controls)
                 {
@@ -330,9 +344,9 @@ namespace PublicTool.Forms
             string tempInfo = "";
             for (int i = 1; i <= strLen; i++)
             {
-                // The width is checked before each character is added, so the kept prefix is the
+                // Each longer prefix is measured before it is kept, so the kept prefix is the
                 // last one that still fitted.
-                if (GetMaxTextLength(cl, tempInfo) > lengh - 22)
+                if (GetMaxTextLength(cl, strInfo.Substring(0, i)) > lengh - 22)
                 {
                     isOver = true;
                     break;
@@ -348,13 +362,29 @@ namespace PublicTool.Forms
         {
             // MeasureString uses the control's own font, so the result changes with the font and
             // the DPI.
-            int temp = (int)cl.CreateGraphics().MeasureString(strMax + "...", cl.Font).Width;
-            return temp;
+            using (Graphics g = cl.CreateGraphics())
+            {
+                int temp = (int)g.MeasureString(strMax + "...", cl.Font).Width;
+                return temp;
+            }
         }
 
         /// <summary>
-        /// The action below is passed to Invoke, so the whole body runs on the UI thread and blocks
-        /// that thread until it finishes. The worker task only waits for it.
+        /// The width (part 0) or height (part 1) of a "width*height" size as a number; 0 when it
+        /// is none.
+        /// </summary>
+        private static double SizePart(string size, int part)
+        {
+            string[] parts = (size ?? "").Split('*');
+            double value;
+            double.TryParse(parts.Length > part ? parts[part] : "", System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
+            return value;
+        }
+
+        /// <summary>
+        /// The action below runs on the worker task that calls this method, so the download and
+        /// the scaling keep off the UI thread; only the finished thumbnail is handed to the tile
+        /// there (BeginInvoke).
         /// </summary>
         private void DownloadThumbnails(string url, string name, CloudLabelItem cloud)
         {
@@ -397,12 +427,18 @@ namespace PublicTool.Forms
                               g.DrawImage(tpng, (bit.Width - ws) / 2, (bit.Height - hs) / 2, ws, hs);
                               tpng.Dispose();
                           }
-                          // The tile gets a clone, so the local bitmap can be disposed here.
-                          cloud.PanelImageBackgroundImage = (Bitmap)bit.Clone();
+                          // The tile gets a clone, so the local bitmap can be disposed here. A tile
+                          // that a rebuild has disposed meanwhile takes nothing.
+                          Bitmap thumb = (Bitmap)bit.Clone();
+                          this.BeginInvoke(new MethodInvoker(() =>
+                          {
+                              if (!cloud.IsDisposed)
+                                  cloud.PanelImageBackgroundImage = thumb;
+                          }));
                           bit.Dispose();
                       }
                   };
-                this.Invoke(action, "");
+                action("");
             }
             catch { }
         }
@@ -954,13 +990,13 @@ namespace PublicTool.Forms
             pl_Top.Controls.Add(txt_search);
             pl_Top.Controls.Add(btn_create);
             pl_Top.Controls.Add(btn_refresh);
+            pl_Top.Controls.Add(btn_nameSort);
+            pl_Top.Controls.Add(btn_sizeSort);
             resources.ApplyResources(pl_Top, "pl_Top");
             pl_Top.Name = "pl_Top";
             // flp_content1
             resources.ApplyResources(flp_content1, "flp_content1");
             flp_content1.Controls.Add(btn_default);
-            flp_content1.Controls.Add(btn_nameSort);
-            flp_content1.Controls.Add(btn_sizeSort);
             flp_content1.Name = "flp_content1";
             flp_content1.Click += CloudShareTemplates_Click;
             // btn_default
