@@ -99,9 +99,8 @@ namespace PublicTool.Forms
                     {
                         break;
                     }
-                    // Replace removes every occurrence of the digits, not just the trailing ones,
-                    // so "A1B1" becomes "AB2".
-                    foldername = foldername.Replace(m.Groups[0].Value, "");
+                    // Only the trailing digits are removed, so "A1B1" becomes "A1B2".
+                    foldername = foldername.Remove(m.Index);
                     int num;
                     // TryParse leaves num at 0 on overflow, so a very long digit run restarts at
                     // 1.

@@ -23,8 +23,9 @@ namespace PublicTool.Forms
                 if (string.IsNullOrEmpty(BackImagePath) || (!string.IsNullOrEmpty(BackImagePath) && !File.Exists(BackImagePath))) return null;
 
                 // Each read loads the file again and returns a fresh copy; the caller owns and
-                // disposes it.
-                return (Image)Image.FromFile(BackImagePath).Clone();
+                // disposes it. The loaded original is disposed at once, which frees the file.
+                using (Image image = Image.FromFile(BackImagePath))
+                    return new Bitmap(image);
             }
         }
 
