@@ -191,6 +191,16 @@ namespace LabelDesigner.Tests
             Assert.True(icons.IsDisposed);
             Assert.IsType<DrawImage>(ClickCanvas(form, 200, 100));
 
+            // A right click on the text button opens its menu at the same place each time.
+            var right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+            var menu = Get<ContextMenuStrip>(form, "alignMenu");
+            Call(form, "ShowToolMenu", Get<Button>(form, "winTextButton"), right);
+            Point first = menu.Location;
+            menu.Close();
+            Call(form, "ShowToolMenu", Get<Button>(form, "winTextButton"), right);
+            Assert.Equal(first, menu.Location);
+            menu.Close();
+
             // Each object takes an edit from the property window.
             foreach (DrawObject o in Area(form).GraphicsList.ToList())
             {

@@ -145,7 +145,7 @@ namespace LabelDesigner
                 if (tag == LocalizedStrings.StringTable.KffYsygVJv(10022))
                 {
                     this.alignMenu.Show();
-                    Point pt1 = this.PointToScreen(this.alignMenu.Location);
+                    Point pt1 = this.PointToScreen(this.winTextButton.Location);
                     alignMenu.Location = new Point(pt1.X + 82, pt1.Y + 133);
                 }
                 else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10040))
