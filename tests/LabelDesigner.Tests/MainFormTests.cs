@@ -403,8 +403,10 @@ namespace LabelDesigner.Tests
             Assert.Equal(new[] { PublicLanguage._IsSave }, texts);
             Assert.True(form.Visible);
 
+            // The cancelled close kept the changes, so the next close asks again.
             string path = TempFile(".lab");
-            Modal(form.Close, Press(DialogResult.Yes), FileName(path));
+            texts = Modal(form.Close, Press(DialogResult.Yes), FileName(path));
+            Assert.Equal(PublicLanguage._IsSave, texts.FirstOrDefault());
             Assert.True(form.IsDisposed || !form.Visible);
             form = Start(path);
             Assert.Equal(3, Area(form).GraphicsList.Count);
