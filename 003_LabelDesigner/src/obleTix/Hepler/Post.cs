@@ -16,28 +16,30 @@ namespace obleTix.Hepler
         {
             try
             {
-                // Append creates the file if it is absent and otherwise writes at its end, so two
-                // downloads to one path join both bodies. ReadWrite sharing lets other handles
-                // open the file meanwhile.
-                FileStream fs = new FileStream(path, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
-
-                HttpWebRequest httpReq = WebRequest.Create(url) as HttpWebRequest;
-                HttpWebResponse httpRes = httpReq.GetResponse() as HttpWebResponse;
-                Stream st = httpRes.GetResponseStream();
-
-
-                byte[] by = new byte[1024];
-                // Read may return fewer bytes than asked for and returns 0 only at end of stream,
-                // so only osize bytes are written each time.
-                int osize = st.Read(by, 0, by.Length);
-                while (osize > 0)
+                // Create makes the file or empties an existing one, so the file holds this body
+                // alone. ReadWrite sharing lets other handles open the file meanwhile.
+                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
                 {
-                    fs.Write(by, 0, osize);
+                    HttpWebRequest httpReq = WebRequest.Create(url) as HttpWebRequest;
+                    using (HttpWebResponse httpRes = httpReq.GetResponse() as HttpWebResponse)
+                    using (Stream st = httpRes.GetResponseStream())
+                    {
 
-                    osize = st.Read(by, 0, by.Length);
+
+                        byte[] by = new byte[1024];
+                        // Read may return fewer bytes than asked for and returns 0 only at end of stream,
+                        // so only osize bytes are written each time.
+                        int osize = st.Read(by, 0, by.Length);
+                        while (osize > 0)
+                        {
+                            fs.Write(by, 0, osize);
+
+                            osize = st.Read(by, 0, by.Length);
+                        }
+                        fs.Close();
+                        st.Close();
+                    }
                 }
-                fs.Close();
-                st.Close();
 
                 return true;
             }
