@@ -75,7 +75,7 @@ namespace obleTix.Hepler
                         collection1["KeyForImage600Dpi"] = res_image600Dpi.key;
 
                         collection1["FolderGUID"] = dlg.FGuid;
-                        collection1["ChangeDateTime"] = PublicTool.HeplerClass.lang.Query.TSimplified;
+                        collection1["ChangeDateTime"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                         // The template is registered only after both images have uploaded, because
                         // the record carries both storage keys.
@@ -112,9 +112,10 @@ namespace obleTix.Hepler
                 }
             }
             catch
-            { }
-            // Network, file or JSON errors are swallowed by the empty catch and end here as false,
-            // with no message shown.
+            {
+                MessageBox.Show(PublicLanguage._UploadFailed);
+            }
+            // Network, file or JSON errors show the upload failure and end here as false.
             return false;
         }
     }
