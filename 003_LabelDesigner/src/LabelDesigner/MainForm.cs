@@ -325,22 +325,24 @@ namespace LabelDesigner
             }
             catch (Exception ex)
             {
+                MessageBoxEx.Show(this, ex.Message);
                 SimpleLog.Log(ex);
             }
         }
 
         private void OpenFile(object sender, EventArgs e)
         {
-            var fileDialog = new OpenFileDialog();
+            using (var fileDialog = new OpenFileDialog())
+            {
+                // RestoreDirectory puts the process working directory back after the dialog closes.
+                fileDialog.InitialDirectory = Application.StartupPath;
+                fileDialog.Filter = "Mark files (*.lab)|*.lab";
+                fileDialog.FilterIndex = 1;
+                fileDialog.RestoreDirectory = true;
 
-            // RestoreDirectory puts the process working directory back after the dialog closes.
-            fileDialog.InitialDirectory = Application.ExecutablePath;
-            fileDialog.Filter = "Mark files (*.lab)|*.lab";
-            fileDialog.FilterIndex = 1;
-            fileDialog.RestoreDirectory = true;
-
-            if (fileDialog.ShowDialog(this) == DialogResult.OK)
-                OpenFile(fileDialog.FileName);
+                if (fileDialog.ShowDialog(this) == DialogResult.OK)
+                    OpenFile(fileDialog.FileName);
+            }
         }
 
         /// <summary>
