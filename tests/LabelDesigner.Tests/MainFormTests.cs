@@ -191,6 +191,16 @@ namespace LabelDesigner.Tests
             Assert.True(icons.IsDisposed);
             Assert.IsType<DrawImage>(ClickCanvas(form, 200, 100));
 
+            // A right click on the text button opens its menu at the same place each time.
+            var right = new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0);
+            var menu = Get<ContextMenuStrip>(form, "alignMenu");
+            Call(form, "ShowToolMenu", Get<Button>(form, "winTextButton"), right);
+            Point first = menu.Location;
+            menu.Close();
+            Call(form, "ShowToolMenu", Get<Button>(form, "winTextButton"), right);
+            Assert.Equal(first, menu.Location);
+            menu.Close();
+
             // Each object takes an edit from the property window.
             foreach (DrawObject o in Area(form).GraphicsList.ToList())
             {
@@ -393,8 +403,10 @@ namespace LabelDesigner.Tests
             Assert.Equal(new[] { PublicLanguage._IsSave }, texts);
             Assert.True(form.Visible);
 
+            // The cancelled close kept the changes, so the next close asks again.
             string path = TempFile(".lab");
-            Modal(form.Close, Press(DialogResult.Yes), FileName(path));
+            texts = Modal(form.Close, Press(DialogResult.Yes), FileName(path));
+            Assert.Equal(PublicLanguage._IsSave, texts.FirstOrDefault());
             Assert.True(form.IsDisposed || !form.Visible);
             form = Start(path);
             Assert.Equal(3, Area(form).GraphicsList.Count);
