@@ -50,11 +50,14 @@ namespace LabelDesigner.Tests
 
         [Theory]
         [InlineData("Barcode", "txtText", "4711", "Data", "4711")]
-        [InlineData("QRCode", "cmbFixRate", "High", "ECLevel", "High")]
+        [InlineData("QRCode", "cmbFixRate", "High", "ECLevel", "H")]
+        [InlineData("QRCode", "txtX", "12345678901", "Rectangle.X", "10")]
+        [InlineData("Barcode", "txtY", "12345678901", "Rectangle.Y", "10")]
         [InlineData("Text", "txtText", "Hello", "Data", "Hello")]
         [InlineData("Text", "txtY", "44", "Rectangle.Y", "44")]
         [InlineData("TimeText", "cmbRotationAngle", "90", "AngleRound", "90")]
         [InlineData("Image", "txtX", "25", "Rectangle.X", "25")]
+        [InlineData("Image", "txtX", "12345678901", "Rectangle.X", "10")]
         [InlineData("Line", "cmbDashStyle1", "Dot", "DashStyle", "2")]
         [InlineData("RoundRectangle", "updnCornerRadius", "20", "CornerRadius", "20")]
         public void EachPanelChangesTheSelectedObject(string tool, string control, string value, string property, string expected)

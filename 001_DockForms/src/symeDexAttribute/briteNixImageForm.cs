@@ -121,15 +121,12 @@ namespace DockForms.symeDexAttribute
         /// </summary>
         private void Image_TextChanged(object sender, EventArgs e)
         {
-            // Only empty boxes are screened here; the KeyPress filter lets through typed digits
-            // alone.
-            if (txtX.Text.Length >= 1 && txtY.Text.Length >= 1 && txtWide.Text.Length >= 1 && txtLong.Text.Length >= 1)
+            // Nothing is sent until all four boxes hold a number: the KeyPress filter lets through
+            // typed digits alone, but a pasted text or a number too large gets in.
+            Int32 x, y, wide, height;
+            if (Int32.TryParse(txtX.Text, out x) && Int32.TryParse(txtY.Text, out y) && Int32.TryParse(txtWide.Text, out wide) && Int32.TryParse(txtLong.Text, out height))
             {
                 //获得输入的X,Y坐标
-                Int32 x = Int32.Parse(txtX.Text);
-                Int32 y = Int32.Parse(txtY.Text);
-                Int32 wide = Int32.Parse(txtWide.Text);
-                Int32 height = Int32.Parse(txtLong.Text);
                 Rectangle rect = new Rectangle(x, y, wide, height);
                 // All four boxes carry the Tag "Rectangle", so the whole rectangle is sent under
                 // one key whichever box changed.

@@ -124,23 +124,19 @@ namespace DockForms.symeDexAttribute
         {
             Control ctl = (Control)sender;
             string Key = (string)ctl.Tag;
-            object Value = GetECLevel1(ctl.Text);
+            // The display name goes back to its level code, e.g. "Medium" to "M".
+            object Value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == ctl.Text) ?? ctl.Text;
             HMarkProperty.delegat(Key, Value);
         }
        
         private void QRCodeposition_TextChanged(object sender, EventArgs e)
         {
-            // int.Parse throws on empty text, so nothing is sent until all four boxes hold a
-            // value.
-            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            // Nothing is sent until all four boxes hold a number.
+            int X, Y, wide, Long;
+            if (!int.TryParse(txtX.Text, out X) || !int.TryParse(txtY.Text, out Y) || !int.TryParse(txtWide.Text, out wide) || !int.TryParse(txtLong.Text, out Long))
             {
                 return;
             }
-
-            int X = int.Parse(txtX.Text);
-            int Y = int.Parse(txtY.Text);
-            int wide = int.Parse(txtWide.Text);
-            int Long = int.Parse(txtLong.Text);
 
             Rectangle rectangle = new Rectangle(X, Y, wide, Long);
             // All four position boxes carry the Tag "Rectangle", so whichever box raised the

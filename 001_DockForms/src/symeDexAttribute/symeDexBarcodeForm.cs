@@ -332,16 +332,13 @@ namespace DockForms.symeDexAttribute
 		/// <param name="e"></param>
 		private void BarCodeposition_TextChanged(object sender, EventArgs e)
 		{
-			// All four boxes must be non-empty. Width and height have no handler of their own, so
+			// All four boxes must hold a number. Width and height have no handler of their own, so
 			// their values go out with the next X or Y change.
-			if (!(txtX.Text.Length >= 1 && txtY.Text.Length >= 1 && txtWide.Text.Length >= 1 && txtLong.Text.Length >= 1))
+			int x, y, width, heigth;
+			if (!(int.TryParse(txtX.Text, out x) && int.TryParse(txtY.Text, out y) && int.TryParse(txtWide.Text, out width) && int.TryParse(txtLong.Text, out heigth)))
 			{
 				return;
 			}
-				int x = int.Parse(txtX.Text);
-				int y = int.Parse(txtY.Text);
-				int width = int.Parse(txtWide.Text);
-				int heigth = int.Parse(txtLong.Text);
 				Rectangle rect = new Rectangle(x, y, width, heigth);
 
 				// All four position boxes carry the Tag "Rectangle".
