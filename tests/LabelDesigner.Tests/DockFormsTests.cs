@@ -90,6 +90,12 @@ namespace LabelDesigner.Tests
             Ctl<TextBox>(window, "txtQuantity").Text = "";
             area.SelectObject(o);
             Assert.Equal("3", Ctl<TextBox>(window, "txtQuantity").Text);
+
+            // A step of 0 gives no quantity to show, and the panel still fills.
+            Ctl<TextBox>(window, "txtRecursiveVariable").Text = "0";
+            panel.GetType().GetMethod("txtSerialization_Validated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, null });
+            area.SelectObject(o);
+            Assert.Equal("0005 0 5 ", o.InitialValue + " " + o.AddedValue + " " + o.EndValue + " " + Ctl<TextBox>(window, "txtQuantity").Text);
         }
 
         /// <summary> After the font that the font button hands on, an X edit keeps the box that the new font gives. </summary>

@@ -122,12 +122,13 @@ namespace DockForms.symeDexAttribute
 
 			txtInitialValue.Text = dgb.InitialValue;
 			txtRecursiveVariable.Text = dgb.AddedValue;
-			if (dgb.InitialValue != null && dgb.AddedValue != null && dgb.EndValue != "")
+			long end, initial, added;
+			if (long.TryParse(dgb.EndValue, out end) && long.TryParse(dgb.InitialValue, out initial) && long.TryParse(dgb.AddedValue, out added) && added != 0)
 			{
 
 				// Count of serial values: (End - Initial) / Added, with integer division. For
 				// example, initial 1, step 2 and end 11 give (11 - 1) / 2 = 5.
-				txtQuantity.Text = ((long.Parse(dgb.EndValue) - long.Parse(dgb.InitialValue)) / long.Parse(dgb.AddedValue)).ToString();
+				txtQuantity.Text = ((end - initial) / added).ToString();
 			}
 			else
 			{

@@ -50,11 +50,12 @@ namespace DockForms.symeDexAttribute
             this.cmbDataSources.SelectedIndex = dwt.DataSource.DataSourceType;
             this.txtInitialValue.Text = dwt.InitialValue;
             this.txtRecursiveVariable.Text = dwt.AddedValue;
-            if (dwt.InitialValue != null && dwt.AddedValue != null && dwt.EndValue != "")
+            long end, initial, added;
+            if (long.TryParse(dwt.EndValue, out end) && long.TryParse(dwt.InitialValue, out initial) && long.TryParse(dwt.AddedValue, out added) && added != 0)
             {
                 // Integer division gives the number of steps from start to end; for example an end
                 // of 100, a start of 1 and a step of 10 give 99 / 10 = 9.
-                this.txtQuantity.Text = ((long.Parse(dwt.EndValue) - long.Parse(dwt.InitialValue)) / long.Parse(dwt.AddedValue)).ToString();
+                this.txtQuantity.Text = ((end - initial) / added).ToString();
             }
             else
             {
