@@ -44,15 +44,17 @@ namespace DockForms.symeDexAttribute
 
             txtText.Text = dgb.Data;   
 
-            // The handler is detached so that setting X alone does not send a rectangle built from
-            // the new X and the Y and size still left in the other boxes.
+            // The handlers are detached so that setting X or Y does not send a rectangle built
+            // from the new values and the ones still left in the other boxes.
             txtX.TextChanged -= new EventHandler(QRCodeposition_TextChanged);
+            txtY.TextChanged -= new EventHandler(QRCodeposition_TextChanged);
             txtX.Text = dgb.Rectangle.X.ToString();
-            txtX.TextChanged += new EventHandler(QRCodeposition_TextChanged);
 
             txtY.Text = dgb.Rectangle.Y.ToString();
             txtLong.Text = dgb.Rectangle.Height.ToString();
             txtWide.Text = dgb.Rectangle.Width.ToString();
+            txtX.TextChanged += new EventHandler(QRCodeposition_TextChanged);
+            txtY.TextChanged += new EventHandler(QRCodeposition_TextChanged);
 
             // Setting the type raises cmbBarcodeType_TextChanged, which refills the level list, so
             // the level has to be set after this line.
@@ -186,8 +188,7 @@ namespace DockForms.symeDexAttribute
             panelSelfIncreasingData.Visible = false;
             panelDatabaseData.Visible = false;
 
-            // Indexes 1 and 2 both show the database panel; the self-increasing panel stays hidden
-            // for every index.
+            // Index 1 shows the database panel and 2 the self-increasing panel.
             switch (cmbDataSources.SelectedIndex)
             {
                 case 0:
@@ -198,7 +199,7 @@ namespace DockForms.symeDexAttribute
                     panelDatabaseData.Visible = true;        
                     break;
                 case 2:
-                    panelDatabaseData.Visible = true;
+                    panelSelfIncreasingData.Visible = true;
                     break;
             }
 

@@ -134,15 +134,17 @@ namespace DockForms.symeDexAttribute
 			{
 				txtQuantity.Text = "";
 			}
-			// The X handler is detached while X is set, so no rectangle is sent that mixes the new
-			// X with the old Y, width and height.
+			// The X and Y handlers are detached while the four boxes are set, so no rectangle is
+			// sent that mixes the new values with the old ones.
 			txtX.TextChanged -= BarCodeposition_TextChanged;
+			txtY.TextChanged -= BarCodeposition_TextChanged;
 			txtX.Text = dgb.Rectangle.X.ToString();
 
-			txtX.TextChanged += BarCodeposition_TextChanged;
 			txtY.Text = dgb.Rectangle.Y.ToString();
 			txtLong.Text = dgb.Rectangle.Height.ToString();
 			txtWide.Text = dgb.Rectangle.Width.ToString();
+			txtX.TextChanged += BarCodeposition_TextChanged;
+			txtY.TextChanged += BarCodeposition_TextChanged;
 
 			// Setting the text fires BarcodeFont_TextChanged, wired in the constructor. That call
 			// also refreshes the type field that txtText_KeyPress filters on.

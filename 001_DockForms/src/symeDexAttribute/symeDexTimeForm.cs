@@ -45,14 +45,16 @@ namespace DockForms.symeDexAttribute
 
             this.textFont.Text = font.Name.ToString() + ", " + font.Size.ToString() + "pt, " + font.Style.ToString();
 
-            // X is written with its handler detached, so loading X does not push a rectangle built
-            // from the previous Y, width and height.
+            // X and Y are written with their handlers detached, so loading them does not push a
+            // rectangle built from the previous width and height.
             this.txtX.TextChanged -= Rectangle_TextChanged;
+            this.txtY.TextChanged -= Rectangle_TextChanged;
             this.txtX.Text = dtt.Rectangle.X.ToString();
-            this.txtX.TextChanged += Rectangle_TextChanged;
             this.txtY.Text = dtt.Rectangle.Y.ToString();
             this.txtLong.Text = dtt.Rectangle.Height.ToString();
             this.txtWide.Text = dtt.Rectangle.Width.ToString();
+            this.txtX.TextChanged += Rectangle_TextChanged;
+            this.txtY.TextChanged += Rectangle_TextChanged;
 
             cheAutoWrap.Checked = dtt.AutoWrap;
             // NumericUpDown throws if Value is below its Minimum of 1, so a zero or negative

@@ -67,11 +67,13 @@ namespace DockForms.symeDexAttribute
             font = dwt.Font;
             //外觀屬性連動
             this.txtX.TextChanged -= new System.EventHandler(Style_TextChanged);//避免觸發重疊
+            this.txtY.TextChanged -= new System.EventHandler(Style_TextChanged);//避免觸發重疊
             this.txtX.Text = dwt.Rectangle.X.ToString();
-            this.txtX.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
             this.txtY.Text = dwt.Rectangle.Y.ToString();
             this.txtLong.Text = dwt.Rectangle.Height.ToString();
             this.txtWide.Text = dwt.Rectangle.Width.ToString();
+            this.txtX.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
+            this.txtY.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
             this.cmbRotationAngle.Text = dwt.AngleRound.ToString();
             this.cheAutoWrap.Checked = dwt.AutoWrap;
             // BoxWidth must lie within the control's range of 1..1200, or the assignment throws.
