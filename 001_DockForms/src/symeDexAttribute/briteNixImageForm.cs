@@ -206,13 +206,10 @@ namespace DockForms.symeDexAttribute
             //判断是否为确定
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The path is shown before loading, so it stays in the box even when loading fails
-                // below.
-                cmbPicturePath.Text = dialog.FileName;
+                Bitmap image = null;
                 try
                 {
                     //取得文件地址
-                    Bitmap image;
                     // A Bitmap built from a file name keeps that file open for as long as the
                     // Bitmap lives.
                     image = new Bitmap((dialog.FileName));
@@ -237,11 +234,15 @@ namespace DockForms.symeDexAttribute
                     ImageName = "ImageFilePath";
                     obj = dialog.FileName;
                     HMarkProperty.delegat(ImageName, obj);
+                    // The path is shown once the image is applied.
+                    cmbPicturePath.Text = dialog.FileName;
                 }
                 catch (Exception)
                 {
-                    // Any failure, including non-numeric X or Y, ends the load silently and
+                    // Any failure, including non-numeric X or Y, ends the load with a message and
                     // nothing further is sent.
+                    if (image != null) image.Dispose();
+                    MessageBox.Show(PublicLanguage._OpenFailed);
                     return;
                 }
             }
@@ -312,12 +313,13 @@ namespace DockForms.symeDexAttribute
                     myForm.FileType = 1;
                     if (myForm.ShowDialog() == DialogResult.OK)
                     {
+                        Bitmap image = null;
                         try
                         {
                             // FileToBitmap returns null for data it cannot decode. The
                             // NullReferenceException at image.Width is then caught below, so
                             // nothing is sent.
-                            Bitmap image = FileToBitmap(myForm.ReturnFilePath);
+                            image = FileToBitmap(myForm.ReturnFilePath);
                             int x = Int32.Parse(txtX.Text);
                             int y = Int32.Parse(txtY.Text);
                             txtWide.Text = image.Width.ToString();
@@ -335,6 +337,8 @@ namespace DockForms.symeDexAttribute
                         }
                         catch (Exception)
                         {
+                            if (image != null) image.Dispose();
+                            MessageBox.Show(PublicLanguage._OpenFailed);
                             return;
                         }
                     }
@@ -366,8 +370,10 @@ namespace DockForms.symeDexAttribute
             {
                 ms = new MemoryStream(bt);
                 // Copying the bitmap detaches it from the stream, which the finally block closes.
-                // A Bitmap still tied to a closed stream cannot be drawn.
-                return new System.Drawing.Bitmap(new System.Drawing.Bitmap(stream));
+                // A Bitmap still tied to a closed stream cannot be drawn; the one read from it is
+                // disposed once copied.
+                using (System.Drawing.Bitmap read = new System.Drawing.Bitmap(stream))
+                    return new System.Drawing.Bitmap(read);
             }
             catch (ArgumentNullException)
             {
