@@ -119,40 +119,48 @@ namespace DockForms.DisplayAttribute
             // Assigning the text raises Barcode_TextChanged, which sends it back as "Data",
             // subject to the EAN13/JAN13 length rule.
             txtText.Text = dgb.Data; //条码内容
+            // The font handlers are detached, so filling the boxes sends no font rebuilt without
+            // the barcode's style (or from a whole-number size) over its own.
+            cmbFont.TextChanged -= BarcodeFont_TextChanged;
+            cmbFontSize.TextChanged -= BarcodeFont_TextChanged;
             cmbFont.Text = dgb.Font.Name; //条码字体
             cmbFontSize.Text = dgb.Font.Size.ToString();
+            cmbFont.TextChanged += BarcodeFont_TextChanged;
+            cmbFontSize.TextChanged += BarcodeFont_TextChanged;
             // This raises cmbDataSources_SelectedIndexChanged. Index 0 is plain text, 1 is
             // database and 2 is the series. An index outside the list's range throws.
             cmbDataSources.SelectedIndex = dgb.DataSource.DataSourceType;
             txtInitialValue.Text = dgb.InitialValue;
             txtRecursiveVariable.Text = dgb.AddedValue;
-            if (dgb.InitialValue != null && dgb.AddedValue != null && dgb.EndValue != "")
+            long end, initial, added;
+            if (long.TryParse(dgb.EndValue, out end) && long.TryParse(dgb.InitialValue, out initial) && long.TryParse(dgb.AddedValue, out added) && added != 0)
             {
                 // The quantity is the number of steps from the initial value to the end value,
                 // using integer division. For example, initial 100, step 5 and end 152 give (152 -
                 // 100) / 5 = 10.
-                txtQuantity.Text = ((long.Parse(dgb.EndValue) - long.Parse(dgb.InitialValue)) / long.Parse(dgb.AddedValue)).ToString();
+                txtQuantity.Text = ((end - initial) / added).ToString();
             }
             else
             {
                 txtQuantity.Text = "";
             }
 
-            // The handler is detached so that setting X does not report a rectangle built from the
-            // old Y, width and height.
+            // The handlers are detached so that setting X or Y does not report a rectangle built
+            // from the old width and height. txtWide and txtLong have no TextChanged handler.
             txtX.TextChanged -= new EventHandler(BarCodeposition_TextChanged);
+            txtY.TextChanged -= new EventHandler(BarCodeposition_TextChanged);
             txtX.Text = dgb.Rectangle.X.ToString();
-            txtX.TextChanged += new EventHandler(BarCodeposition_TextChanged);
-            // txtY keeps its handler, so this assignment still raises FontEventHandler. Width and
-            // height are read from the boxes as they stand at that moment. txtWide and txtLong
-            // have no TextChanged handler.
             txtY.Text = dgb.Rectangle.Y.ToString();
             txtLong.Text = dgb.Rectangle.Height.ToString();
             txtWide.Text = dgb.Rectangle.Width.ToString();
-            // If the text changes, this raises BarcodeFont_TextChanged with key "Type". That sends
-            // that type's sample text as "Data" and sets the type used by the key filter. The font
-            // boxes are filled above so the handler's guard does not skip it.
+            txtX.TextChanged += new EventHandler(BarCodeposition_TextChanged);
+            txtY.TextChanged += new EventHandler(BarCodeposition_TextChanged);
+            // The type handler is detached too, so filling the box sends no type sample text as
+            // "Data" over the barcode's own; the type used by the key filter is the barcode's.
+            cmbBarcodeType.TextChanged -= BarcodeFont_TextChanged;
             cmbBarcodeType.Text = dgb.Type.ToString();
+            cmbBarcodeType.TextChanged += BarcodeFont_TextChanged;
+            type = dgb.Type;
             // false maps to index 0 and true to index 1.
             cmbDataLocation.SelectedIndex = System.Convert.ToInt32(dgb.Chkgenerate);
             txtText.Focus();
@@ -394,13 +402,10 @@ namespace DockForms.DisplayAttribute
         /// </summary>
         private void BarCodeposition_TextChanged(object sender, EventArgs e)
         {
-            // If any box is empty, nothing is sent, because int.Parse would throw on empty text.
-            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            // Unless every box holds a number, nothing is sent.
+            int X, Y, W, H;
+            if (!int.TryParse(txtX.Text, out X) || !int.TryParse(txtY.Text, out Y) || !int.TryParse(txtWide.Text, out W) || !int.TryParse(txtLong.Text, out H))
                 return;
-            int X = int.Parse(txtX.Text);
-            int Y = int.Parse(txtY.Text);
-            int W = int.Parse(txtWide.Text);
-            int H = int.Parse(txtLong.Text);
             Rectangle rec = new Rectangle(X, Y, W, H);
 
             TextBox send = (TextBox)sender;
@@ -628,6 +633,7 @@ namespace DockForms.DisplayAttribute
             {
                 items[a] = IFC.Families[a].Name;
             }
+            IFC.Dispose();
             cmbFont.Items.Clear();
             cmbFont.Items.AddRange(items);
         }

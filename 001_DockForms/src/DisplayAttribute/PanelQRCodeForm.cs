@@ -34,13 +34,16 @@ namespace DockForms.DisplayAttribute
             Text.Text = dgb.Name;
             cmbDataSources.SelectedIndex = dgb.DataSource.DataSourceType;
             txtText.Text = dgb.Data;
-            // X is written with its handler detached, so this assignment raises no Rectangle edit.
+            // X and Y are written with their handlers detached, so these assignments raise no
+            // Rectangle edit.
             txtX.TextChanged -= QRCodeposition_TextChanged;
+            txtY.TextChanged -= QRCodeposition_TextChanged;
             txtX.Text = dgb.Rectangle.X.ToString();
-            txtX.TextChanged += QRCodeposition_TextChanged;
             txtY.Text = dgb.Rectangle.Y.ToString();
             txtLong.Text = dgb.Rectangle.Height.ToString();
             txtWide.Text = dgb.Rectangle.Width.ToString();
+            txtX.TextChanged += QRCodeposition_TextChanged;
+            txtY.TextChanged += QRCodeposition_TextChanged;
             // The type is set before the level, so RefreshFixRate has already loaded the level
             // list that matches it.
             cmbBarcodeType.Text = dgb.QRCodeType;
@@ -106,20 +109,18 @@ namespace DockForms.DisplayAttribute
         {
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
-            object valu = GetECLevel1(c1.Text);
+            // The display name goes back to its level code, e.g. "Medium" to "M".
+            object valu = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == c1.Text) ?? c1.Text;
             delegat(key, valu);
 
         }
 
         private void QRCodeposition_TextChanged(object sender, EventArgs e)
         {
-            // This returns early while any box is empty, because int.Parse("") would throw.
-            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            // This returns early while any box holds no number, such as empty or pasted text.
+            int X, Y, wide, Long;
+            if (!int.TryParse(txtX.Text, out X) || !int.TryParse(txtY.Text, out Y) || !int.TryParse(txtWide.Text, out wide) || !int.TryParse(txtLong.Text, out Long))
             { return; }
-            int X = int.Parse(txtX.Text);
-            int Y = int.Parse(txtY.Text);
-            int wide = int.Parse(txtWide.Text);
-            int Long = int.Parse(txtLong.Text);
             // The "Long" box holds the height. For example, X=10, Y=20, wide=50 and Long=30 give
             // Rectangle(10, 20, 50, 30).
             System.Drawing.Rectangle r = new System.Drawing.Rectangle(X, Y, wide, Long);
@@ -153,8 +154,7 @@ namespace DockForms.DisplayAttribute
             panelSelfIncreasingData.Visible = false;
             panelDatabaseData.Visible = false;
 
-            // Index 2 also shows the database panel. panelSelfIncreasingData stays hidden in every
-            // case.
+            // Index 2 shows panelSelfIncreasingData.
             switch (cmbDataSources.SelectedIndex)
             {
                 case 0://纯文本
@@ -164,7 +164,7 @@ namespace DockForms.DisplayAttribute
                     panelDatabaseData.Visible = true;
                     break;
                 case 2://递增数据
-                    panelDatabaseData.Visible = true;
+                    panelSelfIncreasingData.Visible = true;
                     break;
 
             }

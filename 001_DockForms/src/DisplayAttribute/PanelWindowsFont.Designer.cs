@@ -62,9 +62,10 @@ namespace DockForms.DisplayAttribute
             #region 初始值，递增变量和结束值
             txtInitialValue.Text = dwt.InitialValue;
             txtRecursiveVariable.Text = dwt.AddedValue;
-            if (dwt.InitialValue != null && dwt.AddedValue != null && dwt.EndValue != "")
+            long end, initial, added;
+            if (long.TryParse(dwt.EndValue, out end) && long.TryParse(dwt.InitialValue, out initial) && long.TryParse(dwt.AddedValue, out added) && added != 0)
             {
-                txtQuantity.Text = ((long.Parse(dwt.EndValue) - long.Parse(dwt.InitialValue)) / long.Parse(dwt.AddedValue)).ToString();
+                txtQuantity.Text = ((end - initial) / added).ToString();
             }
             else
             {
@@ -79,11 +80,13 @@ namespace DockForms.DisplayAttribute
             font = dwt.Font;
             cmbFont.TextChanged += Font_TextChanged;
             txtX.TextChanged -= Style_TextChanged;
+            txtY.TextChanged -= Style_TextChanged;
             txtX.Text = dwt.Rectangle.X.ToString();
-            txtX.TextChanged += Style_TextChanged;
             txtY.Text = dwt.Rectangle.Y.ToString();
             txtLong.Text = dwt.Rectangle.Height.ToString();
             txtWide.Text = dwt.Rectangle.Width.ToString();
+            txtX.TextChanged += Style_TextChanged;
+            txtY.TextChanged += Style_TextChanged;
             txtText.Focus();
         }
 
@@ -224,12 +227,9 @@ namespace DockForms.DisplayAttribute
 
         private void Style_TextChanged(object sender, EventArgs e)
         {
-            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            int textX, textY, textWidth, textHeight;
+            if (!int.TryParse(txtX.Text, out textX) || !int.TryParse(txtY.Text, out textY) || !int.TryParse(txtWide.Text, out textWidth) || !int.TryParse(txtLong.Text, out textHeight))
                 return;
-            int textX = int.Parse(txtX.Text);
-            int textY = int.Parse(txtY.Text);
-            int textWidth = int.Parse(txtWide.Text);
-            int textHeight = int.Parse(txtLong.Text);
             Rectangle rect = new Rectangle(textX, textY, textWidth, textHeight);
             HMarkProperty.delegat(((TextBox)sender).Tag.ToString(), rect);
         }
@@ -257,6 +257,7 @@ namespace DockForms.DisplayAttribute
             {
                 fonts[i] = Fonts.Families[i].Name;
             }
+            Fonts.Dispose();
             this.cmbFont.Items.Clear();
             this.cmbFont.Items.AddRange(fonts);
         }
