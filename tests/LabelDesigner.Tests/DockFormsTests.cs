@@ -50,11 +50,14 @@ namespace LabelDesigner.Tests
 
         [Theory]
         [InlineData("Barcode", "txtText", "4711", "Data", "4711")]
-        [InlineData("QRCode", "cmbFixRate", "High", "ECLevel", "High")]
+        [InlineData("QRCode", "cmbFixRate", "High", "ECLevel", "H")]
+        [InlineData("QRCode", "txtX", "12345678901", "Rectangle.X", "10")]
+        [InlineData("Barcode", "txtY", "12345678901", "Rectangle.Y", "10")]
         [InlineData("Text", "txtText", "Hello", "Data", "Hello")]
         [InlineData("Text", "txtY", "44", "Rectangle.Y", "44")]
         [InlineData("TimeText", "cmbRotationAngle", "90", "AngleRound", "90")]
         [InlineData("Image", "txtX", "25", "Rectangle.X", "25")]
+        [InlineData("Image", "txtX", "12345678901", "Rectangle.X", "10")]
         [InlineData("Line", "cmbDashStyle1", "Dot", "DashStyle", "2")]
         [InlineData("RoundRectangle", "updnCornerRadius", "20", "CornerRadius", "20")]
         public void EachPanelChangesTheSelectedObject(string tool, string control, string value, string property, string expected)
@@ -87,6 +90,12 @@ namespace LabelDesigner.Tests
             Ctl<TextBox>(window, "txtQuantity").Text = "";
             area.SelectObject(o);
             Assert.Equal("3", Ctl<TextBox>(window, "txtQuantity").Text);
+
+            // A step of 0 gives no quantity to show, and the panel still fills.
+            Ctl<TextBox>(window, "txtRecursiveVariable").Text = "0";
+            panel.GetType().GetMethod("txtSerialization_Validated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, null });
+            area.SelectObject(o);
+            Assert.Equal("0005 0 5 ", o.InitialValue + " " + o.AddedValue + " " + o.EndValue + " " + Ctl<TextBox>(window, "txtQuantity").Text);
         }
 
         /// <summary> After the font that the font button hands on, an X edit keeps the box that the new font gives. </summary>

@@ -121,15 +121,12 @@ namespace DockForms.symeDexAttribute
         /// </summary>
         private void Image_TextChanged(object sender, EventArgs e)
         {
-            // Only empty boxes are screened here; the KeyPress filter lets through typed digits
-            // alone.
-            if (txtX.Text.Length >= 1 && txtY.Text.Length >= 1 && txtWide.Text.Length >= 1 && txtLong.Text.Length >= 1)
+            // Nothing is sent until all four boxes hold a number: the KeyPress filter lets through
+            // typed digits alone, but a pasted text or a number too large gets in.
+            Int32 x, y, wide, height;
+            if (Int32.TryParse(txtX.Text, out x) && Int32.TryParse(txtY.Text, out y) && Int32.TryParse(txtWide.Text, out wide) && Int32.TryParse(txtLong.Text, out height))
             {
                 //获得输入的X,Y坐标
-                Int32 x = Int32.Parse(txtX.Text);
-                Int32 y = Int32.Parse(txtY.Text);
-                Int32 wide = Int32.Parse(txtWide.Text);
-                Int32 height = Int32.Parse(txtLong.Text);
                 Rectangle rect = new Rectangle(x, y, wide, height);
                 // All four boxes carry the Tag "Rectangle", so the whole rectangle is sent under
                 // one key whichever box changed.
@@ -209,13 +206,10 @@ namespace DockForms.symeDexAttribute
             //判断是否为确定
             if (dialog.ShowDialog() == DialogResult.OK)
             {
-                // The path is shown before loading, so it stays in the box even when loading fails
-                // below.
-                cmbPicturePath.Text = dialog.FileName;
+                Bitmap image = null;
                 try
                 {
                     //取得文件地址
-                    Bitmap image;
                     // A Bitmap built from a file name keeps that file open for as long as the
                     // Bitmap lives.
                     image = new Bitmap((dialog.FileName));
@@ -240,11 +234,15 @@ namespace DockForms.symeDexAttribute
                     ImageName = "ImageFilePath";
                     obj = dialog.FileName;
                     HMarkProperty.delegat(ImageName, obj);
+                    // The path is shown once the image is applied.
+                    cmbPicturePath.Text = dialog.FileName;
                 }
                 catch (Exception)
                 {
-                    // Any failure, including non-numeric X or Y, ends the load silently and
+                    // Any failure, including non-numeric X or Y, ends the load with a message and
                     // nothing further is sent.
+                    if (image != null) image.Dispose();
+                    MessageBox.Show(PublicLanguage._OpenFailed);
                     return;
                 }
             }
@@ -315,12 +313,13 @@ namespace DockForms.symeDexAttribute
                     myForm.FileType = 1;
                     if (myForm.ShowDialog() == DialogResult.OK)
                     {
+                        Bitmap image = null;
                         try
                         {
                             // FileToBitmap returns null for data it cannot decode. The
                             // NullReferenceException at image.Width is then caught below, so
                             // nothing is sent.
-                            Bitmap image = FileToBitmap(myForm.ReturnFilePath);
+                            image = FileToBitmap(myForm.ReturnFilePath);
                             int x = Int32.Parse(txtX.Text);
                             int y = Int32.Parse(txtY.Text);
                             txtWide.Text = image.Width.ToString();
@@ -338,6 +337,8 @@ namespace DockForms.symeDexAttribute
                         }
                         catch (Exception)
                         {
+                            if (image != null) image.Dispose();
+                            MessageBox.Show(PublicLanguage._OpenFailed);
                             return;
                         }
                     }
@@ -369,8 +370,10 @@ namespace DockForms.symeDexAttribute
             {
                 ms = new MemoryStream(bt);
                 // Copying the bitmap detaches it from the stream, which the finally block closes.
-                // A Bitmap still tied to a closed stream cannot be drawn.
-                return new System.Drawing.Bitmap(new System.Drawing.Bitmap(stream));
+                // A Bitmap still tied to a closed stream cannot be drawn; the one read from it is
+                // disposed once copied.
+                using (System.Drawing.Bitmap read = new System.Drawing.Bitmap(stream))
+                    return new System.Drawing.Bitmap(read);
             }
             catch (ArgumentNullException)
             {

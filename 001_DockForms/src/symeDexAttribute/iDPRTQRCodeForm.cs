@@ -44,15 +44,17 @@ namespace DockForms.symeDexAttribute
 
             txtText.Text = dgb.Data;   
 
-            // The handler is detached so that setting X alone does not send a rectangle built from
-            // the new X and the Y and size still left in the other boxes.
+            // The handlers are detached so that setting X or Y does not send a rectangle built
+            // from the new values and the ones still left in the other boxes.
             txtX.TextChanged -= new EventHandler(QRCodeposition_TextChanged);
+            txtY.TextChanged -= new EventHandler(QRCodeposition_TextChanged);
             txtX.Text = dgb.Rectangle.X.ToString();
-            txtX.TextChanged += new EventHandler(QRCodeposition_TextChanged);
 
             txtY.Text = dgb.Rectangle.Y.ToString();
             txtLong.Text = dgb.Rectangle.Height.ToString();
             txtWide.Text = dgb.Rectangle.Width.ToString();
+            txtX.TextChanged += new EventHandler(QRCodeposition_TextChanged);
+            txtY.TextChanged += new EventHandler(QRCodeposition_TextChanged);
 
             // Setting the type raises cmbBarcodeType_TextChanged, which refills the level list, so
             // the level has to be set after this line.
@@ -124,23 +126,19 @@ namespace DockForms.symeDexAttribute
         {
             Control ctl = (Control)sender;
             string Key = (string)ctl.Tag;
-            object Value = GetECLevel1(ctl.Text);
+            // The display name goes back to its level code, e.g. "Medium" to "M".
+            object Value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == ctl.Text) ?? ctl.Text;
             HMarkProperty.delegat(Key, Value);
         }
        
         private void QRCodeposition_TextChanged(object sender, EventArgs e)
         {
-            // int.Parse throws on empty text, so nothing is sent until all four boxes hold a
-            // value.
-            if (txtX.Text.Length < 1 || txtY.Text.Length < 1 || txtWide.Text.Length < 1 || txtLong.Text.Length < 1)
+            // Nothing is sent until all four boxes hold a number.
+            int X, Y, wide, Long;
+            if (!int.TryParse(txtX.Text, out X) || !int.TryParse(txtY.Text, out Y) || !int.TryParse(txtWide.Text, out wide) || !int.TryParse(txtLong.Text, out Long))
             {
                 return;
             }
-
-            int X = int.Parse(txtX.Text);
-            int Y = int.Parse(txtY.Text);
-            int wide = int.Parse(txtWide.Text);
-            int Long = int.Parse(txtLong.Text);
 
             Rectangle rectangle = new Rectangle(X, Y, wide, Long);
             // All four position boxes carry the Tag "Rectangle", so whichever box raised the
@@ -190,8 +188,7 @@ namespace DockForms.symeDexAttribute
             panelSelfIncreasingData.Visible = false;
             panelDatabaseData.Visible = false;
 
-            // Indexes 1 and 2 both show the database panel; the self-increasing panel stays hidden
-            // for every index.
+            // Index 1 shows the database panel and 2 the self-increasing panel.
             switch (cmbDataSources.SelectedIndex)
             {
                 case 0:
@@ -202,7 +199,7 @@ namespace DockForms.symeDexAttribute
                     panelDatabaseData.Visible = true;        
                     break;
                 case 2:
-                    panelDatabaseData.Visible = true;
+                    panelSelfIncreasingData.Visible = true;
                     break;
             }
 

@@ -122,26 +122,29 @@ namespace DockForms.symeDexAttribute
 
 			txtInitialValue.Text = dgb.InitialValue;
 			txtRecursiveVariable.Text = dgb.AddedValue;
-			if (dgb.InitialValue != null && dgb.AddedValue != null && dgb.EndValue != "")
+			long end, initial, added;
+			if (long.TryParse(dgb.EndValue, out end) && long.TryParse(dgb.InitialValue, out initial) && long.TryParse(dgb.AddedValue, out added) && added != 0)
 			{
 
 				// Count of serial values: (End - Initial) / Added, with integer division. For
 				// example, initial 1, step 2 and end 11 give (11 - 1) / 2 = 5.
-				txtQuantity.Text = ((long.Parse(dgb.EndValue) - long.Parse(dgb.InitialValue)) / long.Parse(dgb.AddedValue)).ToString();
+				txtQuantity.Text = ((end - initial) / added).ToString();
 			}
 			else
 			{
 				txtQuantity.Text = "";
 			}
-			// The X handler is detached while X is set, so no rectangle is sent that mixes the new
-			// X with the old Y, width and height.
+			// The X and Y handlers are detached while the four boxes are set, so no rectangle is
+			// sent that mixes the new values with the old ones.
 			txtX.TextChanged -= BarCodeposition_TextChanged;
+			txtY.TextChanged -= BarCodeposition_TextChanged;
 			txtX.Text = dgb.Rectangle.X.ToString();
 
-			txtX.TextChanged += BarCodeposition_TextChanged;
 			txtY.Text = dgb.Rectangle.Y.ToString();
 			txtLong.Text = dgb.Rectangle.Height.ToString();
 			txtWide.Text = dgb.Rectangle.Width.ToString();
+			txtX.TextChanged += BarCodeposition_TextChanged;
+			txtY.TextChanged += BarCodeposition_TextChanged;
 
 			// Setting the text fires BarcodeFont_TextChanged, wired in the constructor. That call
 			// also refreshes the type field that txtText_KeyPress filters on.
@@ -332,16 +335,13 @@ namespace DockForms.symeDexAttribute
 		/// <param name="e"></param>
 		private void BarCodeposition_TextChanged(object sender, EventArgs e)
 		{
-			// All four boxes must be non-empty. Width and height have no handler of their own, so
+			// All four boxes must hold a number. Width and height have no handler of their own, so
 			// their values go out with the next X or Y change.
-			if (!(txtX.Text.Length >= 1 && txtY.Text.Length >= 1 && txtWide.Text.Length >= 1 && txtLong.Text.Length >= 1))
+			int x, y, width, heigth;
+			if (!(int.TryParse(txtX.Text, out x) && int.TryParse(txtY.Text, out y) && int.TryParse(txtWide.Text, out width) && int.TryParse(txtLong.Text, out heigth)))
 			{
 				return;
 			}
-				int x = int.Parse(txtX.Text);
-				int y = int.Parse(txtY.Text);
-				int width = int.Parse(txtWide.Text);
-				int heigth = int.Parse(txtLong.Text);
 				Rectangle rect = new Rectangle(x, y, width, heigth);
 
 				// All four position boxes carry the Tag "Rectangle".

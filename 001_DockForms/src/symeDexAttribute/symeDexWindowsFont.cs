@@ -50,11 +50,12 @@ namespace DockForms.symeDexAttribute
             this.cmbDataSources.SelectedIndex = dwt.DataSource.DataSourceType;
             this.txtInitialValue.Text = dwt.InitialValue;
             this.txtRecursiveVariable.Text = dwt.AddedValue;
-            if (dwt.InitialValue != null && dwt.AddedValue != null && dwt.EndValue != "")
+            long end, initial, added;
+            if (long.TryParse(dwt.EndValue, out end) && long.TryParse(dwt.InitialValue, out initial) && long.TryParse(dwt.AddedValue, out added) && added != 0)
             {
                 // Integer division gives the number of steps from start to end; for example an end
                 // of 100, a start of 1 and a step of 10 give 99 / 10 = 9.
-                this.txtQuantity.Text = ((long.Parse(dwt.EndValue) - long.Parse(dwt.InitialValue)) / long.Parse(dwt.AddedValue)).ToString();
+                this.txtQuantity.Text = ((end - initial) / added).ToString();
             }
             else
             {
@@ -66,11 +67,13 @@ namespace DockForms.symeDexAttribute
             font = dwt.Font;
             //外觀屬性連動
             this.txtX.TextChanged -= new System.EventHandler(Style_TextChanged);//避免觸發重疊
+            this.txtY.TextChanged -= new System.EventHandler(Style_TextChanged);//避免觸發重疊
             this.txtX.Text = dwt.Rectangle.X.ToString();
-            this.txtX.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
             this.txtY.Text = dwt.Rectangle.Y.ToString();
             this.txtLong.Text = dwt.Rectangle.Height.ToString();
             this.txtWide.Text = dwt.Rectangle.Width.ToString();
+            this.txtX.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
+            this.txtY.TextChanged += new System.EventHandler(Style_TextChanged);//啟用訊息接收
             this.cmbRotationAngle.Text = dwt.AngleRound.ToString();
             this.cheAutoWrap.Checked = dwt.AutoWrap;
             // BoxWidth must lie within the control's range of 1..1200, or the assignment throws.
