@@ -422,6 +422,16 @@ namespace LabelDesigner.Tests
             Modal(form.Close, Press(DialogResult.No));
             Assert.True(form.IsDisposed || !form.Visible);
             Assert.Contains("Graphics_Values", File.ReadAllText(path));
+
+            // With two changed labels, the other one is asked after the active one is saved.
+            form = StartWithObjects();
+            Call(form, "OnNewDocumentClicked", null, EventArgs.Empty);
+            Area(form).SetActiveTool("Text");
+            ClickCanvas(form, 10, 10);
+            texts = Modal(form.Close, Press(DialogResult.Yes), FileName(TempFile(".lab")), Press(DialogResult.Cancel));
+            Assert.Equal(2, texts.Count(t => t == PublicLanguage._IsSave));
+            Assert.True(form.Visible);
+            Close(form);
         }
 
         [Fact]

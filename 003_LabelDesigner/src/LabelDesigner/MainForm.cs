@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DrawToolLib;
@@ -775,7 +776,7 @@ namespace LabelDesigner
 
         /// <summary>
         /// Only a close started by the user is checked, and only when the active document is dirty.
-        /// The other MDI children are asked in turn only after the active document returns "OK".
+        /// The other labels with changes are asked in turn only after the active document returns "OK".
         /// </summary>
         private void ConfirmDocumentsOnClose(object sender, FormClosingEventArgs e)
         {
@@ -792,7 +793,9 @@ namespace LabelDesigner
 
                     if (closeResult == "OK")
                     {
-                        foreach (var child in this.MdiChildren)
+                        // The labels are the dock panel's documents (no MDI children in its window style).
+                        DockForms.LabelDoc active = GetActiveDocument();
+                        foreach (var child in dockPanel.Documents.OfType<DockForms.LabelDoc>().Where(d => d != active && d.Dirty).ToArray())
                         {
                             var currentDoc = (DockForms.LabelDoc)child;
                             string closeChildResult = docManager.CloseDocument(currentDoc,
