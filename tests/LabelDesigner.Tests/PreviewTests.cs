@@ -130,6 +130,12 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(Expected(form, new[] { "0005" }, new[] { "0006" }, new[] { "0007" }), pages);
+            // A step of zero, as a label file may hold, gives no number: one page with the object's own text.
+            Area(form).ClearSelection();
+            Area(form).GraphicsList[0].AddedValue = "0";
+            pages.Clear();
+            Preview(form, pages);
+            Assert.Equal(new[] { Png(Area(form).GetLabelImage()) }, pages);
             End(form);
         }
 

@@ -336,9 +336,9 @@ namespace LabelDesigner.Hepler
                             long AddedV = long.Parse(graphicsList[i].AddedValue);
                             long Endvalue = long.Parse(graphicsList[i].EndValue);
                             // The end value is excluded: 0005 to 0008 step 1 gives 0005, 0006,
-                            // 0007. A step of zero or less never ends when the start is below the
-                            // end.
-                            for (long start = IniValue; start < Endvalue; start += AddedV)
+                            // 0007. A step of zero or less gives no number, as its end is never
+                            // reached.
+                            for (long start = IniValue; start < Endvalue && AddedV > 0; start += AddedV)
                             {
                                 alldataModel.Data.Add(start.ToString().PadLeft(Length, '0'));
                             }
