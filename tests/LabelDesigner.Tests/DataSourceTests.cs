@@ -79,6 +79,7 @@ namespace LabelDesigner.Tests
         public void ConnectionStringTakesTheSqlBranch()
         {
             Assert.Throws<SqlException>(() => DataSourceReader.GetTables("Server=localhost,1;Database=Labels;Connect Timeout=1"));
+            Assert.Throws<SqlException>(() => DataSourceReader.GetTables("Server=127.0.0.1,1;Database=Labels;Connect Timeout=1"));
         }
     }
 }

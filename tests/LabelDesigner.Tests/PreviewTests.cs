@@ -147,6 +147,13 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(Expected(form, new[] { "1001" }, new[] { "1002" }, new[] { "1003" }, new[] { "1004" }), pages);
+            // A connection string with a dotted server address is a database, not a missing file.
+            ((DrawGeneralBarcode)Area(form).GraphicsList[0]).DataSource.ConnectionStr = "Server=127.0.0.1,1;Database=Labels;Connect Timeout=1";
+            pages.Clear();
+            List<string> texts = Preview(form, pages);
+            Assert.DoesNotContain(texts, t => t.StartsWith(PublicLanguage._FileDoesNotExist));
+            Assert.Equal(PublicLanguage._PreviewFailed, texts.Last());
+            Assert.Empty(pages);
             End(form);
         }
 

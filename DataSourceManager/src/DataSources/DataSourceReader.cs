@@ -14,7 +14,7 @@ namespace DataSourceManager.DataSources
     {
         public static bool IsFile(string connectionStr)
         {
-            return !string.IsNullOrEmpty(Path.GetExtension(connectionStr));
+            return !connectionStr.Contains("=") && !string.IsNullOrEmpty(Path.GetExtension(connectionStr));
         }
 
         public static List<string> GetTables(string connectionStr)

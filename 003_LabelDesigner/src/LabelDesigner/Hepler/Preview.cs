@@ -371,9 +371,9 @@ namespace LabelDesigner.Hepler
 
         private static bool IsFile(string file)
         {
-            // A connection string has no extension and a spreadsheet path has one, which is how
-            // the two sources are told apart.
-            return !string.IsNullOrEmpty(Path.GetExtension(file));
+            // A connection string holds name=value pairs and a spreadsheet path has an extension,
+            // which is how the two sources are told apart.
+            return !file.Contains("=") && !string.IsNullOrEmpty(Path.GetExtension(file));
         }
 
         /// <summary>  
