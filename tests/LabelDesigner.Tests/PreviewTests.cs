@@ -218,6 +218,19 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(new[] { Png(Area(form).GetLabelImage()) }, pages);
+            // A label in the program's Label folder is recorded under its own name.
+            string name = Path.GetFileName(TempFile(".lab")), label = AppDomain.CurrentDomain.BaseDirectory + "Label\\" + name;
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Label");
+            Area(form).SaveLabel(label);
+            End(form);
+            form = Start(label);
+            string offered = null;
+            Modal(() => Call(form, "OnKeyDown", null, new KeyEventArgs(Keys.Control | Keys.P)), f =>
+            {
+                offered = f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text;
+                FileName(TempFile(".lab"))(f);
+            });
+            Assert.Equal(name, offered);
             End(form);
         }
     }

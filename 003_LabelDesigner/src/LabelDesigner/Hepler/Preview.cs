@@ -46,10 +46,9 @@ namespace LabelDesigner.Hepler
             DelectDir(AppDomain.CurrentDomain.BaseDirectory + "LabelPreview");
             if (filename.Contains(AppDomain.CurrentDomain.BaseDirectory + "Label\\"))
             {
-                // The replacement has no trailing separator, so a file under Label\ becomes
-                // LabelPreviewname; ReadData looks up the conf by base name, so both paths must
-                // agree.
-                filename = filename.Replace(AppDomain.CurrentDomain.BaseDirectory + "Label\\", AppDomain.CurrentDomain.BaseDirectory + "LabelPreview");
+                // A file under Label\ becomes the same name under LabelPreview\; ReadData looks up
+                // the conf by base name, so both paths must agree.
+                filename = filename.Replace(AppDomain.CurrentDomain.BaseDirectory + "Label\\", AppDomain.CurrentDomain.BaseDirectory + "LabelPreview\\");
             }
             // Kept static so ReadData can build the conf path without arguments; it holds the name
             // before SaveDocumen may change it through ref.
