@@ -303,24 +303,28 @@ namespace LabelDesigner.Hepler
                                 List<string[]> readdataSql = new List<string[]>();
                                 int filedCount = 1;
                                 //创建Connection连接对象
-                                SqlConnection _connection = new SqlConnection(ConnectionStr);
-                                List<string> _dataSQL = new List<string>();
-                                _connection.Open();
-
-                                SqlCommand sqlCommand = new SqlCommand(QuerySql, _connection);
-                                SqlDataReader _dataReader = sqlCommand.ExecuteReader();
-                                while (_dataReader.Read())
+                                using (SqlConnection _connection = new SqlConnection(ConnectionStr))
                                 {
-                                    // Only the first column of each row is used, converted to
-                                    // text; a null database value becomes an empty string.
-                                    _dataSQL.Add(_dataReader.GetValue(0).ToString());
-                                    filedCount++;
+                                    List<string> _dataSQL = new List<string>();
+                                    _connection.Open();
+
+                                    SqlCommand sqlCommand = new SqlCommand(QuerySql, _connection);
+                                    using (SqlDataReader _dataReader = sqlCommand.ExecuteReader())
+                                    {
+                                        while (_dataReader.Read())
+                                        {
+                                            // Only the first column of each row is used, converted to
+                                            // text; a null database value becomes an empty string.
+                                            _dataSQL.Add(_dataReader.GetValue(0).ToString());
+                                            filedCount++;
+                                        }
+                                    }
+                                    string[] readSqlLine = _dataSQL.ToArray();
+                                    readdataSql.Add(readSqlLine);
+                                    filedCount = 1;
+                                    _connection.Close();
+                                    alldataModel.Data = readdataSql[0].ToList();
                                 }
-                                string[] readSqlLine = _dataSQL.ToArray();
-                                readdataSql.Add(readSqlLine);
-                                filedCount = 1;
-                                _connection.Close();
-                                alldataModel.Data = readdataSql[0].ToList();
                             }
                             alldata.Add(alldataModel);
                             break;
@@ -437,13 +441,13 @@ namespace LabelDesigner.Hepler
 
                 DataRow dataRow = dt.NewRow();
 
-                // Data cells are stored by sheet column index, which matches the table column only
-                // when the header starts at column 0.
+                // Data cells are stored under the header's column, counted from the header's first
+                // cell; cells left of the header have no column.
                 for (int j = row1.FirstCellNum; j < cellCount; j++)//填充剩余行列
                 {
-                    if (j < 0) continue;
+                    if (j < row.FirstCellNum) continue;
                     if (row1.GetCell(j) != null)
-                        dataRow[j] = row1.GetCell(j).ToString();
+                        dataRow[j - row.FirstCellNum] = row1.GetCell(j).ToString();
                 }
 
                 dt.Rows.Add(dataRow);
