@@ -152,8 +152,11 @@ namespace LabelDesigner.AidForm.LoginForm
 				{
 					nameValueCollection.Add(fieldInfo2.Name, fieldInfo2.GetValue(sendRegisterPost).ToString());
 				}
-				WebClient webClient = new WebClient();
-				byte[] bytes = webClient.UploadValues(uriString, "", nameValueCollection);
+				byte[] bytes;
+				using (WebClient webClient = new WebClient())
+				{
+					bytes = webClient.UploadValues(uriString, "POST", nameValueCollection);
+				}
 				string @string = Encoding.UTF8.GetString(bytes);
 				RootRegisterBean rootRegisterBean = JsonConvert.DeserializeObject<RootRegisterBean>(@string);
 				if (rootRegisterBean.ret == Res.GetString("Token_357"))
@@ -169,8 +172,9 @@ namespace LabelDesigner.AidForm.LoginForm
 					MessageBox.Show(rootRegisterBean.msg);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 
@@ -194,6 +198,8 @@ namespace LabelDesigner.AidForm.LoginForm
 			if (string.IsNullOrEmpty(txtPW.Text))
 			{
 				txtPW.Text = pwHui;
+				// The placeholder shown again is no password.
+				pwErro = string.Empty;
 				txtPW.ForeColor = Color.Gray;
 			}
 		}
