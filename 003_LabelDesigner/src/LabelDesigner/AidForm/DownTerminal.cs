@@ -175,6 +175,7 @@ namespace LabelDesigner.AidForm
                 // continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
                 // and 4 become 1, 2 and 3, and i becomes 4.
                 i = 1;
+                NameValueCollection renumbered = new NameValueCollection();
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
                 {
                     DataRow tableRow = Realtable.NewRow();
@@ -191,9 +192,11 @@ namespace LabelDesigner.AidForm
                     //未被选中的行保留下来
                     if (isCheck)
                     {
-                        // Only the ID column is renumbered. nvc stays keyed by the old IDs, so
-                        // file links follow the number, not the terminal.
+                        // The ID column is renumbered, and the terminal's files in nvc move to
+                        // the new ID with it.
                         tableRow[0] = i;
+                        foreach (string file in nvc.GetValues(dr.Cells[0].Value.ToString()) ?? new string[0])
+                            renumbered.Add(i.ToString(), file);
                         for (int k = 1; k < dr.Cells.Count; k++)
                         {
                             tableRow[k] = dr.Cells[k].Value;
@@ -203,6 +206,7 @@ namespace LabelDesigner.AidForm
                     }
                 }
 
+                nvc = renumbered;
                 dataGridView1.DataSource = Realtable;
             }
         }
@@ -305,14 +309,9 @@ namespace LabelDesigner.AidForm
                                                     {
                                                         if (Int32.Parse(xmlreader.Value) > 0)
                                                         {
-                                                            // Only the flag of the last block read decides
-                                                            // docRow. An earlier positive flag is overwritten by
-                                                            // a later non-positive one.
+                                                            // Any block with a positive flag sets docRow; a later
+                                                            // non-positive one leaves it set.
                                                             docRow = true;
-                                                        }
-                                                        else
-                                                        {
-                                                            docRow = false;
                                                         }
                                                     }
                                                     catch (Exception e1)
@@ -410,10 +409,20 @@ namespace LabelDesigner.AidForm
                 string ss = Oblara.obleTix.HMark.stra[3254] + download;
                 byte[] bufferrr = Encoding.UTF8.GetBytes(ss);
                 Socket clientggSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                clientggSocket.Connect(iep);
-                clientggSocket.Send(bufferrr);
-                clientggSocket.Close();
-                MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
+                try
+                {
+                    clientggSocket.Connect(iep);
+                    clientggSocket.Send(bufferrr);
+                    clientggSocket.Close();
+                    MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
+                }
+                catch
+                {
+                    // An unreachable terminal gets the message of a failed file instead of an
+                    // unhandled exception.
+                    clientggSocket.Close();
+                    MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
+                }
             }
         }
 
@@ -1334,9 +1343,8 @@ namespace LabelDesigner.AidForm
                 File.Copy(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4076], System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[3266] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4076]);
                 File.Copy(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[3992], System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[3266] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[3992]);
 
-                // A relative zip name is created in the process's current directory. The code
-                // below reads it from the base directory, so the two must be the same.
-                if (CompressDirectory(System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[4315], DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4006], ""))
+                // The zip is created in the base directory, where the code below reads it.
+                if (CompressDirectory(System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[4315], AppDomain.CurrentDomain.BaseDirectory + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4006], ""))
                 {
                     // An existing archive is deleted first, because File.Copy without overwrite
                     // throws if the target exists.
