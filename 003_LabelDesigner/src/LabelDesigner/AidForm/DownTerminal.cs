@@ -252,6 +252,7 @@ namespace LabelDesigner.AidForm
                             // them: index 0 is the label file and index 1 is the parameter file.
                             // count walks 0 then 1.
                             path1 = nvc.GetValues(row.Cells[0].Value.ToString())[count];
+                            Socket clientSocket = null;
                             try
                             {
                                 FileInfo fileRow1 = new FileInfo(path1);
@@ -260,7 +261,7 @@ namespace LabelDesigner.AidForm
 
 
                                 byte[] buffer1 = Encoding.UTF8.GetBytes(fileName);
-                                Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                                clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                                 clientSocket.Connect(iep);
 
                                 //发送文件名
@@ -270,13 +271,15 @@ namespace LabelDesigner.AidForm
                                 // This pause separates the name packet from the content packet on
                                 // the same connection. Without it they may arrive merged.
                                 Thread.Sleep(100);
-                                StreamReader reader = new StreamReader(path1);
-                                string text = reader.ReadToEnd();
+                                string text;
+                                using (StreamReader reader = new StreamReader(path1))
+                                {
+                                    text = reader.ReadToEnd();
+                                }
                                 byte[] buffer = Encoding.UTF8.GetBytes(text);
 
                                 //发送文件内容
                                 clientSocket.Send(buffer);
-                                reader.Close();
                                 // Only the label file, at index 0, is parsed for variables. The
                                 // parameter file is just forwarded.
                                 if (count == 0)
@@ -293,7 +296,7 @@ namespace LabelDesigner.AidForm
                                     int labelcount = Int32.Parse(labelattribute.Attributes[Oblara.obleTix.HMark.stra[3238]].Value);
 
                                     StreamReader xmlread = new StreamReader(path1);
-                                    using (XmlReader xmlreader = XmlReader.Create(xmlread))
+                                    using (XmlReader xmlreader = XmlReader.Create(xmlread, new XmlReaderSettings { CloseInput = true }))
                                     {
                                         for (int i = 0; i < labelcount; i++)
                                         {
@@ -385,6 +388,7 @@ namespace LabelDesigner.AidForm
                             }
                             catch
                             {
+                                if (clientSocket != null) clientSocket.Close();
                                 MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
                                 // A failure on either file stops this terminal's loop. count is
                                 // reset below, so the next selected row still starts at file 0.
@@ -868,12 +872,12 @@ namespace LabelDesigner.AidForm
                 DataRow dr = xlsxData.NewRow();
                 for (int i = rowdata.FirstCellNum; i < columns; ++i)
                 {
-                    if (rowdata.GetCell(i) == null)
+                    if (i < header.FirstCellNum || rowdata.GetCell(i) == null)
                         continue;    //去除空白单元格
 
-                    // The cell index is used as the DataTable column index. This lines up only
-                    // when the header starts at cell 0.
-                    dr[i] = rowdata.GetCell(i).ToString();
+                    // The cell is stored under the header's column, counted from the header's
+                    // first cell.
+                    dr[i - header.FirstCellNum] = rowdata.GetCell(i).ToString();
                 }
                 xlsxData.Rows.Add(dr);
 
@@ -890,8 +894,8 @@ namespace LabelDesigner.AidForm
         private void saveDataGirdViewTOFile(DataTable dtblData)
         {
 
-            // With an empty table nothing is written, so the previously saved list file stays as
-            // it was.
+            // With an empty table nothing is written, and the previously saved list file is
+            // deleted, so the deleted terminals do not come back.
             if (dtblData.Rows.Count > 0)
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -938,7 +942,7 @@ namespace LabelDesigner.AidForm
             }
             else
             {
-
+                if (File.Exists(Oblara.obleTix.HMark.stra[3754])) File.Delete(Oblara.obleTix.HMark.stra[3754]);
             }
         }
 
