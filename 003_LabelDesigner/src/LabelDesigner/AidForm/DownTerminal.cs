@@ -1309,13 +1309,17 @@ namespace LabelDesigner.AidForm
                         string FileName = sfd.FileName;
                         doc.Save(FileName);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {
                     doc.Save(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4312]);
                 }
-                // This message box is reached even when the save dialog above is cancelled and
-                // nothing is written.
+                // A cancelled save dialog returns above, so this message is shown only when the
+                // file was written.
                 MessageBox.Show(Oblara.obleTix.HMark.stra[3956]);
             }
             catch (Exception e1)
