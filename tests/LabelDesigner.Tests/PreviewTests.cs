@@ -130,6 +130,12 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(Expected(form, new[] { "0005" }, new[] { "0006" }, new[] { "0007" }), pages);
+            // A step of zero, as a label file may hold, gives no number: one page with the object's own text.
+            Area(form).ClearSelection();
+            Area(form).GraphicsList[0].AddedValue = "0";
+            pages.Clear();
+            Preview(form, pages);
+            Assert.Equal(new[] { Png(Area(form).GetLabelImage()) }, pages);
             End(form);
         }
 
@@ -141,6 +147,13 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(Expected(form, new[] { "1001" }, new[] { "1002" }, new[] { "1003" }, new[] { "1004" }), pages);
+            // A connection string with a dotted server address is a database, not a missing file.
+            ((DrawGeneralBarcode)Area(form).GraphicsList[0]).DataSource.ConnectionStr = "Server=127.0.0.1,1;Database=Labels;Connect Timeout=1";
+            pages.Clear();
+            List<string> texts = Preview(form, pages);
+            Assert.DoesNotContain(texts, t => t.StartsWith(PublicLanguage._FileDoesNotExist));
+            Assert.Equal(PublicLanguage._PreviewFailed, texts.Last());
+            Assert.Empty(pages);
             End(form);
         }
 
@@ -205,6 +218,19 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(new[] { Png(Area(form).GetLabelImage()) }, pages);
+            // A label in the program's Label folder is recorded under its own name.
+            string name = Path.GetFileName(TempFile(".lab")), label = AppDomain.CurrentDomain.BaseDirectory + "Label\\" + name;
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "Label");
+            Area(form).SaveLabel(label);
+            End(form);
+            form = Start(label);
+            string offered = null;
+            Modal(() => Call(form, "OnKeyDown", null, new KeyEventArgs(Keys.Control | Keys.P)), f =>
+            {
+                offered = f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text;
+                FileName(TempFile(".lab"))(f);
+            });
+            Assert.Equal(name, offered);
             End(form);
         }
     }

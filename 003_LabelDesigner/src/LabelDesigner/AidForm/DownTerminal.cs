@@ -175,6 +175,7 @@ namespace LabelDesigner.AidForm
                 // continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
                 // and 4 become 1, 2 and 3, and i becomes 4.
                 i = 1;
+                NameValueCollection renumbered = new NameValueCollection();
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
                 {
                     DataRow tableRow = Realtable.NewRow();
@@ -191,9 +192,11 @@ namespace LabelDesigner.AidForm
                     //未被选中的行保留下来
                     if (isCheck)
                     {
-                        // Only the ID column is renumbered. nvc stays keyed by the old IDs, so
-                        // file links follow the number, not the terminal.
+                        // The ID column is renumbered, and the terminal's files in nvc move to
+                        // the new ID with it.
                         tableRow[0] = i;
+                        foreach (string file in nvc.GetValues(dr.Cells[0].Value.ToString()) ?? new string[0])
+                            renumbered.Add(i.ToString(), file);
                         for (int k = 1; k < dr.Cells.Count; k++)
                         {
                             tableRow[k] = dr.Cells[k].Value;
@@ -203,6 +206,7 @@ namespace LabelDesigner.AidForm
                     }
                 }
 
+                nvc = renumbered;
                 dataGridView1.DataSource = Realtable;
             }
         }
@@ -248,6 +252,7 @@ namespace LabelDesigner.AidForm
                             // them: index 0 is the label file and index 1 is the parameter file.
                             // count walks 0 then 1.
                             path1 = nvc.GetValues(row.Cells[0].Value.ToString())[count];
+                            Socket clientSocket = null;
                             try
                             {
                                 FileInfo fileRow1 = new FileInfo(path1);
@@ -256,7 +261,7 @@ namespace LabelDesigner.AidForm
 
 
                                 byte[] buffer1 = Encoding.UTF8.GetBytes(fileName);
-                                Socket clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                                clientSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                                 clientSocket.Connect(iep);
 
                                 //发送文件名
@@ -266,13 +271,15 @@ namespace LabelDesigner.AidForm
                                 // This pause separates the name packet from the content packet on
                                 // the same connection. Without it they may arrive merged.
                                 Thread.Sleep(100);
-                                StreamReader reader = new StreamReader(path1);
-                                string text = reader.ReadToEnd();
+                                string text;
+                                using (StreamReader reader = new StreamReader(path1))
+                                {
+                                    text = reader.ReadToEnd();
+                                }
                                 byte[] buffer = Encoding.UTF8.GetBytes(text);
 
                                 //发送文件内容
                                 clientSocket.Send(buffer);
-                                reader.Close();
                                 // Only the label file, at index 0, is parsed for variables. The
                                 // parameter file is just forwarded.
                                 if (count == 0)
@@ -289,7 +296,7 @@ namespace LabelDesigner.AidForm
                                     int labelcount = Int32.Parse(labelattribute.Attributes[Oblara.obleTix.HMark.stra[3238]].Value);
 
                                     StreamReader xmlread = new StreamReader(path1);
-                                    using (XmlReader xmlreader = XmlReader.Create(xmlread))
+                                    using (XmlReader xmlreader = XmlReader.Create(xmlread, new XmlReaderSettings { CloseInput = true }))
                                     {
                                         for (int i = 0; i < labelcount; i++)
                                         {
@@ -305,14 +312,9 @@ namespace LabelDesigner.AidForm
                                                     {
                                                         if (Int32.Parse(xmlreader.Value) > 0)
                                                         {
-                                                            // Only the flag of the last block read decides
-                                                            // docRow. An earlier positive flag is overwritten by
-                                                            // a later non-positive one.
+                                                            // Any block with a positive flag sets docRow; a later
+                                                            // non-positive one leaves it set.
                                                             docRow = true;
-                                                        }
-                                                        else
-                                                        {
-                                                            docRow = false;
                                                         }
                                                     }
                                                     catch (Exception e1)
@@ -386,6 +388,7 @@ namespace LabelDesigner.AidForm
                             }
                             catch
                             {
+                                if (clientSocket != null) clientSocket.Close();
                                 MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
                                 // A failure on either file stops this terminal's loop. count is
                                 // reset below, so the next selected row still starts at file 0.
@@ -410,10 +413,20 @@ namespace LabelDesigner.AidForm
                 string ss = Oblara.obleTix.HMark.stra[3254] + download;
                 byte[] bufferrr = Encoding.UTF8.GetBytes(ss);
                 Socket clientggSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                clientggSocket.Connect(iep);
-                clientggSocket.Send(bufferrr);
-                clientggSocket.Close();
-                MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
+                try
+                {
+                    clientggSocket.Connect(iep);
+                    clientggSocket.Send(bufferrr);
+                    clientggSocket.Close();
+                    MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
+                }
+                catch
+                {
+                    // An unreachable terminal gets the message of a failed file instead of an
+                    // unhandled exception.
+                    clientggSocket.Close();
+                    MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
+                }
             }
         }
 
@@ -859,12 +872,12 @@ namespace LabelDesigner.AidForm
                 DataRow dr = xlsxData.NewRow();
                 for (int i = rowdata.FirstCellNum; i < columns; ++i)
                 {
-                    if (rowdata.GetCell(i) == null)
+                    if (i < header.FirstCellNum || rowdata.GetCell(i) == null)
                         continue;    //去除空白单元格
 
-                    // The cell index is used as the DataTable column index. This lines up only
-                    // when the header starts at cell 0.
-                    dr[i] = rowdata.GetCell(i).ToString();
+                    // The cell is stored under the header's column, counted from the header's
+                    // first cell.
+                    dr[i - header.FirstCellNum] = rowdata.GetCell(i).ToString();
                 }
                 xlsxData.Rows.Add(dr);
 
@@ -881,8 +894,8 @@ namespace LabelDesigner.AidForm
         private void saveDataGirdViewTOFile(DataTable dtblData)
         {
 
-            // With an empty table nothing is written, so the previously saved list file stays as
-            // it was.
+            // With an empty table nothing is written, and the previously saved list file is
+            // deleted, so the deleted terminals do not come back.
             if (dtblData.Rows.Count > 0)
             {
                 XmlDocument xmlDoc = new XmlDocument();
@@ -929,7 +942,7 @@ namespace LabelDesigner.AidForm
             }
             else
             {
-
+                if (File.Exists(Oblara.obleTix.HMark.stra[3754])) File.Delete(Oblara.obleTix.HMark.stra[3754]);
             }
         }
 
@@ -1296,13 +1309,17 @@ namespace LabelDesigner.AidForm
                         string FileName = sfd.FileName;
                         doc.Save(FileName);
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {
                     doc.Save(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4312]);
                 }
-                // This message box is reached even when the save dialog above is cancelled and
-                // nothing is written.
+                // A cancelled save dialog returns above, so this message is shown only when the
+                // file was written.
                 MessageBox.Show(Oblara.obleTix.HMark.stra[3956]);
             }
             catch (Exception e1)
@@ -1334,9 +1351,8 @@ namespace LabelDesigner.AidForm
                 File.Copy(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4076], System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[3266] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4076]);
                 File.Copy(DocManager.RecordFilePath + Oblara.obleTix.HMark.stra[3928] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[3992], System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[3266] + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[3992]);
 
-                // A relative zip name is created in the process's current directory. The code
-                // below reads it from the base directory, so the two must be the same.
-                if (CompressDirectory(System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[4315], DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4006], ""))
+                // The zip is created in the base directory, where the code below reads it.
+                if (CompressDirectory(System.AppDomain.CurrentDomain.BaseDirectory + Oblara.obleTix.HMark.stra[4315], AppDomain.CurrentDomain.BaseDirectory + DocManager.RecordFileName + Oblara.obleTix.HMark.stra[4006], ""))
                 {
                     // An existing archive is deleted first, because File.Copy without overwrite
                     // throws if the target exists.

@@ -46,10 +46,9 @@ namespace LabelDesigner.Hepler
             DelectDir(AppDomain.CurrentDomain.BaseDirectory + "LabelPreview");
             if (filename.Contains(AppDomain.CurrentDomain.BaseDirectory + "Label\\"))
             {
-                // The replacement has no trailing separator, so a file under Label\ becomes
-                // LabelPreviewname; ReadData looks up the conf by base name, so both paths must
-                // agree.
-                filename = filename.Replace(AppDomain.CurrentDomain.BaseDirectory + "Label\\", AppDomain.CurrentDomain.BaseDirectory + "LabelPreview");
+                // A file under Label\ becomes the same name under LabelPreview\; ReadData looks up
+                // the conf by base name, so both paths must agree.
+                filename = filename.Replace(AppDomain.CurrentDomain.BaseDirectory + "Label\\", AppDomain.CurrentDomain.BaseDirectory + "LabelPreview\\");
             }
             // Kept static so ReadData can build the conf path without arguments; it holds the name
             // before SaveDocumen may change it through ref.
@@ -304,24 +303,28 @@ namespace LabelDesigner.Hepler
                                 List<string[]> readdataSql = new List<string[]>();
                                 int filedCount = 1;
                                 //创建Connection连接对象
-                                SqlConnection _connection = new SqlConnection(ConnectionStr);
-                                List<string> _dataSQL = new List<string>();
-                                _connection.Open();
-
-                                SqlCommand sqlCommand = new SqlCommand(QuerySql, _connection);
-                                SqlDataReader _dataReader = sqlCommand.ExecuteReader();
-                                while (_dataReader.Read())
+                                using (SqlConnection _connection = new SqlConnection(ConnectionStr))
                                 {
-                                    // Only the first column of each row is used, converted to
-                                    // text; a null database value becomes an empty string.
-                                    _dataSQL.Add(_dataReader.GetValue(0).ToString());
-                                    filedCount++;
+                                    List<string> _dataSQL = new List<string>();
+                                    _connection.Open();
+
+                                    SqlCommand sqlCommand = new SqlCommand(QuerySql, _connection);
+                                    using (SqlDataReader _dataReader = sqlCommand.ExecuteReader())
+                                    {
+                                        while (_dataReader.Read())
+                                        {
+                                            // Only the first column of each row is used, converted to
+                                            // text; a null database value becomes an empty string.
+                                            _dataSQL.Add(_dataReader.GetValue(0).ToString());
+                                            filedCount++;
+                                        }
+                                    }
+                                    string[] readSqlLine = _dataSQL.ToArray();
+                                    readdataSql.Add(readSqlLine);
+                                    filedCount = 1;
+                                    _connection.Close();
+                                    alldataModel.Data = readdataSql[0].ToList();
                                 }
-                                string[] readSqlLine = _dataSQL.ToArray();
-                                readdataSql.Add(readSqlLine);
-                                filedCount = 1;
-                                _connection.Close();
-                                alldataModel.Data = readdataSql[0].ToList();
                             }
                             alldata.Add(alldataModel);
                             break;
@@ -336,9 +339,9 @@ namespace LabelDesigner.Hepler
                             long AddedV = long.Parse(graphicsList[i].AddedValue);
                             long Endvalue = long.Parse(graphicsList[i].EndValue);
                             // The end value is excluded: 0005 to 0008 step 1 gives 0005, 0006,
-                            // 0007. A step of zero or less never ends when the start is below the
-                            // end.
-                            for (long start = IniValue; start < Endvalue; start += AddedV)
+                            // 0007. A step of zero or less gives no number, as its end is never
+                            // reached.
+                            for (long start = IniValue; start < Endvalue && AddedV > 0; start += AddedV)
                             {
                                 alldataModel.Data.Add(start.ToString().PadLeft(Length, '0'));
                             }
@@ -371,9 +374,9 @@ namespace LabelDesigner.Hepler
 
         private static bool IsFile(string file)
         {
-            // A connection string has no extension and a spreadsheet path has one, which is how
-            // the two sources are told apart.
-            return !string.IsNullOrEmpty(Path.GetExtension(file));
+            // A connection string holds name=value pairs and a spreadsheet path has an extension,
+            // which is how the two sources are told apart.
+            return !file.Contains("=") && !string.IsNullOrEmpty(Path.GetExtension(file));
         }
 
         /// <summary>  
@@ -438,13 +441,13 @@ namespace LabelDesigner.Hepler
 
                 DataRow dataRow = dt.NewRow();
 
-                // Data cells are stored by sheet column index, which matches the table column only
-                // when the header starts at column 0.
+                // Data cells are stored under the header's column, counted from the header's first
+                // cell; cells left of the header have no column.
                 for (int j = row1.FirstCellNum; j < cellCount; j++)//填充剩余行列
                 {
-                    if (j < 0) continue;
+                    if (j < row.FirstCellNum) continue;
                     if (row1.GetCell(j) != null)
-                        dataRow[j] = row1.GetCell(j).ToString();
+                        dataRow[j - row.FirstCellNum] = row1.GetCell(j).ToString();
                 }
 
                 dt.Rows.Add(dataRow);
