@@ -147,6 +147,14 @@ namespace LabelDesigner.Tests
             var pages = new List<string>();
             Preview(form, pages);
             Assert.Equal(Expected(form, new[] { "1001" }, new[] { "1002" }, new[] { "1003" }, new[] { "1004" }), pages);
+            // A workbook whose extension is in capitals is read as the newer format too.
+            ComDataSource source = ((DrawGeneralBarcode)Area(form).GraphicsList[0]).DataSource;
+            string upper = TempFile(".XLSX");
+            File.Copy(source.ConnectionStr, upper, true);
+            source.ConnectionStr = upper;
+            pages.Clear();
+            Preview(form, pages);
+            Assert.Equal(4, pages.Count);
             // A connection string with a dotted server address is a database, not a missing file.
             ((DrawGeneralBarcode)Area(form).GraphicsList[0]).DataSource.ConnectionStr = "Server=127.0.0.1,1;Database=Labels;Connect Timeout=1";
             pages.Clear();

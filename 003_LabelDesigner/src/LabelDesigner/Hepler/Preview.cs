@@ -394,9 +394,9 @@ namespace LabelDesigner.Hepler
             // The file is read into memory so NPOI does not hold a lock on it.
             Stream fs = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(xlsxFile));
             IWorkbook wk = null;
-            // Any name containing ".xlsx" after its first character is opened as the newer format;
-            // all others as the older binary format.
-            if (xlsxFile.IndexOf(".xlsx") > 0)
+            // Any name containing ".xlsx" (in any case) after its first character is opened as the
+            // newer format; all others as the older binary format.
+            if (xlsxFile.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0)
                 wk = new XSSFWorkbook(fs);
             else
                 wk = new HSSFWorkbook(fs);
