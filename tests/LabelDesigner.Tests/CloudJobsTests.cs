@@ -171,7 +171,8 @@ namespace LabelDesigner.Tests
 
         /// <summary>
         /// The shared templates: the folder's name is a category whose templates come ten a page as
-        /// the list scrolls; a search finds them by name; opening one gives a new label.
+        /// the list scrolls; a search finds them by name; opening one gives a new label. The first
+        /// category shows at once, a slow thumbnail holds nothing up, a failed request is shown.
         /// </summary>
         [Fact]
         public void SharedTemplatesByCategoryPagesAndSearchOpenAsANewLabel()
@@ -188,15 +189,42 @@ namespace LabelDesigner.Tests
                 fields["name"] = tag + i;
                 new WebClient().UploadValues(Post.urlCloudTemplateAddFile, fields);
             }
+            // The first of them has its thumbnail on a host that answers when released (at the latest after 10 s).
+            var host = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            host.Start();
+            bool asked = false, served = false;
+            var release = new System.Threading.ManualResetEvent(false);
+            new System.Threading.Thread(() =>
+            {
+                using (var client = host.AcceptTcpClient())
+                {
+                    asked = true;
+                    release.WaitOne(10000);
+                    served = true;
+                    byte[] answer = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
+                    client.GetStream().Write(answer, 0, answer.Length);
+                }
+                host.Stop();
+            }) { IsBackground = true }.Start();
+            var table = global::CloudServer.Program.Load<global::CloudServer.CloudTable>("cloudtemplates");
+            table.folders.Single(x => x.name == folder).data.Single(x => x.name == tag + 0).image_address = "http://127.0.0.1:" + ((IPEndPoint)host.LocalEndpoint).Port + "/0.png";
+            global::CloudServer.Program.Save("cloudtemplates", table);
 
+            string refused = Assert.Throws<WebException>(() => new WebClient().DownloadString("http://127.0.0.1:1/")).Message, shown = null;
             Modal(() => Control<Button>("sharedTemplatesButton").PerformClick(), texts => texts.Count == 1, f =>
             {
                 var cards = Field<FlowLayoutPanel>(f, "panelSheet").Controls;
+                // The first category shows without a click.
+                Until(() => cards.Count > 0 && cards[0].Tag != null);
                 Func<Button> category = () => Field<FlowLayoutPanel>(f, "panelButtons").Controls.OfType<Button>().SingleOrDefault(b => b.Text == folder);
                 Until(() => category() != null);
                 Assert.False(category().InvokeRequired);
                 Call(f, "btn_Click", category(), EventArgs.Empty);
                 Until(() => cards.Count == 10);
+                // The window goes on while a thumbnail is still on its way.
+                Until(() => asked);
+                Assert.False(served);
+                release.Set();
                 // The first page fits without a scroll bar; the wheel over it asks for the next.
                 var sheet = Field<FlowLayoutPanel>(f, "panelSheet");
                 Action wheel = () => Call(sheet, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
@@ -210,6 +238,29 @@ namespace LabelDesigner.Tests
                 search.TextBoxText = tag;
                 Call(f, "bgTextBoxEx1_searcher_ButtonClick", null, EventArgs.Empty);
                 Until(() => cards.Count == 10 && cards.Cast<Control>().All(c => c.Tag.ToString().Contains("," + tag)));
+
+                // Without an answering server a category click shows the failure; the window stays.
+                // (The message box needs a timer of its own: Modal's is busy running this.)
+                var boxes = new Timer { Interval = 50 };
+                boxes.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != f && x.Modal && x.Visible);
+                    if (box == null) return;
+                    shown = Field<string>(box, "msgbox_text");
+                    box.Close();
+                };
+                boxes.Start();
+                Tools.ServerSetting.CloudServer = "http://127.0.0.1:1/";
+                try
+                {
+                    Call(f, "btn_Click", category(), EventArgs.Empty);
+                }
+                finally
+                {
+                    Tools.ServerSetting.CloudServer = TestEnv.CloudServerUrl;
+                    boxes.Dispose();
+                }
+                Assert.Equal(refused, shown);
 
                 search.TextBoxText = search.TextBoxDefaultText;
                 Call(f, "btn_Click", category(), EventArgs.Empty);

@@ -98,13 +98,9 @@ namespace obleTix.AidForm
                 page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
                 if (page != null && page.data != null && page.data.Count > 0)
                 {
+                    // The buttons are created on a pool thread, which also sets
+                    // btnPreviousFolderGet; LoadButtons loads the selected category after them.
                     LoadButtons(page.data);
-                    // The buttons are created on a pool thread, so btnPreviousFolderGet may still
-                    // be null or stale when it is read here. The short sleep gives that work a
-                    // chance to run before the selected category is loaded.
-                    System.Threading.Thread.Sleep(50);
-                    if (btnPreviousFolderGet != null)
-                        LoadSubFolder((int)btnPreviousFolderGet.Tag, pageIndex);
                 }
             }
             catch
@@ -152,35 +148,44 @@ namespace obleTix.AidForm
                     list_button.Add(btn);
                 };
                 WaitCallBack(panelButtons, list_button.ToArray());
+                // Queued after the buttons on the UI thread, once the selection is set.
+                BeginInvoke(new MethodInvoker(() => LoadSubFolder((int)btnPreviousFolderGet.Tag, pageIndex)));
             });
         }
         private void LoadSubFolder(int type_id, int page_index = 1)
         {
             if (page_index == 1)
                 FlowLayoutPanelClear(panelSheet);
-            WebClient wc = new WebClient();
-            wc.Headers.Add("language", Currentlang);
-            NameValueCollection pData = new NameValueCollection();
-            pData["psize"] = string.Format("{0}", pageSize);
-            pData["pno"] = string.Format("{0}", page_index);
-            pData["type_id"] = string.Format("{0}", type_id);
-            pData["search_text"] = "";
-            Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateData, "POST", pData);
-            string result = System.Text.Encoding.UTF8.GetString(response);
-            page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-            if (page != null && page.data != null && page.data.Count > 0)
+            try
             {
-                pageCount = page.count;
-                ThreadPool.QueueUserWorkItem(aa =>
+                WebClient wc = new WebClient();
+                wc.Headers.Add("language", Currentlang);
+                NameValueCollection pData = new NameValueCollection();
+                pData["psize"] = string.Format("{0}", pageSize);
+                pData["pno"] = string.Format("{0}", page_index);
+                pData["type_id"] = string.Format("{0}", type_id);
+                pData["search_text"] = "";
+                Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateData, "POST", pData);
+                string result = System.Text.Encoding.UTF8.GetString(response);
+                page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
+                if (page != null && page.data != null && page.data.Count > 0)
                 {
-                    List<Control> list_panl = new List<Control>();
-                    foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                    pageCount = page.count;
+                    ThreadPool.QueueUserWorkItem(aa =>
                     {
-                        Control pl = CreateSubFolder(data);
-                        list_panl.Add(pl);
-                    }
-                    WaitCallBack(panelSheet, list_panl.ToArray());
-                });
+                        List<Control> list_panl = new List<Control>();
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                        {
+                            Control pl = CreateSubFolder(data);
+                            list_panl.Add(pl);
+                        }
+                        WaitCallBack(panelSheet, list_panl.ToArray());
+                    });
+                }
+            }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
             }
         }
         private void FlowLayoutPanelClear(FlowLayoutPanel panel)
@@ -297,15 +302,15 @@ namespace obleTix.AidForm
                             bm.Dispose();
                         }
                         // A clone is assigned so that mp_temp can be disposed right away while the
-                        // panel keeps its own bitmap.
-                        panel.BackgroundImage = (Bitmap)mp_temp.Clone();
+                        // panel keeps its own bitmap. Only this assignment runs on the UI thread.
+                        Invoke(new MethodInvoker(() => panel.BackgroundImage = (Bitmap)mp_temp.Clone()));
                         mp_temp.Dispose();
                     }
                 };
-                // Everything in up_action runs on the UI thread, including the image download,
-                // because the delegate is passed to Invoke. The try/catch swallows any failure, so
-                // a card whose image fails keeps its plain grey background.
-                Invoke((Action<string>)up_action, "");
+                // up_action runs on this card's task, so the image download and drawing stay off
+                // the UI thread. The try/catch swallows any failure, so a card whose image fails
+                // keeps its plain grey background.
+                up_action("");
             }
             catch
             {
@@ -479,28 +484,35 @@ namespace obleTix.AidForm
             tableLayoutPanel1.RowStyles[0].Height = 60;
             if (page_index == 1)
                 FlowLayoutPanelClear(panelSheet);
-            WebClient wc = new WebClient();
-            wc.Headers.Add("language", Currentlang);
-            NameValueCollection pData = new NameValueCollection();
-            pData["psize"] = string.Format("{0}", pageSize);
-            pData["pno"] = string.Format("{0}", page_index);
-            pData["keyword"] = bgTextBoxEx_searcher.TextBoxText ?? "";
-            Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateSearchData, "POST", pData);
-            string result = System.Text.Encoding.UTF8.GetString(response);
-            page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-            if (page != null && page.data != null && page.data.Count > 0)
+            try
             {
-                pageCount = page.count;
-                ThreadPool.QueueUserWorkItem(aa =>
+                WebClient wc = new WebClient();
+                wc.Headers.Add("language", Currentlang);
+                NameValueCollection pData = new NameValueCollection();
+                pData["psize"] = string.Format("{0}", pageSize);
+                pData["pno"] = string.Format("{0}", page_index);
+                pData["keyword"] = bgTextBoxEx_searcher.TextBoxText ?? "";
+                Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateSearchData, "POST", pData);
+                string result = System.Text.Encoding.UTF8.GetString(response);
+                page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
+                if (page != null && page.data != null && page.data.Count > 0)
                 {
-                    List<Control> cnts = new List<Control>();
-                    foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                    pageCount = page.count;
+                    ThreadPool.QueueUserWorkItem(aa =>
                     {
-                        Control pl = CreateSubFolder(data);
-                        cnts.Add(pl);
-                    }
-                    WaitCallBack(panelSheet, cnts.ToArray());
-                });
+                        List<Control> cnts = new List<Control>();
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                        {
+                            Control pl = CreateSubFolder(data);
+                            cnts.Add(pl);
+                        }
+                        WaitCallBack(panelSheet, cnts.ToArray());
+                    });
+                }
+            }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
             }
         }
 
