@@ -103,8 +103,10 @@ namespace obleTix.AidForm
                     LoadButtons(page.data);
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
+            }
 
         }
         //列出类型
@@ -168,13 +170,16 @@ namespace obleTix.AidForm
                 Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateData, "POST", pData);
                 string result = System.Text.Encoding.UTF8.GetString(response);
                 page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-                if (page != null && page.data != null && page.data.Count > 0)
+                // An empty first page is handed on too, so that the sheet shows the empty-result image.
+                if (page != null && page.data != null && (page.data.Count > 0 || page_index == 1))
                 {
                     pageCount = page.count;
+                    // The worker reads this page's list, not the page field that a later load replaces.
+                    List<PublicTool.HeplerClass.Post.DataItem1> items = page.data;
                     ThreadPool.QueueUserWorkItem(aa =>
                     {
                         List<Control> list_panl = new List<Control>();
-                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
                         {
                             Control pl = CreateSubFolder(data);
                             list_panl.Add(pl);
@@ -260,7 +265,10 @@ namespace obleTix.AidForm
                 LoadType();
             else
             {
+                // As with Enter, the search results come without the category bar.
+                panelButtons.Visible = false;
                 LoadSearchFolder(pageIndex);
+                IsBarcodeCodeOnly = true;
             }
         }
         private void LoadPanel(PublicTool.HeplerClass.Post.DataItem1 dataitem1, Panel pl)
@@ -455,8 +463,7 @@ namespace obleTix.AidForm
             if (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText)
                 return;
             // Enter (char 13) switches to keyword search: the category bar is hidden and results
-            // restart at page 1. IsBarcodeCodeOnly records that the search was entered from the
-            // keyboard.
+            // restart at page 1. IsBarcodeCodeOnly records that a search hid the category bar.
             if (e.KeyChar == (char)13)
             {
                 bgTextBoxEx_searcher.IsEnter = true;
@@ -495,13 +502,16 @@ namespace obleTix.AidForm
                 Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateSearchData, "POST", pData);
                 string result = System.Text.Encoding.UTF8.GetString(response);
                 page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-                if (page != null && page.data != null && page.data.Count > 0)
+                // An empty first page is handed on too, so that the sheet shows the empty-result image.
+                if (page != null && page.data != null && (page.data.Count > 0 || page_index == 1))
                 {
                     pageCount = page.count;
+                    // The worker reads this page's list, not the page field that a later load replaces.
+                    List<PublicTool.HeplerClass.Post.DataItem1> items = page.data;
                     ThreadPool.QueueUserWorkItem(aa =>
                     {
                         List<Control> cnts = new List<Control>();
-                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
                         {
                             Control pl = CreateSubFolder(data);
                             cnts.Add(pl);
@@ -537,18 +547,20 @@ namespace obleTix.AidForm
 
                 if (!this.IsDisposed)
                 {
-                    // Any left click outside the search box moves focus to the hidden btnTest,
-                    // which takes focus away from the text box.
+                    // Any left click outside the search box moves focus to the search button
+                    // (the hidden btnTest can't take it), which takes focus away from the text box.
                     if (!bgTextBoxEx_searcher.ClientRectangle.Contains(bgTextBoxEx_searcher.PointToClient(vPoint)))//如果点击位置不在textBox里   
                     {
-                        btnTest.Select();
-                        //键盘回车文件夹列表才隐藏
+                        btnSearch.Select();
+                        //搜索隐藏了文件夹列表时才恢复
                         if (IsBarcodeCodeOnly && (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText || string.IsNullOrEmpty(bgTextBoxEx_searcher.TextBoxText)))
                         {
                             pageIndex = 1;
                             panelButtons.Visible = true;
-                            LoadType();
+                            // Cleared first: a click on the failure message that LoadType may show
+                            // must not load again.
                             IsBarcodeCodeOnly = false;
+                            LoadType();
                         }
                     }
                 }
