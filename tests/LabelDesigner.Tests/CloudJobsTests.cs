@@ -189,7 +189,7 @@ namespace LabelDesigner.Tests
                 fields["name"] = tag + i;
                 new WebClient().UploadValues(Post.urlCloudTemplateAddFile, fields);
             }
-            // The first of them has its thumbnail on a host that answers when released (at the latest after 10 s).
+            // The first of them has its thumbnail on a host that answers when released (at the latest after 30 s).
             var host = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
             host.Start();
             bool asked = false, served = false;
@@ -199,7 +199,7 @@ namespace LabelDesigner.Tests
                 using (var client = host.AcceptTcpClient())
                 {
                     asked = true;
-                    release.WaitOne(10000);
+                    release.WaitOne(30000);
                     served = true;
                     byte[] answer = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n");
                     client.GetStream().Write(answer, 0, answer.Length);
