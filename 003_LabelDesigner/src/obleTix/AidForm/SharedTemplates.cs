@@ -98,17 +98,15 @@ namespace obleTix.AidForm
                 page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
                 if (page != null && page.data != null && page.data.Count > 0)
                 {
+                    // The buttons are created on a pool thread, which also sets
+                    // btnPreviousFolderGet; LoadButtons loads the selected category after them.
                     LoadButtons(page.data);
-                    // The buttons are created on a pool thread, so btnPreviousFolderGet may still
-                    // be null or stale when it is read here. The short sleep gives that work a
-                    // chance to run before the selected category is loaded.
-                    System.Threading.Thread.Sleep(50);
-                    if (btnPreviousFolderGet != null)
-                        LoadSubFolder((int)btnPreviousFolderGet.Tag, pageIndex);
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
+            }
 
         }
         //列出类型
@@ -152,35 +150,47 @@ namespace obleTix.AidForm
                     list_button.Add(btn);
                 };
                 WaitCallBack(panelButtons, list_button.ToArray());
+                // Queued after the buttons on the UI thread, once the selection is set.
+                BeginInvoke(new MethodInvoker(() => LoadSubFolder((int)btnPreviousFolderGet.Tag, pageIndex)));
             });
         }
         private void LoadSubFolder(int type_id, int page_index = 1)
         {
             if (page_index == 1)
                 FlowLayoutPanelClear(panelSheet);
-            WebClient wc = new WebClient();
-            wc.Headers.Add("language", Currentlang);
-            NameValueCollection pData = new NameValueCollection();
-            pData["psize"] = string.Format("{0}", pageSize);
-            pData["pno"] = string.Format("{0}", page_index);
-            pData["type_id"] = string.Format("{0}", type_id);
-            pData["search_text"] = "";
-            Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateData, "POST", pData);
-            string result = System.Text.Encoding.UTF8.GetString(response);
-            page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-            if (page != null && page.data != null && page.data.Count > 0)
+            try
             {
-                pageCount = page.count;
-                ThreadPool.QueueUserWorkItem(aa =>
+                WebClient wc = new WebClient();
+                wc.Headers.Add("language", Currentlang);
+                NameValueCollection pData = new NameValueCollection();
+                pData["psize"] = string.Format("{0}", pageSize);
+                pData["pno"] = string.Format("{0}", page_index);
+                pData["type_id"] = string.Format("{0}", type_id);
+                pData["search_text"] = "";
+                Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateData, "POST", pData);
+                string result = System.Text.Encoding.UTF8.GetString(response);
+                page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
+                // An empty first page is handed on too, so that the sheet shows the empty-result image.
+                if (page != null && page.data != null && (page.data.Count > 0 || page_index == 1))
                 {
-                    List<Control> list_panl = new List<Control>();
-                    foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                    pageCount = page.count;
+                    // The worker reads this page's list, not the page field that a later load replaces.
+                    List<PublicTool.HeplerClass.Post.DataItem1> items = page.data;
+                    ThreadPool.QueueUserWorkItem(aa =>
                     {
-                        Control pl = CreateSubFolder(data);
-                        list_panl.Add(pl);
-                    }
-                    WaitCallBack(panelSheet, list_panl.ToArray());
-                });
+                        List<Control> list_panl = new List<Control>();
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
+                        {
+                            Control pl = CreateSubFolder(data);
+                            list_panl.Add(pl);
+                        }
+                        WaitCallBack(panelSheet, list_panl.ToArray());
+                    });
+                }
+            }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
             }
         }
         private void FlowLayoutPanelClear(FlowLayoutPanel panel)
@@ -255,7 +265,10 @@ namespace obleTix.AidForm
                 LoadType();
             else
             {
+                // As with Enter, the search results come without the category bar.
+                panelButtons.Visible = false;
                 LoadSearchFolder(pageIndex);
+                IsBarcodeCodeOnly = true;
             }
         }
         private void LoadPanel(PublicTool.HeplerClass.Post.DataItem1 dataitem1, Panel pl)
@@ -297,15 +310,15 @@ namespace obleTix.AidForm
                             bm.Dispose();
                         }
                         // A clone is assigned so that mp_temp can be disposed right away while the
-                        // panel keeps its own bitmap.
-                        panel.BackgroundImage = (Bitmap)mp_temp.Clone();
+                        // panel keeps its own bitmap. Only this assignment runs on the UI thread.
+                        Invoke(new MethodInvoker(() => panel.BackgroundImage = (Bitmap)mp_temp.Clone()));
                         mp_temp.Dispose();
                     }
                 };
-                // Everything in up_action runs on the UI thread, including the image download,
-                // because the delegate is passed to Invoke. The try/catch swallows any failure, so
-                // a card whose image fails keeps its plain grey background.
-                Invoke((Action<string>)up_action, "");
+                // up_action runs on this card's task, so the image download and drawing stay off
+                // the UI thread. The try/catch swallows any failure, so a card whose image fails
+                // keeps its plain grey background.
+                up_action("");
             }
             catch
             {
@@ -450,8 +463,7 @@ namespace obleTix.AidForm
             if (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText)
                 return;
             // Enter (char 13) switches to keyword search: the category bar is hidden and results
-            // restart at page 1. IsBarcodeCodeOnly records that the search was entered from the
-            // keyboard.
+            // restart at page 1. IsBarcodeCodeOnly records that a search hid the category bar.
             if (e.KeyChar == (char)13)
             {
                 bgTextBoxEx_searcher.IsEnter = true;
@@ -479,28 +491,38 @@ namespace obleTix.AidForm
             tableLayoutPanel1.RowStyles[0].Height = 60;
             if (page_index == 1)
                 FlowLayoutPanelClear(panelSheet);
-            WebClient wc = new WebClient();
-            wc.Headers.Add("language", Currentlang);
-            NameValueCollection pData = new NameValueCollection();
-            pData["psize"] = string.Format("{0}", pageSize);
-            pData["pno"] = string.Format("{0}", page_index);
-            pData["keyword"] = bgTextBoxEx_searcher.TextBoxText ?? "";
-            Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateSearchData, "POST", pData);
-            string result = System.Text.Encoding.UTF8.GetString(response);
-            page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
-            if (page != null && page.data != null && page.data.Count > 0)
+            try
             {
-                pageCount = page.count;
-                ThreadPool.QueueUserWorkItem(aa =>
+                WebClient wc = new WebClient();
+                wc.Headers.Add("language", Currentlang);
+                NameValueCollection pData = new NameValueCollection();
+                pData["psize"] = string.Format("{0}", pageSize);
+                pData["pno"] = string.Format("{0}", page_index);
+                pData["keyword"] = bgTextBoxEx_searcher.TextBoxText ?? "";
+                Byte[] response = wc.UploadValues(PublicTool.HeplerClass.Post.urlTemplateSearchData, "POST", pData);
+                string result = System.Text.Encoding.UTF8.GetString(response);
+                page = JsonConvert.DeserializeObject<PublicTool.HeplerClass.Post.Root>(result);
+                // An empty first page is handed on too, so that the sheet shows the empty-result image.
+                if (page != null && page.data != null && (page.data.Count > 0 || page_index == 1))
                 {
-                    List<Control> cnts = new List<Control>();
-                    foreach (PublicTool.HeplerClass.Post.DataItem1 data in page.data)
+                    pageCount = page.count;
+                    // The worker reads this page's list, not the page field that a later load replaces.
+                    List<PublicTool.HeplerClass.Post.DataItem1> items = page.data;
+                    ThreadPool.QueueUserWorkItem(aa =>
                     {
-                        Control pl = CreateSubFolder(data);
-                        cnts.Add(pl);
-                    }
-                    WaitCallBack(panelSheet, cnts.ToArray());
-                });
+                        List<Control> cnts = new List<Control>();
+                        foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
+                        {
+                            Control pl = CreateSubFolder(data);
+                            cnts.Add(pl);
+                        }
+                        WaitCallBack(panelSheet, cnts.ToArray());
+                    });
+                }
+            }
+            catch (Exception ex)
+            {
+                PublicTool.HeplerClass.MessageBoxEx.Show(this, ex.Message);
             }
         }
 
@@ -525,18 +547,20 @@ namespace obleTix.AidForm
 
                 if (!this.IsDisposed)
                 {
-                    // Any left click outside the search box moves focus to the hidden btnTest,
-                    // which takes focus away from the text box.
+                    // Any left click outside the search box moves focus to the search button
+                    // (the hidden btnTest can't take it), which takes focus away from the text box.
                     if (!bgTextBoxEx_searcher.ClientRectangle.Contains(bgTextBoxEx_searcher.PointToClient(vPoint)))//如果点击位置不在textBox里   
                     {
-                        btnTest.Select();
-                        //键盘回车文件夹列表才隐藏
+                        btnSearch.Select();
+                        //搜索隐藏了文件夹列表时才恢复
                         if (IsBarcodeCodeOnly && (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText || string.IsNullOrEmpty(bgTextBoxEx_searcher.TextBoxText)))
                         {
                             pageIndex = 1;
                             panelButtons.Visible = true;
-                            LoadType();
+                            // Cleared first: a click on the failure message that LoadType may show
+                            // must not load again.
                             IsBarcodeCodeOnly = false;
+                            LoadType();
                         }
                     }
                 }
