@@ -46,7 +46,7 @@ namespace LabelDesigner.Tests
         }
 
         /// <summary> Pumps messages until done holds for 0.2 s (the windows list files on worker tasks). </summary>
-        internal static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
             for (int i = 0, held = 0; i < 400 && held < 8; i++)
             {
@@ -54,7 +54,7 @@ namespace LabelDesigner.Tests
                 Thread.Sleep(25);
                 held = done() ? held + 1 : 0;
             }
-            Assert.True(done());
+            Assert.True(done(), "Until at line " + line);
         }
 
         /// <summary>

@@ -452,6 +452,8 @@ namespace LabelDesigner.Tests
         {
             string define = TestEnv.Dir + "CardsLang/LanguageDefine.xml";
             File.WriteAllText(define, "<Language><SystemLanguage>en</SystemLanguage><DefaultLanguage>en-US</DefaultLanguage></Language>");
+            // Read before the window is made, as the program's start does (another test may have left another language).
+            LanguageAdmin.ReadDefaultLanguage();
             MainForm form = Start();
             object shown = null;
             List<string> texts = Modal(() => Get<Button>(form, "languageButton").PerformClick(), f =>

@@ -36,6 +36,10 @@ namespace LabelDesigner.Tests
             CloudServerUrl = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
             probe.Stop();
             SetStatic(typeof(Tools.ServerSetting), "CloudServer", CloudServerUrl);
+            // Under Mono a synchronous web request waits on the thread pool for its own pool work, so the
+            // thumbnails that the cloud windows fetch side by side hold every pool thread of a two-core
+            // machine and come in one by one, slower than the tests wait.
+            ThreadPool.SetMinThreads(32, 32);
         }
 
         public static void Init()
