@@ -30,7 +30,7 @@ namespace DockForms.symeDexAttribute
         /// "Rectangle", "Image", "ImageFilePath" and the controls' Tags.
         /// </summary>
         private HMarkProperty HMarkProperty;
-        private Label Text;
+        private Label labelName;
         private Button btnContent;
         private FlowLayoutPanel flowLayoutPanel1;
         private Panel panelDatabaseData;
@@ -75,7 +75,7 @@ namespace DockForms.symeDexAttribute
         /// <param name="drawAreaSize">绘图区域大小</param>
         public void SetProperty(DrawImage dgb, Size drawAreaSize)
         {
-            Text.Text = dgb.Name;
+            labelName.Text = dgb.Name;
             DrawAreaSize = drawAreaSize;
 
             // Handlers come off while the boxes are filled, so loading an element does not send
@@ -418,7 +418,7 @@ namespace DockForms.symeDexAttribute
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(briteNixImageForm));
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.btnContent = new System.Windows.Forms.Button();
             this.panelDatabaseData = new System.Windows.Forms.Panel();
@@ -448,18 +448,18 @@ namespace DockForms.symeDexAttribute
             this.panelPosition.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Text
+            // labelName
             // 
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.BackColor = System.Drawing.Color.White;
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.BackColor = System.Drawing.Color.White;
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // flowLayoutPanel1
             // 
             resources.ApplyResources(this.flowLayoutPanel1, "flowLayoutPanel1");
             this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDatabaseData);
             this.flowLayoutPanel1.Controls.Add(this.btnStyle);

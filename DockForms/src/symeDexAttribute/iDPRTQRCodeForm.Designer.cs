@@ -18,7 +18,7 @@ namespace DockForms.symeDexAttribute
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(iDPRTQRCodeForm));
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.btnContent = new System.Windows.Forms.Button();
             this.panelDataSources = new System.Windows.Forms.Panel();
@@ -64,17 +64,17 @@ namespace DockForms.symeDexAttribute
             this.panelPosition.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Text
+            // labelName
             // 
-            this.Text.BackColor = System.Drawing.Color.White;
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            this.labelName.BackColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // flowLayoutPanel1
             // 
             this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
             this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -424,7 +424,7 @@ namespace DockForms.symeDexAttribute
 
         #endregion
 
-        private System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.Panel panelDataSources;
         private System.Windows.Forms.ComboBox cmbDataSources;
         private System.Windows.Forms.Label txtDataSources;

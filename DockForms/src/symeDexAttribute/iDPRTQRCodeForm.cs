@@ -32,9 +32,7 @@ namespace DockForms.symeDexAttribute
         public void SetProperty(DrawQRCode dgb)
         {
             dg = dgb;
-            // Text here is the Label field declared in the designer, which hides Form.Text, so
-            // this sets the panel's title label and not the window caption.
-            Text.Text = dgb.Name;
+            labelName.Text = dgb.Name;
 
 
             // DataSourceType must be a valid index into the two-item list, or -1; any other value

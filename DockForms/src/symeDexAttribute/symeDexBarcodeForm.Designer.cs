@@ -26,7 +26,7 @@ namespace DockForms.symeDexAttribute
         private void InitializeComponent()
         {
 			global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(symeDexBarcodeForm));
-			this.Text = new global::System.Windows.Forms.Label();
+			this.labelName = new global::System.Windows.Forms.Label();
 			this.flowLayoutPanel1 = new global::System.Windows.Forms.FlowLayoutPanel();
 			this.btnContent = new global::System.Windows.Forms.Button();
 			this.panelDataSources = new global::System.Windows.Forms.Panel();
@@ -80,14 +80,14 @@ namespace DockForms.symeDexAttribute
 			this.panelPosition.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// Text
+			// labelName
 			// 
-			resources.ApplyResources(this.Text, "Text");
-			this.Text.Name = "Text";
+			resources.ApplyResources(this.labelName, "labelName");
+			this.labelName.Name = "labelName";
 			// 
 			// flowLayoutPanel1
 			// 
-			this.flowLayoutPanel1.Controls.Add(this.Text);
+			this.flowLayoutPanel1.Controls.Add(this.labelName);
 			this.flowLayoutPanel1.Controls.Add(this.btnContent);
 			this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
 			this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -530,7 +530,7 @@ namespace DockForms.symeDexAttribute
 		}
         #endregion
 
-        private Label Text;
+        private Label labelName;
         private FlowLayoutPanel flowLayoutPanel1;
         private Button btnContent;
         private ComboBox cmbDataLocation;

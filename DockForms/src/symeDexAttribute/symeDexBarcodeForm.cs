@@ -106,9 +106,7 @@ namespace DockForms.symeDexAttribute
 			dg = dgb;
 			Displaposition = dgb.DisplaPosition;
 
-			// Text here is the Label field, which hides Form.Text, so this sets the caption label
-			// and not the window title.
-			Text.Text = dgb.Name;
+			labelName.Text = dgb.Name;
 			txtText.Text = dgb.Data;
 
 			// The caption reads like "Arial, 9pt, Regular".

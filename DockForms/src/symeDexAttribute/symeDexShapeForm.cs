@@ -23,7 +23,7 @@ namespace DockForms.symeDexAttribute
 
         public void SetProperty(DrawObject dgb)
         {
-            Text.Text = dgb.Name;
+            labelName.Text = dgb.Name;
             // Setting SelectedIndex raises SelectedIndexChanged, which sends DashStyle back to the
             // host. Only -1 to 2 is accepted; anything else throws.
             cmbDashStyle1.SelectedIndex = dgb.DashStyle;

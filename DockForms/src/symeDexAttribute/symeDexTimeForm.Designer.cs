@@ -20,7 +20,7 @@ namespace DockForms.symeDexAttribute
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(symeDexTimeForm));
             this.fntDlg = new System.Windows.Forms.FontDialog();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.btnContent = new System.Windows.Forms.Button();
             this.panelDataSources = new System.Windows.Forms.Panel();
             this.cmbDataType = new System.Windows.Forms.ComboBox();
@@ -69,7 +69,7 @@ namespace DockForms.symeDexAttribute
             // 
             resources.ApplyResources(this.flowLayoutPanel1, "flowLayoutPanel1");
             this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
             this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -81,11 +81,11 @@ namespace DockForms.symeDexAttribute
             this.flowLayoutPanel1.Controls.Add(this.panelPosition);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             // 
-            // Text
+            // labelName
             // 
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // btnContent
             // 
@@ -456,7 +456,7 @@ namespace DockForms.symeDexAttribute
         private System.Windows.Forms.Button btnContent;
         private System.Windows.Forms.Panel panelDataSources;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.ComboBox cmbNumberFormat;
         private System.Windows.Forms.Label txtNumberFormat;
         private System.Windows.Forms.DateTimePicker AppointHour;

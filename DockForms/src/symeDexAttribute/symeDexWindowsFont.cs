@@ -45,7 +45,7 @@ namespace DockForms.symeDexAttribute
         public void SetProperty(DrawWinText dwt)
         {
             //UI介面連動
-            this.Text.Text = dwt.Name;//物件名稱
+            this.labelName.Text = dwt.Name;//物件名稱
             //資料內容連動
             this.cmbDataSources.SelectedIndex = dwt.DataSource.DataSourceType;
             this.txtInitialValue.Text = dwt.InitialValue;
