@@ -51,7 +51,7 @@ namespace DockForms.DisplayAttribute
             this.txtDataLocation = new System.Windows.Forms.Label();
             this.cmbBarcodeType = new System.Windows.Forms.ComboBox();
             this.txtBarcodeType = new System.Windows.Forms.Label();
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.panelDataSources = new System.Windows.Forms.Panel();
             this.cmbDataSources = new System.Windows.Forms.ComboBox();
             this.txtDataSources = new System.Windows.Forms.Label();
@@ -327,10 +327,10 @@ namespace DockForms.DisplayAttribute
             this.txtBarcodeType.ForeColor = System.Drawing.Color.Black;
             this.txtBarcodeType.Name = "txtBarcodeType";
             // 
-            // Text
+            // labelName
             // 
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.Name = "Text";
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.Name = "labelName";
             // 
             // panelDataSources
             // 
@@ -425,7 +425,7 @@ namespace DockForms.DisplayAttribute
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
             this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -528,7 +528,7 @@ namespace DockForms.DisplayAttribute
         private System.Windows.Forms.Label txtDataLocation;
         private System.Windows.Forms.ComboBox cmbBarcodeType;
         private System.Windows.Forms.Label txtBarcodeType;
-        private System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.Panel panelDataSources;
         private System.Windows.Forms.ComboBox cmbDataSources;
         private System.Windows.Forms.Label txtDataSources;

@@ -114,8 +114,7 @@ namespace DockForms.DisplayAttribute
         {
             dg = dgb;
             Displaposition = dgb.DisplaPosition;
-            // Text here is the designer label named Text, which hides Form.Text.
-            Text.Text = dgb.Name; //条码名称
+            labelName.Text = dgb.Name; //条码名称
             // Assigning the text raises Barcode_TextChanged, which sends it back as "Data",
             // subject to the EAN13/JAN13 length rule.
             txtText.Text = dgb.Data; //条码内容
@@ -556,8 +555,8 @@ namespace DockForms.DisplayAttribute
             Control control = (Control)sender;
             // All three buttons carry Tag "DisplaPosition". The value sent is the int 1, 2 or 3.
             HMarkProperty.delegat((string)control.Tag, Displaposition);
-            // Text is the name label, so focus leaves the clicked button.
-            Text.Focus();
+            // labelName is the name label, so focus leaves the clicked button.
+            labelName.Focus();
         }
         #endregion
 

@@ -16,7 +16,7 @@ namespace DockForms.DisplayAttribute
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelQRCodeForm));
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.panelDataSources = new System.Windows.Forms.Panel();
             this.cmbDataSources = new System.Windows.Forms.ComboBox();
             this.txtDataSources = new System.Windows.Forms.Label();
@@ -59,12 +59,12 @@ namespace DockForms.DisplayAttribute
             this.panelPosition.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Text
+            // labelName
             // 
-            this.Text.BackColor = System.Drawing.Color.White;
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            this.labelName.BackColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // panelDataSources
             // 
@@ -158,7 +158,7 @@ namespace DockForms.DisplayAttribute
             // flowLayoutPanel1
             // 
             this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
             this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -385,7 +385,7 @@ namespace DockForms.DisplayAttribute
 
         }
 
-        private System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.Panel panelDataSources;
         private System.Windows.Forms.ComboBox cmbDataSources;
         private System.Windows.Forms.Label txtDataSources;

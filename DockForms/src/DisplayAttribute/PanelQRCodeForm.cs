@@ -31,7 +31,7 @@ namespace DockForms.DisplayAttribute
         public void SetProperty(DrawQRCode dgb)
         {
             dg = dgb;
-            Text.Text = dgb.Name;
+            labelName.Text = dgb.Name;
             cmbDataSources.SelectedIndex = dgb.DataSource.DataSourceType;
             txtText.Text = dgb.Data;
             // X and Y are written with their handlers detached, so these assignments raise no

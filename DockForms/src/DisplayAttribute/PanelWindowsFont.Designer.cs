@@ -57,7 +57,7 @@ namespace DockForms.DisplayAttribute
             boolItalics = false;
             boolUnderline = false;
             boolStrikeout = false;
-            Text.Text = dwt.Name;
+            labelName.Text = dwt.Name;
             cmbDataSources.SelectedIndex = dwt.DataSource.DataSourceType;
             #region 初始值，递增变量和结束值
             txtInitialValue.Text = dwt.InitialValue;
@@ -184,7 +184,7 @@ namespace DockForms.DisplayAttribute
                 Style1 = FontStyle.Regular;
             }
             Font_TextChanged(sender, e);
-            Text.Focus();
+            labelName.Focus();
         }
 
         private void SetStyle(string fontStyle)
@@ -285,7 +285,7 @@ namespace DockForms.DisplayAttribute
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PanelWindowsFont));
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.panelDataSources = new System.Windows.Forms.Panel();
             this.txtDataSources = new System.Windows.Forms.Label();
             this.cmbDataSources = new System.Windows.Forms.ComboBox();
@@ -332,11 +332,11 @@ namespace DockForms.DisplayAttribute
             this.panelPosition.SuspendLayout();
             this.SuspendLayout();
             // 
-            // Text
+            // labelName
             // 
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // panelDataSources
             // 
@@ -377,7 +377,7 @@ namespace DockForms.DisplayAttribute
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnContent);
             this.flowLayoutPanel1.Controls.Add(this.panelDataSources);
             this.flowLayoutPanel1.Controls.Add(this.panelPlainText);
@@ -702,7 +702,7 @@ namespace DockForms.DisplayAttribute
 
         #endregion
 
-        private System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.Panel panelDataSources;
         private System.Windows.Forms.Button btnContent;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;

@@ -29,7 +29,7 @@ namespace DockForms.DisplayAttribute
             this.labelX = new System.Windows.Forms.Label();
             this.txtX = new System.Windows.Forms.TextBox();
             this.btnStyle = new System.Windows.Forms.Button();
-            this.Text = new System.Windows.Forms.Label();
+            this.labelName = new System.Windows.Forms.Label();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.panelStyle = new System.Windows.Forms.Panel();
             this.cmbDashStyle1 = new System.Windows.Forms.ComboBox();
@@ -139,16 +139,16 @@ namespace DockForms.DisplayAttribute
             this.btnStyle.UseVisualStyleBackColor = false;
             this.btnStyle.Click += new System.EventHandler(this.btnStyle_Click);
             // 
-            // Text
+            // labelName
             // 
-            resources.ApplyResources(this.Text, "Text");
-            this.Text.ForeColor = System.Drawing.Color.Black;
-            this.Text.Name = "Text";
+            resources.ApplyResources(this.labelName, "labelName");
+            this.labelName.ForeColor = System.Drawing.Color.Black;
+            this.labelName.Name = "labelName";
             // 
             // flowLayoutPanel1
             // 
             this.flowLayoutPanel1.BackColor = System.Drawing.Color.White;
-            this.flowLayoutPanel1.Controls.Add(this.Text);
+            this.flowLayoutPanel1.Controls.Add(this.labelName);
             this.flowLayoutPanel1.Controls.Add(this.btnStyle);
             this.flowLayoutPanel1.Controls.Add(this.panelStyle);
             this.flowLayoutPanel1.Controls.Add(this.btnPosition);
@@ -241,7 +241,7 @@ namespace DockForms.DisplayAttribute
         private System.Windows.Forms.Panel panelPosition;
         private System.Windows.Forms.TextBox txtX;
         private System.Windows.Forms.Button btnStyle;
-        private new System.Windows.Forms.Label Text;
+        private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Panel panelStyle;
         private System.Windows.Forms.ComboBox cmbBarcodeType;

@@ -26,9 +26,7 @@ namespace DockForms.DisplayAttribute
         public void SetProperty(DrawObject dgb)
         {
             this.dg = dgb;
-            // Text is the Label that hides Form.Text, so this sets the label and not the window
-            // caption.
-            this.Text.Text = dgb.Name;
+            this.labelName.Text = dgb.Name;
            // Must be -1 to 2, matching the three items. A change fires
            // cmbDashStyle_SelectedIndexChanged and reports to the host, and setting PenWith1 below
            // does the same.
