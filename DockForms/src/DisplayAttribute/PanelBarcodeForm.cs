@@ -73,8 +73,8 @@ namespace DockForms.DisplayAttribute
             cmbDataSources.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
             txtY.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
             txtX.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
-            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
-            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
+            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
+            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
             txtQuantity.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
         }
 

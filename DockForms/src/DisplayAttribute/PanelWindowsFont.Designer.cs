@@ -35,8 +35,8 @@ namespace DockForms.DisplayAttribute
             cmbFont.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
             txtLong.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
             txtWide.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
-            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
-            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
+            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
+            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
             txtQuantity.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
             txtText.TextChanged += new EventHandler(HMarkProperty.WindowsFont_TextChanged);
         }

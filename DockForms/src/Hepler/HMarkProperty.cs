@@ -46,7 +46,7 @@ namespace DockForms.Hepler
         }
 
         /// <summary> 只能输入数字和短划线 (and backspace) </summary>
-        public void OnlyNumbers__KeyPress(object sender, KeyPressEventArgs e)
+        public void OnlyNumbersAndDash_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = e.KeyChar != '-' && e.KeyChar != 8 && (e.KeyChar < '0' || e.KeyChar > '9');
         }

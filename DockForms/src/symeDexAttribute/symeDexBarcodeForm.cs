@@ -33,8 +33,8 @@ namespace DockForms.symeDexAttribute
 			txtX.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
 
 			//只能输入带短划线和非字母数字
-			txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
-			txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);
+			txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
+			txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);
 			txtQuantity.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);
 
 			// This is wired after InitializeComponent, so designer setup never fires it. Its Tag

@@ -34,8 +34,8 @@ namespace DockForms.symeDexAttribute
             txtX.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);//僅允許輸入數字
             txtY.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);//僅允許輸入數字
             cmbDataSources.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);//禁止輸入
-            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);//連續列印屬性編輯->僅允許輸入數字
-            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers__KeyPress);//連續列印屬性編輯->僅允許輸入數字
+            txtInitialValue.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);//連續列印屬性編輯->僅允許輸入數字
+            txtRecursiveVariable.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbersAndDash_KeyPress);//連續列印屬性編輯->僅允許輸入數字
             txtQuantity.KeyPress += new KeyPressEventHandler(HMarkProperty.OnlyNumbers_KeyPress);//連續列印屬性編輯->僅允許輸入數字
             txtText.TextChanged += new EventHandler(HMarkProperty.WindowsFont_TextChanged);//編輯文字屬性;
         }
