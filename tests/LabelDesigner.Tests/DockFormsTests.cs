@@ -106,7 +106,7 @@ namespace LabelDesigner.Tests
             PropertyWindow window = Window(area);
             DrawObject o = Draw(area, "Text", 10, 10);
             var panel = (DockForms.Hepler.HMarkProperty)typeof(PropertyWindow).GetField("HMarkProperty", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window);
-            panel.delegat("Font", new Font(FontFamily.GenericSansSerif, 20));
+            panel.OnPropertyChanged("Font", new Font(FontFamily.GenericSansSerif, 20));
             Size fitted = o.Rectangle.Size;
             Ctl<TextBox>(window, "txtX").Text = "30";
             Assert.Equal(new Rectangle(new Point(30, 10), fitted), o.Rectangle);

@@ -44,7 +44,7 @@ namespace DockForms.DisplayAttribute
 
         /// <summary>
         /// This is raised only for the position boxes, always with Key "Rectangle" and a Rectangle
-        /// value. All other changes go through HMarkProperty.delegat.
+        /// value. All other changes go through HMarkProperty.OnPropertyChanged.
         /// </summary>
         public event WindowsFontEventHandler FontEventHandler;
         public delegate void WindowsFontEventHandler(string Key, object Value);
@@ -200,7 +200,7 @@ namespace DockForms.DisplayAttribute
                 default:
                     break;
             }
-            HMarkProperty.delegat(strKey, objValue);
+            HMarkProperty.OnPropertyChanged(strKey, objValue);
         }
         /// <summary>
         ///  字号、字体、是否生成条码
@@ -319,7 +319,7 @@ namespace DockForms.DisplayAttribute
                     }
                     // The sample data is sent before the type, so the content is already replaced
                     // when the new type arrives.
-                    HMarkProperty.delegat("Data", text);
+                    HMarkProperty.OnPropertyChanged("Data", text);
 
                     // This also stores the type in the field that txtText_KeyPress reads.
                     objValue = GetBarcodeType(cmbBarcodeType.Text);
@@ -327,7 +327,7 @@ namespace DockForms.DisplayAttribute
                 default:
                     break;
             }
-            HMarkProperty.delegat(strKey, objValue);
+            HMarkProperty.OnPropertyChanged(strKey, objValue);
         }
         /// <summary>
         /// 条码内容
@@ -554,7 +554,7 @@ namespace DockForms.DisplayAttribute
         {
             Control control = (Control)sender;
             // All three buttons carry Tag "DisplaPosition". The value sent is the int 1, 2 or 3.
-            HMarkProperty.delegat((string)control.Tag, Displaposition);
+            HMarkProperty.OnPropertyChanged((string)control.Tag, Displaposition);
             // labelName is the name label, so focus leaves the clicked button.
             labelName.Focus();
         }

@@ -97,7 +97,7 @@ namespace DockForms.DisplayAttribute
             var Style = fontStylebold | fontStyleItalics | fontStyleUnderline | fontStyleStrikeout;
             font = new Font(cmbFont.Text, float.Parse(cmbFontSize.Text), Style);
             Control combo = (Control)sender;
-            HMarkProperty.delegat((string)combo.Tag, font);
+            HMarkProperty.OnPropertyChanged((string)combo.Tag, font);
         }
 
         private void cmbDataSources_SelectedIndexChanged(object sender, EventArgs e)
@@ -231,7 +231,7 @@ namespace DockForms.DisplayAttribute
             if (!int.TryParse(txtX.Text, out textX) || !int.TryParse(txtY.Text, out textY) || !int.TryParse(txtWide.Text, out textWidth) || !int.TryParse(txtLong.Text, out textHeight))
                 return;
             Rectangle rect = new Rectangle(textX, textY, textWidth, textHeight);
-            HMarkProperty.delegat(((TextBox)sender).Tag.ToString(), rect);
+            HMarkProperty.OnPropertyChanged(((TextBox)sender).Tag.ToString(), rect);
         }
 
         private void btnCurConn_Click(object sender, EventArgs e)

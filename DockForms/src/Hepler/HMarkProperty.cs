@@ -9,12 +9,12 @@ using MultiLingual;
 namespace DockForms.Hepler
 {
     /// <summary>
-    /// 属性面板的公共部分: the key filters, the edits that several panels share, and delegat, which
-    /// hands each change on as a key (the property's name) and a value.
+    /// 属性面板的公共部分: the key filters, the edits that several panels share, and
+    /// OnPropertyChanged, which hands each change on as a key (the property's name) and a value.
     /// </summary>
     public class HMarkProperty
     {
-        /// <summary> Raised by delegat with the key and the value of a change. </summary>
+        /// <summary> Raised by OnPropertyChanged with the key and the value of a change. </summary>
         public event Action<string, object> PropertyChanged;
 
         /// <summary> 选中按钮的背景色 </summary>
@@ -26,7 +26,7 @@ namespace DockForms.Hepler
         /// <summary> 未选中按钮的文字色 </summary>
         public Color btnFontBacks = Color.Black;
 
-        public void delegat(string Key, object Value)
+        public void OnPropertyChanged(string Key, object Value)
         {
             PropertyChanged?.Invoke(Key, Value);
         }
@@ -59,14 +59,14 @@ namespace DockForms.Hepler
         public void WindowsFont_TextChanged(object sender, EventArgs e)
         {
             Control ctl = (Control)sender;
-            delegat((string)ctl.Tag, ctl.Text);
+            OnPropertyChanged((string)ctl.Tag, ctl.Text);
         }
 
         /// <summary> The rotation list holds 0, 90, 180 and 270 degrees in this order. </summary>
         public void SetRotationAngle(object sender)
         {
             ComboBox cmb = (ComboBox)sender;
-            if (cmb.SelectedIndex >= 0) delegat((string)cmb.Tag, cmb.SelectedIndex * 90);
+            if (cmb.SelectedIndex >= 0) OnPropertyChanged((string)cmb.Tag, cmb.SelectedIndex * 90);
         }
 
         /// <summary> Sends the box that the four texts give, once all four are numbers. </summary>
@@ -74,7 +74,7 @@ namespace DockForms.Hepler
         {
             int X, Y, Width, Height;
             if (int.TryParse(x, out X) && int.TryParse(y, out Y) && int.TryParse(width, out Width) && int.TryParse(height, out Height))
-                delegat((string)((Control)sender).Tag, new Rectangle(X, Y, Width, Height));
+                OnPropertyChanged((string)((Control)sender).Tag, new Rectangle(X, Y, Width, Height));
         }
 
         /// <summary>
@@ -90,14 +90,14 @@ namespace DockForms.Hepler
                 using (CustomControl.FontDialogEx dlg = new CustomControl.FontDialogEx(font, language == "pt" ? "en" : language))
                 {
                     if (dlg.ShowDialog() == DialogResult.OK)
-                        delegat(name, dlg.Font);
+                        OnPropertyChanged(name, dlg.Font);
                 }
             }
             catch (Exception)
             {
                 fntDlg.Font = font;
                 if (fntDlg.ShowDialog() == DialogResult.OK)
-                    delegat(name, fntDlg.Font);
+                    OnPropertyChanged(name, fntDlg.Font);
             }
         }
 
@@ -110,10 +110,10 @@ namespace DockForms.Hepler
             long initial, added, count;
             if (!long.TryParse(initialValue, out initial) || !long.TryParse(addedValue, out added) || !long.TryParse(quantity, out count))
                 return;
-            delegat("InitialValue", initialValue);
-            delegat("AddedValue", addedValue);
-            delegat("EndValue", (initial + added * count).ToString());
-            delegat("DataSourceType", (int)ConnectType.類型.流水號);
+            OnPropertyChanged("InitialValue", initialValue);
+            OnPropertyChanged("AddedValue", addedValue);
+            OnPropertyChanged("EndValue", (initial + added * count).ToString());
+            OnPropertyChanged("DataSourceType", (int)ConnectType.類型.流水號);
         }
 
         #endregion
@@ -144,8 +144,8 @@ namespace DockForms.Hepler
                     ds.ConnectType = ii.ConnectType;
                     ds.TableName = ii.TableName;
                     ds.DataSourceType = (int)ConnectType.類型.資料庫;
-                    delegat("DataSource", ds);
-                    delegat("Data", "[" + ii.ColumnName + "]");
+                    OnPropertyChanged("DataSource", ds);
+                    OnPropertyChanged("Data", "[" + ii.ColumnName + "]");
                 }
             }
         }

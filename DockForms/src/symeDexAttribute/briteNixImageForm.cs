@@ -26,7 +26,7 @@ namespace DockForms.symeDexAttribute
         /// </summary>
         private Size DrawAreaSize;
         /// <summary>
-        /// Every edit goes out through delegat as a key and a value. Keys used here are
+        /// Every edit goes out through OnPropertyChanged as a key and a value. Keys used here are
         /// "Rectangle", "Image", "ImageFilePath" and the controls' Tags.
         /// </summary>
         private HMarkProperty HMarkProperty;
@@ -133,7 +133,7 @@ namespace DockForms.symeDexAttribute
                 string dictionaryName = ((TextBox)sender).Tag.ToString();
                 object obj = rect;
                 //组成字典传递到主窗口
-                HMarkProperty.delegat(dictionaryName, obj);
+                HMarkProperty.OnPropertyChanged(dictionaryName, obj);
             }
         }
 
@@ -225,15 +225,15 @@ namespace DockForms.symeDexAttribute
                     object obj = rect;
                     // Rectangle goes first, then the image, then its path, the same order as the
                     // cloud loader.
-                    HMarkProperty.delegat(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(ImageName, obj);
 
                     ImageName = "Image";
                     obj = image;
-                    HMarkProperty.delegat(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(ImageName, obj);
 
                     ImageName = "ImageFilePath";
                     obj = dialog.FileName;
-                    HMarkProperty.delegat(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(ImageName, obj);
                     // The path is shown once the image is applied.
                     cmbPicturePath.Text = dialog.FileName;
                 }
@@ -258,7 +258,7 @@ namespace DockForms.symeDexAttribute
             Rectangle rect = new Rectangle(0, 0, DrawAreaSize.Width, DrawAreaSize.Height);
             string dictionaryName = ((Button)sender).Tag.ToString();
             object obj = rect;
-            HMarkProperty.delegat(dictionaryName, obj);
+            HMarkProperty.OnPropertyChanged(dictionaryName, obj);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace DockForms.symeDexAttribute
         {
             string dictionaryName = cheKeepProportion.Tag.ToString();
             object obj = cheKeepProportion.Checked;
-            HMarkProperty.delegat(dictionaryName, obj);
+            HMarkProperty.OnPropertyChanged(dictionaryName, obj);
             // While proportions are kept, width and height cannot be typed.
             txtWide.Enabled = txtLong.Enabled = !cheKeepProportion.Checked;
         }
@@ -327,13 +327,13 @@ namespace DockForms.symeDexAttribute
                             Rectangle rect = new Rectangle(x, y, image.Width, image.Height);
                             string ImageName = "Rectangle";
                             object obj = rect;
-                            HMarkProperty.delegat(ImageName, obj);
+                            HMarkProperty.OnPropertyChanged(ImageName, obj);
                             ImageName = "Image";
                             obj = image;
-                            HMarkProperty.delegat(ImageName, obj);
+                            HMarkProperty.OnPropertyChanged(ImageName, obj);
                             ImageName = "ImageFilePath";
                             obj = myForm.ReturnFilePath;
-                            HMarkProperty.delegat(ImageName, obj);
+                            HMarkProperty.OnPropertyChanged(ImageName, obj);
                         }
                         catch (Exception)
                         {

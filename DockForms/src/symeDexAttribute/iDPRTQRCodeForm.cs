@@ -117,7 +117,7 @@ namespace DockForms.symeDexAttribute
             Control ctl = (Control)sender;
             string Key = (string)ctl.Tag;
             object Value = ctl.Text;
-            HMarkProperty.delegat(Key, Value);
+            HMarkProperty.OnPropertyChanged(Key, Value);
         }
 
         private void ECLevel_TextChanged(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace DockForms.symeDexAttribute
             string Key = (string)ctl.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
             object Value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == ctl.Text) ?? ctl.Text;
-            HMarkProperty.delegat(Key, Value);
+            HMarkProperty.OnPropertyChanged(Key, Value);
         }
        
         private void QRCodeposition_TextChanged(object sender, EventArgs e)
@@ -143,7 +143,7 @@ namespace DockForms.symeDexAttribute
             // event, the whole rectangle goes under that one key.
             string Key = ((TextBox)sender).Tag.ToString();
             object Value = rectangle;
-            HMarkProperty.delegat(Key, Value);
+            HMarkProperty.OnPropertyChanged(Key, Value);
         }
         #endregion
 
@@ -191,7 +191,7 @@ namespace DockForms.symeDexAttribute
             {
                 case 0:
                     panelPlainText.Visible = true;
-                    HMarkProperty.delegat("DataSourceType", 0);//改回纯文本
+                    HMarkProperty.OnPropertyChanged("DataSourceType", 0);//改回纯文本
                     break;
                 case 1:
                     panelDatabaseData.Visible = true;        
@@ -289,9 +289,9 @@ namespace DockForms.symeDexAttribute
                     // Type 1 matches index 1 of cmbDataSources, which shows the database panel.
                     ds.DataSourceType = 1;
 
-                    HMarkProperty.delegat("DataSource", ds);
+                    HMarkProperty.OnPropertyChanged("DataSource", ds);
                     // The data becomes a column placeholder, e.g. column Name gives "[Name]".
-                    HMarkProperty.delegat("Data", "[" + ii.ColumnName + "]");
+                    HMarkProperty.OnPropertyChanged("Data", "[" + ii.ColumnName + "]");
                 }
             }
         }
@@ -301,7 +301,7 @@ namespace DockForms.symeDexAttribute
             Control ctl = (Control)sender;
             string Key = (string)ctl.Tag;
             object Value = ctl.Text;
-            HMarkProperty.delegat(Key, Value);
+            HMarkProperty.OnPropertyChanged(Key, Value);
 
             //refresh while change...
             RefreshFixRate(Value.ToString());
@@ -312,7 +312,7 @@ namespace DockForms.symeDexAttribute
             string Key = ((NumericUpDown)sender).Tag.ToString();
             // The cast drops any fraction, e.g. 3.7 is sent as 3.
             object Value = (int)updnZoom.Value;
-            HMarkProperty.delegat(Key, Value);
+            HMarkProperty.OnPropertyChanged(Key, Value);
         }
     }
 }

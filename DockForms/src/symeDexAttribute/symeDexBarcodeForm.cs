@@ -201,7 +201,7 @@ namespace DockForms.symeDexAttribute
 					break;
 			}
 
-			HMarkProperty.delegat(name, value);
+			HMarkProperty.OnPropertyChanged(name, value);
 		}
 
 		private void BarcodeFont_TextChanged(object sender, EventArgs e)
@@ -214,16 +214,16 @@ namespace DockForms.symeDexAttribute
 				case "Chkgenerate":
 					// Index 0 gives false; any other index gives true.
 					value = Convert.ToBoolean(cot.SelectedIndex);
-					HMarkProperty.delegat(name, value);
+					HMarkProperty.OnPropertyChanged(name, value);
 					break;
 				case "Type":
 					value = GetBarcodeType(cmbBarcodeType.Text);
-					HMarkProperty.delegat(name, value);
+					HMarkProperty.OnPropertyChanged(name, value);
 					break;
 				case "AngleRound":
 					// Indexes 0 to 3 give 0, 90, 180 and 270 degrees.
 					value = cot.SelectedIndex * 90;
-					HMarkProperty.delegat(name, value);
+					HMarkProperty.OnPropertyChanged(name, value);
 					break;
 			}
 		}
@@ -280,7 +280,7 @@ namespace DockForms.symeDexAttribute
 			{
 				case 0:
 					panelPlainText.Visible = true;
-					HMarkProperty.delegat("DataSourceType", 0);//改回纯文本
+					HMarkProperty.OnPropertyChanged("DataSourceType", 0);//改回纯文本
 					break;
 				case 1:
 					panelDatabaseData.Visible = true;
@@ -345,7 +345,7 @@ namespace DockForms.symeDexAttribute
 				// All four position boxes carry the Tag "Rectangle".
 				string strName = ((TextBox)sender).Tag.ToString();
 				object value = rect;
-				HMarkProperty.delegat(strName, value);
+				HMarkProperty.OnPropertyChanged(strName, value);
 		}
 
 
@@ -509,7 +509,7 @@ namespace DockForms.symeDexAttribute
 		{
 			Control cot = (Control)sender;
 			// The Tag is "DisplaPosition" and the value is 1 to 3.
-			HMarkProperty.delegat((string)cot.Tag, Displaposition);
+			HMarkProperty.OnPropertyChanged((string)cot.Tag, Displaposition);
 		}
 
 		/// <summary>
@@ -605,7 +605,7 @@ namespace DockForms.symeDexAttribute
 				using (CustomControl.FontDialogEx ddd = new CustomControl.FontDialogEx(font,language))
 				{
 					if (ddd.ShowDialog() == DialogResult.OK)
-						HMarkProperty.delegat(name, ddd.Font);
+						HMarkProperty.OnPropertyChanged(name, ddd.Font);
 				}
 			}
 			catch (Exception)
@@ -623,7 +623,7 @@ namespace DockForms.symeDexAttribute
 				fntDlg.Font = font;
 
 				if (fntDlg.ShowDialog() == DialogResult.OK)
-					HMarkProperty.delegat(name, fntDlg.Font);
+					HMarkProperty.OnPropertyChanged(name, fntDlg.Font);
 			}
 		}
 		#endregion
@@ -634,7 +634,7 @@ namespace DockForms.symeDexAttribute
 		{
 			string name = ((NumericUpDown)sender).Tag.ToString();
 			object value = (int)updnZoom.Value;
-			HMarkProperty.delegat(name, value);
+			HMarkProperty.OnPropertyChanged(name, value);
 		}
 
 		#endregion
@@ -730,13 +730,13 @@ namespace DockForms.symeDexAttribute
 				case "GS1_128":
 					strbar = "00000123000017";
 					// GS1_128 also sets Zoom to 2, the control's minimum, without moving updnZoom.
-					HMarkProperty.delegat("Zoom", 2);
+					HMarkProperty.OnPropertyChanged("Zoom", 2);
 					break;
 			}
 
 			// An unmatched name sends an empty string. Setting txtText afterwards fires
 			// Barcode_TextChanged, which sends Data again.
-			HMarkProperty.delegat("Data", strbar);
+			HMarkProperty.OnPropertyChanged("Data", strbar);
 			txtText.Text = strbar;
 		}
 

@@ -33,8 +33,8 @@ namespace DockForms.symeDexAttribute
             this.txtText.Text = dtt.Data;
             this.cmbTimeFormat.Text = dtt.TimeFormat;
             // Setting these indexes raises their change handlers when the selection changes. Those
-            // handlers push the values back through delegat and regenerate txtText, so the Data
-            // loaded above can be overwritten.
+            // handlers push the values back through OnPropertyChanged and regenerate txtText, so the
+            // Data loaded above can be overwritten.
             this.cmbTimeType.SelectedIndex = dtt._TimeType;
             this.cmbNumberFormat.Text = dtt.NumberFormat;
             this.cmbDataType.SelectedIndex = dtt._DataType;
@@ -125,7 +125,7 @@ namespace DockForms.symeDexAttribute
 
             string tagData = cmbDataType.Tag.ToString();
             object valueData = cmbDataType.SelectedIndex;
-            this.HMarkProperty.delegat(tagData, valueData);
+            this.HMarkProperty.OnPropertyChanged(tagData, valueData);
         }
         #endregion
         #endregion
@@ -162,7 +162,7 @@ namespace DockForms.symeDexAttribute
             object valueData = cmb.Text;
             // This handler is also wired to cmbNumberFormat. The Tag decides which property is
             // set.
-            this.HMarkProperty.delegat(tagData, valueData);
+            this.HMarkProperty.OnPropertyChanged(tagData, valueData);
             RefreshText();
         }
 
@@ -186,7 +186,7 @@ namespace DockForms.symeDexAttribute
                 this.AppointHour.Visible = true;
                 this.panelDatabaseData.Size = new System.Drawing.Size(234, 100);
             }
-            this.HMarkProperty.delegat(tagData, valueData);
+            this.HMarkProperty.OnPropertyChanged(tagData, valueData);
 
             RefreshText();
         }
@@ -301,7 +301,7 @@ namespace DockForms.symeDexAttribute
         {
             string aa = ((NumericUpDown)sender).Tag.ToString();
             object bb = (int)this.updnAutoWrap.Value;
-            this.HMarkProperty.delegat(aa, bb);
+            this.HMarkProperty.OnPropertyChanged(aa, bb);
         }
 
         private void cheAutoWrap_CheckedChanged(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace DockForms.symeDexAttribute
             string aa = ((CheckBox)sender).Tag.ToString();
             // Visibility equals Checked at this point, so the checkbox state is sent.
             object bb = this.updnAutoWrap.Visible;
-            this.HMarkProperty.delegat(aa, bb);
+            this.HMarkProperty.OnPropertyChanged(aa, bb);
         }
 
     }

@@ -145,7 +145,7 @@ namespace DockForms.symeDexAttribute
             {
                 case (int)ConnectType.類型.純文字://0為純文字
                     this.panelPlainText.Visible = true;
-                    HMarkProperty.delegat("DataSourceType", (int)ConnectType.類型.純文字);//改回純文字
+                    HMarkProperty.OnPropertyChanged("DataSourceType", (int)ConnectType.類型.純文字);//改回純文字
                     break;
                 case (int)ConnectType.類型.資料庫://1為純資料庫
                     this.panelDatabaseData.Visible = true;
@@ -230,14 +230,14 @@ namespace DockForms.symeDexAttribute
             string sType = cheAutoWrap.Tag.ToString();
             //功能變數
             object ParameterValue1 = updnAutoWrap.Visible;
-            HMarkProperty.delegat(sType, ParameterValue1);
+            HMarkProperty.OnPropertyChanged(sType, ParameterValue1);
         }
         private void updnAutoWrap_ValueChanged(object sender, EventArgs e)//編輯自動換行屬性(寬度)
         {
             string sType1 = ((System.Windows.Forms.NumericUpDown)sender).Tag.ToString();
             //功能變數
             object ParameterValue1 = (int)updnAutoWrap.Value;
-            HMarkProperty.delegat(sType1, ParameterValue1);
+            HMarkProperty.OnPropertyChanged(sType1, ParameterValue1);
         }
         private void cmbRowSpacing_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -266,13 +266,14 @@ namespace DockForms.symeDexAttribute
             // The box is rewritten, so it always shows the value that was actually sent.
             tmpComboBox.Text = num.ToString();
             object ParameterValue1 = num;
-            HMarkProperty.delegat(sType, ParameterValue1);
+            HMarkProperty.OnPropertyChanged(sType, ParameterValue1);
         }//字距
         private void Switch_Click(object sender, EventArgs e)
         {
             object ParameterValue = null;
             System.Windows.Forms.Button tmpButton = (System.Windows.Forms.Button)sender;
-            // The Tag is also the property name handed to delegat; any other tag sends nothing.
+            // The Tag is also the property name handed to OnPropertyChanged; any other tag sends
+            // nothing.
             switch (tmpButton.Tag.ToString())
             {
                 case "MirrorImage":
@@ -286,7 +287,7 @@ namespace DockForms.symeDexAttribute
             }
             string sType = tmpButton.Tag.ToString();
             if (ParameterValue != null)
-                HMarkProperty.delegat(sType, ParameterValue);
+                HMarkProperty.OnPropertyChanged(sType, ParameterValue);
         }
         #endregion
     }
