@@ -45,8 +45,8 @@ namespace DockForms
                     ((ComboBox)cmb).SelectedIndexChanged += (sender, e) => RaiseTextChanged.Invoke(sender, new object[] { e });
             }
             HMarkProperty.PropertyChanged += Send;
-            nullForm.FontEventHandler += Send;
-            shapeForm.FontEventHandler += Send;
+            nullForm.PropertyChanged += Send;
+            shapeForm.PropertyChanged += Send;
             ShowPanel(nullForm);
         }
 

@@ -46,7 +46,7 @@ namespace DockForms.DisplayAttribute
         /// This is raised only for the position boxes, always with Key "Rectangle" and a Rectangle
         /// value. All other changes go through HMarkProperty.OnPropertyChanged.
         /// </summary>
-        public event WindowsFontEventHandler FontEventHandler;
+        public event WindowsFontEventHandler PropertyChanged;
         public delegate void WindowsFontEventHandler(string Key, object Value);
 
         public PanelBarcodeForm(HMarkProperty tmpHMarkProperty)
@@ -411,8 +411,8 @@ namespace DockForms.DisplayAttribute
             string strKey = (string)send.Tag;
             object objValue = rec;
 
-            if (FontEventHandler != null)
-                FontEventHandler(strKey, objValue);
+            if (PropertyChanged != null)
+                PropertyChanged(strKey, objValue);
         }
         #endregion
 

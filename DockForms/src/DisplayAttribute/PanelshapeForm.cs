@@ -42,14 +42,14 @@ namespace DockForms.DisplayAttribute
         }
 
         public delegate void WindowsFontEventHandler(string Key, Object Value);
-        public event WindowsFontEventHandler FontEventHandler; //定义委托事件
+        public event WindowsFontEventHandler PropertyChanged; //定义委托事件
 
 
         private void delegat(string Key, Object Value)
         {
-           if (FontEventHandler != null)
+           if (PropertyChanged != null)
             {
-                FontEventHandler(Key, Value);
+                PropertyChanged(Key, Value);
             }
         }
 

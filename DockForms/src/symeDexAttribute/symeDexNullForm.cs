@@ -13,7 +13,7 @@ namespace DockForms.symeDexAttribute
     {
         private Label txtuncheck;
         public delegate void WindowsFontEventHandler(string Key, object Value);
-        public event WindowsFontEventHandler FontEventHandler;
+        public event WindowsFontEventHandler PropertyChanged;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>

@@ -57,13 +57,13 @@ namespace DockForms.symeDexAttribute
         }
 
         public delegate void WindowsFontEventHandler(string Key, object Value);
-        public event WindowsFontEventHandler FontEventHandler;
+        public event WindowsFontEventHandler PropertyChanged;
 
         private void delegat(string Key, object Value)
         {
             // Copying to a local keeps the null check valid if the last subscriber leaves before
             // the call.
-            WindowsFontEventHandler handler = FontEventHandler;
+            WindowsFontEventHandler handler = PropertyChanged;
             if (handler != null)
             {
                 handler(Key, Value);
