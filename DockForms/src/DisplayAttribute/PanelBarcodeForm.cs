@@ -46,8 +46,8 @@ namespace DockForms.DisplayAttribute
         /// This is raised only for the position boxes, always with Key "Rectangle" and a Rectangle
         /// value. All other changes go through HMarkProperty.OnPropertyChanged.
         /// </summary>
-        public event WindowsFontEventHandler PropertyChanged;
-        public delegate void WindowsFontEventHandler(string Key, object Value);
+        public event PropertyChangedHandler PropertyChanged;
+        public delegate void PropertyChangedHandler(string Key, object Value);
 
         public PanelBarcodeForm(HMarkProperty tmpHMarkProperty)
         {

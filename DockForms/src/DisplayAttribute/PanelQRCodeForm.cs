@@ -13,8 +13,8 @@ namespace DockForms.DisplayAttribute
         /// Every edit is raised with a key and a value. The key is usually the control's Tag, such
         /// as "Data", "ECLevel", "QRCodeType" or "Rectangle".
         /// </summary>
-        public event WindowsFontEventHandler PropertyChanged;
-        public delegate void WindowsFontEventHandler(string Key, object Value);
+        public event PropertyChangedHandler PropertyChanged;
+        public delegate void PropertyChangedHandler(string Key, object Value);
 
         DrawQRCode dg;
 
@@ -91,7 +91,7 @@ namespace DockForms.DisplayAttribute
         void delegat(string Key, object Value)
         {
             // The local copy makes the null check and the call use the same delegate.
-            WindowsFontEventHandler handler = PropertyChanged;
+            PropertyChangedHandler handler = PropertyChanged;
             if (handler != null)
             {
                 handler(Key, Value);

@@ -41,8 +41,8 @@ namespace DockForms.DisplayAttribute
              this.PenWith1.Text =dgb.PenWidth.ToString();
         }
 
-        public delegate void WindowsFontEventHandler(string Key, Object Value);
-        public event WindowsFontEventHandler PropertyChanged; //定义委托事件
+        public delegate void PropertyChangedHandler(string Key, Object Value);
+        public event PropertyChangedHandler PropertyChanged; //定义委托事件
 
 
         private void delegat(string Key, Object Value)

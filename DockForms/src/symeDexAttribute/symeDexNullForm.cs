@@ -12,8 +12,8 @@ namespace DockForms.symeDexAttribute
     public class symeDexNullForm : Form
     {
         private Label txtuncheck;
-        public delegate void WindowsFontEventHandler(string Key, object Value);
-        public event WindowsFontEventHandler PropertyChanged;
+        public delegate void PropertyChangedHandler(string Key, object Value);
+        public event PropertyChangedHandler PropertyChanged;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>

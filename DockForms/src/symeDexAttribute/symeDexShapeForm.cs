@@ -56,14 +56,14 @@ namespace DockForms.symeDexAttribute
 
         }
 
-        public delegate void WindowsFontEventHandler(string Key, object Value);
-        public event WindowsFontEventHandler PropertyChanged;
+        public delegate void PropertyChangedHandler(string Key, object Value);
+        public event PropertyChangedHandler PropertyChanged;
 
         private void delegat(string Key, object Value)
         {
             // Copying to a local keeps the null check valid if the last subscriber leaves before
             // the call.
-            WindowsFontEventHandler handler = PropertyChanged;
+            PropertyChangedHandler handler = PropertyChanged;
             if (handler != null)
             {
                 handler(Key, Value);
