@@ -88,7 +88,7 @@ namespace DockForms.DisplayAttribute
             }
         }
 
-        void delegat(string Key, object Value)
+        void OnPropertyChanged(string Key, object Value)
         {
             // The local copy makes the null check and the call use the same delegate.
             PropertyChangedHandler handler = PropertyChanged;
@@ -102,7 +102,7 @@ namespace DockForms.DisplayAttribute
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
             object valu = c1.Text;
-            delegat(key, valu);
+            OnPropertyChanged(key, valu);
 
         }
         private void ECLevel_TextChanged(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace DockForms.DisplayAttribute
             string key = (string)c1.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
             object valu = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == c1.Text) ?? c1.Text;
-            delegat(key, valu);
+            OnPropertyChanged(key, valu);
 
         }
 
@@ -126,7 +126,7 @@ namespace DockForms.DisplayAttribute
             System.Drawing.Rectangle r = new System.Drawing.Rectangle(X, Y, wide, Long);
             string key = ((TextBox)sender).Tag.ToString();
             object valu = r;
-            delegat(key, valu);
+            OnPropertyChanged(key, valu);
         }
 
         private void btnContent_Click(object sender, EventArgs e)
@@ -222,18 +222,18 @@ namespace DockForms.DisplayAttribute
                     //判断是否要退出
                     if (ItemInsertDialog.ShowDialog() == DialogResult.OK)
                     {
-                        delegat("FirstValue", ItemInsertDialog.FirstValue);
-                        delegat("ColumnName", ItemInsertDialog.ColumnName);
-                        delegat("QuerySql", ItemInsertDialog.QuerySql);
-                        delegat("ConnectionStr", ItemInsertDialog.ConnectionStr);
-                        delegat("TableName", ItemInsertDialog.TableName);
+                        OnPropertyChanged("FirstValue", ItemInsertDialog.FirstValue);
+                        OnPropertyChanged("ColumnName", ItemInsertDialog.ColumnName);
+                        OnPropertyChanged("QuerySql", ItemInsertDialog.QuerySql);
+                        OnPropertyChanged("ConnectionStr", ItemInsertDialog.ConnectionStr);
+                        OnPropertyChanged("TableName", ItemInsertDialog.TableName);
 
                         // The type is set directly on the element, and 1 matches the database
                         // entry in cmbDataSources.
                         dg.DataSource.DataSourceType = 1; //数据库数据
                         // Data becomes the column name in brackets. For example, column Code gives
                         // "[Code]".
-                        delegat("Data", "[" + ItemInsertDialog.ColumnName + "]");
+                        OnPropertyChanged("Data", "[" + ItemInsertDialog.ColumnName + "]");
                     }
             }
         }
@@ -244,7 +244,7 @@ namespace DockForms.DisplayAttribute
             var value = c1.Text;
             string key = (string)c1.Tag;
             object valu = c1.Text;
-            delegat(key, valu);
+            OnPropertyChanged(key, valu);
             RefreshFixRate(value.ToString());
         }
     }

@@ -45,7 +45,7 @@ namespace DockForms.DisplayAttribute
         public event PropertyChangedHandler PropertyChanged; //定义委托事件
 
 
-        private void delegat(string Key, Object Value)
+        private void OnPropertyChanged(string Key, Object Value)
         {
            if (PropertyChanged != null)
             {
@@ -66,7 +66,7 @@ namespace DockForms.DisplayAttribute
 
             string key = (string)c.Tag;
             Object value = c.Text;
-              delegat(key, value);
+              OnPropertyChanged(key, value);
         }
 
         private void btnStyle_Click(object sender, EventArgs e)
@@ -117,7 +117,7 @@ namespace DockForms.DisplayAttribute
 
             string key = (string)c.Tag;
             Object value = c.SelectedIndex;
-            delegat(key, value);
+            OnPropertyChanged(key, value);
 
         }
 

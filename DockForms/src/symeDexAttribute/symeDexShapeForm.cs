@@ -59,7 +59,7 @@ namespace DockForms.symeDexAttribute
         public delegate void PropertyChangedHandler(string Key, object Value);
         public event PropertyChangedHandler PropertyChanged;
 
-        private void delegat(string Key, object Value)
+        private void OnPropertyChanged(string Key, object Value)
         {
             // Copying to a local keeps the null check valid if the last subscriber leaves before
             // the call.
@@ -116,7 +116,7 @@ namespace DockForms.symeDexAttribute
             ComboBox cmb = (sender as ComboBox);
             string Key = (string)cmb.Tag;
             object Value = cmb.SelectedIndex;
-            delegat(Key, Value);
+            OnPropertyChanged(Key, Value);
         }
 
         private void updnPenWith_ValueChanged(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace DockForms.symeDexAttribute
             // host.
             string Key = (string)updn.Tag;
             object Value = (int)updn.Value;
-            delegat(Key, Value);
+            OnPropertyChanged(Key, Value);
         }
     }
 }
