@@ -45,11 +45,11 @@ namespace DockForms.symeDexAttribute
 
 		#region 全局分配
 
-		System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("^[0-9]*$");
-		System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex("^[A-Za-z]+$");
-		System.Text.RegularExpressions.Regex reg3 = new System.Text.RegularExpressions.Regex("[-\"]+");
-		System.Text.RegularExpressions.Regex reg4 = new System.Text.RegularExpressions.Regex("[-+\"]+");
-		System.Text.RegularExpressions.Regex reg6 = new System.Text.RegularExpressions.Regex("^[\u4e00-\u9fa5]{0,}$");
+		System.Text.RegularExpressions.Regex regDigits = new System.Text.RegularExpressions.Regex("^[0-9]*$");
+		System.Text.RegularExpressions.Regex regLetters = new System.Text.RegularExpressions.Regex("^[A-Za-z]+$");
+		System.Text.RegularExpressions.Regex regDashQuote = new System.Text.RegularExpressions.Regex("[-\"]+");
+		System.Text.RegularExpressions.Regex regDashPlusQuote = new System.Text.RegularExpressions.Regex("[-+\"]+");
+		System.Text.RegularExpressions.Regex regChinese = new System.Text.RegularExpressions.Regex("^[\u4e00-\u9fa5]{0,}$");
 
 		DrawToolLib.DrawGeneralBarcode dg;
 
@@ -529,61 +529,61 @@ namespace DockForms.symeDexAttribute
 			{
 				case BarcodeLib.TYPE.Codabar:
 					// Codabar accepts digits, letters, '-', '+' and '"'.
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg1.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regLetters.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE11:
 					// CODE11 accepts digits, '-' and '"'.
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg3.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashQuote.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE39:
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE39Extended:
-					// reg6 matches CJK ideographs, so this case rejects only those characters.
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+					// regChinese matches CJK ideographs, so this case rejects only those characters.
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE39_Mod43:
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE93:
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.LOGMARS:
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
 					break;
 
 				//CODE128系列
 				case BarcodeLib.TYPE.CODE128:
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE128A:
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString()) || reg1.IsMatch(e.KeyChar.ToString());
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString()) || regLetters.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.CODE128B:
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
 
 					break;
 
 				case BarcodeLib.TYPE.TELEPEN:
-					e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+					e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
 					break;
 
 				case BarcodeLib.TYPE.FIM:
 					// FIM accepts letters only.
-					e.Handled = !reg1.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regLetters.IsMatch(e.KeyChar.ToString());
 					break;
 
 				default:
 					// Any other symbology accepts digits only.
-					e.Handled = !reg.IsMatch(e.KeyChar.ToString());
+					e.Handled = !regDigits.IsMatch(e.KeyChar.ToString());
 					break;
 			}
 		}
