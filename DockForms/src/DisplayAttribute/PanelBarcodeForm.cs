@@ -26,15 +26,16 @@ namespace DockForms.DisplayAttribute
         private DrawGeneralBarcode dg;
 
         //只能输入数字或中文
-        System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex("^[0-9]*$");
+        System.Text.RegularExpressions.Regex regDigits = new System.Text.RegularExpressions.Regex("^[0-9]*$");
         /// <summary>
-        /// Each pattern is tested against one typed character. reg matches digits, reg1 Latin
-        /// letters, reg3 '-' or '"', reg4 '-', '+' or '"', and reg6 the range U+4E00 to U+9FA5.
+        /// Each pattern is tested against one typed character. regDigits matches digits, regLetters
+        /// Latin letters, regDashQuote '-' or '"', regDashPlusQuote '-', '+' or '"', and regChinese
+        /// the range U+4E00 to U+9FA5.
         /// </summary>
-        System.Text.RegularExpressions.Regex reg1 = new System.Text.RegularExpressions.Regex("^[A-Za-z]+$");
-        System.Text.RegularExpressions.Regex reg3 = new System.Text.RegularExpressions.Regex("[-\"]+");
-        System.Text.RegularExpressions.Regex reg4 = new System.Text.RegularExpressions.Regex("[-+\"]+");
-        System.Text.RegularExpressions.Regex reg6 = new System.Text.RegularExpressions.Regex("^[\u4e00-\u9fa5]{0,}$");
+        System.Text.RegularExpressions.Regex regLetters = new System.Text.RegularExpressions.Regex("^[A-Za-z]+$");
+        System.Text.RegularExpressions.Regex regDashQuote = new System.Text.RegularExpressions.Regex("[-\"]+");
+        System.Text.RegularExpressions.Regex regDashPlusQuote = new System.Text.RegularExpressions.Regex("[-+\"]+");
+        System.Text.RegularExpressions.Regex regChinese = new System.Text.RegularExpressions.Regex("^[\u4e00-\u9fa5]{0,}$");
 
         //条码类型
         private BarcodeLib.TYPE type;
@@ -574,49 +575,49 @@ namespace DockForms.DisplayAttribute
             {
                 case TYPE.CODABAR:
                     // Digits, Latin letters, '-', '+' and '"' are accepted.
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg1.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regLetters.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE11:
                     // Digits, '-' and '"' are accepted.
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg3.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashQuote.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE39:
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE39Extended:
-                    // Any character outside the reg6 range is accepted.
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+                    // Any character outside the regChinese range is accepted.
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE39_Mod43:
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE93:
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.LOGMARS:
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString()) && !reg4.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString()) && !regDashPlusQuote.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE128:
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE128A:
-                    // Characters in the reg6 range and Latin letters are rejected; everything else
-                    // is accepted.
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString()) || reg1.IsMatch(e.KeyChar.ToString());
+                    // Characters in the regChinese range and Latin letters are rejected; everything
+                    // else is accepted.
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString()) || regLetters.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.CODE128B:
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.TELEPEN:
-                    e.Handled = reg6.IsMatch(e.KeyChar.ToString());
+                    e.Handled = regChinese.IsMatch(e.KeyChar.ToString());
                     break;
                 case TYPE.FIM:
                     // Only Latin letters are accepted.
-                    e.Handled = !reg1.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regLetters.IsMatch(e.KeyChar.ToString());
                     break;
                 default:
                     // Other types, including EAN, UPC and the 2of5 family, accept digits only.
-                    e.Handled = !reg.IsMatch(e.KeyChar.ToString());
+                    e.Handled = !regDigits.IsMatch(e.KeyChar.ToString());
                     break;
             }
         }
