@@ -16,10 +16,10 @@ namespace DockForms.DisplayAttribute
         /// </summary>
         private int displaposition;
         /// <summary>
-        /// The order must be left, middle, right, because Displaposition n highlights listbut[n -
-        /// 1].
+        /// The order must be left, middle, right, because Displaposition n highlights
+        /// positionButtons[n - 1].
         /// </summary>
-        private List<Button> listbut;
+        private List<Button> positionButtons;
         private Color btnBackn = Color.FromArgb(230, 230, 230);
         private Color btnBacks = Color.FromArgb(77, 126, 255);
         private Font font;
@@ -62,7 +62,7 @@ namespace DockForms.DisplayAttribute
             HMarkProperty = tmpHMarkProperty;
 
             //项目集合
-            listbut = new List<Button>() { btnLeft, btnMiddle, btnRight };
+            positionButtons = new List<Button>() { btnLeft, btnMiddle, btnRight };
 
             //插入事件
             txtWide.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
@@ -91,17 +91,17 @@ namespace DockForms.DisplayAttribute
             set
             {
                 displaposition = value;
-                for (int a = 0; a < listbut.Count; a++)
+                for (int a = 0; a < positionButtons.Count; a++)
                 {
                     // Positions are 1-based. A value of 0 or anything above 3 leaves every button
                     // grey.
                     if (a == displaposition - 1)
                     {
-                        listbut[a].BackColor = btnBacks;
+                        positionButtons[a].BackColor = btnBacks;
                     }
                     else
                     {
-                        listbut[a].BackColor = btnBackn;
+                        positionButtons[a].BackColor = btnBackn;
                     }
                 }
             }
@@ -537,7 +537,7 @@ namespace DockForms.DisplayAttribute
         /// </summary>
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            // Values 1 to 3 match the order of listbut.
+            // Values 1 to 3 match the order of positionButtons.
             Displaposition = 1;
             SetFontStyle(sender);
         }

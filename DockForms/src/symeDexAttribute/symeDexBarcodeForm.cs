@@ -22,7 +22,7 @@ namespace DockForms.symeDexAttribute
 			InitializeComponent();
 			HMarkProperty = tmpHMarkProperty;
 			// The list order maps Displaposition 1 to 3 onto indexes 0 to 2.
-			listbut = new List<Button>() { btnLeft, btnMiddle, btnRight };
+			positionButtons = new List<Button>() { btnLeft, btnMiddle, btnRight };
 
 			//下拉框内容不允许编辑
 			cmbDataLocation.KeyPress += new KeyPressEventHandler(HMarkProperty.NoInputAllowed_KeyPress);
@@ -58,7 +58,7 @@ namespace DockForms.symeDexAttribute
 		/// <summary>
 		/// 显示位置按钮：左、中、右
 		/// </summary>
-		List<Button> listbut;
+		List<Button> positionButtons;
 
 		HMarkProperty HMarkProperty;
 
@@ -75,19 +75,19 @@ namespace DockForms.symeDexAttribute
 			set
 			{
 				displaposition = value;
-				for (int a = 0; a < listbut.Count; a++)
+				for (int a = 0; a < positionButtons.Count; a++)
 				{
 					if (a == displaposition - 1)
 					{
-						listbut[a].BackColor = HMarkProperty.btnBackn;
-						listbut[a].ForeColor = HMarkProperty.btnBacks;
-						listbut[a].FlatAppearance.BorderSize = 0;
+						positionButtons[a].BackColor = HMarkProperty.btnBackn;
+						positionButtons[a].ForeColor = HMarkProperty.btnBacks;
+						positionButtons[a].FlatAppearance.BorderSize = 0;
 					}
 					else
 					{
-						listbut[a].BackColor = HMarkProperty.btnBacks;
-						listbut[a].ForeColor = HMarkProperty.btnFontBacks;
-						listbut[a].FlatAppearance.BorderSize = 1;
+						positionButtons[a].BackColor = HMarkProperty.btnBacks;
+						positionButtons[a].ForeColor = HMarkProperty.btnFontBacks;
+						positionButtons[a].FlatAppearance.BorderSize = 1;
 					}
 				}
 			}
