@@ -539,19 +539,19 @@ namespace DockForms.DisplayAttribute
         {
             // Values 1 to 3 match the order of positionButtons.
             Displaposition = 1;
-            SetFontStyle(sender);
+            SetDisplayPosition(sender);
         }
         private void btnMiddle_Click(object sender, EventArgs e)
         {
             Displaposition = 2;
-            SetFontStyle(sender);
+            SetDisplayPosition(sender);
         }
         private void btnRight_Click(object sender, EventArgs e)
         {
             Displaposition = 3;
-            SetFontStyle(sender);
+            SetDisplayPosition(sender);
         }
-        private void SetFontStyle(object sender)
+        private void SetDisplayPosition(object sender)
         {
             Control control = (Control)sender;
             // All three buttons carry Tag "DisplaPosition". The value sent is the int 1, 2 or 3.

@@ -480,7 +480,7 @@ namespace DockForms.symeDexAttribute
 		private void btnLeft_Click(object sender, EventArgs e)
 		{
 			Displaposition = 1;
-			SetFontStyle(sender);
+			SetDisplayPosition(sender);
 		}
 
 		/// <summary>
@@ -491,7 +491,7 @@ namespace DockForms.symeDexAttribute
 		private void btnMiddle_Click(object sender, EventArgs e)
 		{
 			Displaposition = 2;
-			SetFontStyle(sender);
+			SetDisplayPosition(sender);
 		}
 
 		/// <summary>
@@ -502,10 +502,10 @@ namespace DockForms.symeDexAttribute
 		private void btnRight_Click(object sender, EventArgs e)
 		{
 			Displaposition = 3;
-			SetFontStyle(sender);
+			SetDisplayPosition(sender);
 		}
 
-		private void SetFontStyle(object sender)
+		private void SetDisplayPosition(object sender)
 		{
 			Control cot = (Control)sender;
 			// The Tag is "DisplaPosition" and the value is 1 to 3.
