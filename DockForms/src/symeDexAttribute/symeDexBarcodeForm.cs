@@ -178,21 +178,21 @@ namespace DockForms.symeDexAttribute
 		/// <param name="e"></param>
 		private void Barcode_TextChanged(object sender, EventArgs e)
 		{
-			Control cot = (Control)sender;
-			string name = (string)cot.Tag;
-			object value = cot.Text;
+			Control ctl = (Control)sender;
+			string name = (string)ctl.Tag;
+			object value = ctl.Text;
 			switch (cmbBarcodeType.Text)
 			{
 				case "EAN13":
 					// For EAN13, text shorter than 12 or longer than 13 characters is not sent, so
 					// the drawing keeps its last accepted data.
-					if (cot.Text.Length < 12 || cot.Text.Length > 13)
+					if (ctl.Text.Length < 12 || ctl.Text.Length > 13)
 					{
 						return;
 					}
 					break;
 				case "JAN13":
-					if (cot.Text.Length < 12 || cot.Text.Length > 13)
+					if (ctl.Text.Length < 12 || ctl.Text.Length > 13)
 					{
 						return;
 					}
@@ -206,14 +206,14 @@ namespace DockForms.symeDexAttribute
 
 		private void BarcodeFont_TextChanged(object sender, EventArgs e)
 		{
-			ComboBox cot = (ComboBox)sender;
-			string name = (string)cot.Tag;
+			ComboBox cmb = (ComboBox)sender;
+			string name = (string)cmb.Tag;
 			object value = null;
 			switch (name)
 			{
 				case "Chkgenerate":
 					// Index 0 gives false; any other index gives true.
-					value = Convert.ToBoolean(cot.SelectedIndex);
+					value = Convert.ToBoolean(cmb.SelectedIndex);
 					HMarkProperty.OnPropertyChanged(name, value);
 					break;
 				case "Type":
@@ -222,7 +222,7 @@ namespace DockForms.symeDexAttribute
 					break;
 				case "AngleRound":
 					// Indexes 0 to 3 give 0, 90, 180 and 270 degrees.
-					value = cot.SelectedIndex * 90;
+					value = cmb.SelectedIndex * 90;
 					HMarkProperty.OnPropertyChanged(name, value);
 					break;
 			}
@@ -507,9 +507,9 @@ namespace DockForms.symeDexAttribute
 
 		private void SetDisplayPosition(object sender)
 		{
-			Control cot = (Control)sender;
+			Control ctl = (Control)sender;
 			// The Tag is "DisplaPosition" and the value is 1 to 3.
-			HMarkProperty.OnPropertyChanged((string)cot.Tag, Displaposition);
+			HMarkProperty.OnPropertyChanged((string)ctl.Tag, Displaposition);
 		}
 
 		/// <summary>
