@@ -602,10 +602,10 @@ namespace DockForms.symeDexAttribute
 				string language = LanguageAdmin.ReadDefaultLanguage();
 				// "pt" is passed to FontDialogEx as "en".
 				language = language == "pt" ? "en" : language;				
-				using (CustomControl.FontDialogEx ddd = new CustomControl.FontDialogEx(font,language))
+				using (CustomControl.FontDialogEx dlg = new CustomControl.FontDialogEx(font,language))
 				{
-					if (ddd.ShowDialog() == DialogResult.OK)
-						HMarkProperty.OnPropertyChanged(name, ddd.Font);
+					if (dlg.ShowDialog() == DialogResult.OK)
+						HMarkProperty.OnPropertyChanged(name, dlg.Font);
 				}
 			}
 			catch (Exception)
