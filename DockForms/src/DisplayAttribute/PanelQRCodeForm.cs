@@ -47,7 +47,7 @@ namespace DockForms.DisplayAttribute
             // The type is set before the level, so RefreshFixRate has already loaded the level
             // list that matches it.
             cmbBarcodeType.Text = dgb.QRCodeType;
-            cmbFixRate.Text = GetECLevel1(dgb.ECLevel);
+            cmbFixRate.Text = GetECLevelName(dgb.ECLevel);
         }
         /// <summary>
         /// The match is on exact text. Any other type leaves the level list empty.
@@ -71,7 +71,7 @@ namespace DockForms.DisplayAttribute
         /// "L", "M", "Q" and "H" map to display names, so "Q" becomes "Medium High". Any other
         /// text, such as "L3" or "Low", is returned unchanged.
         /// </summary>
-        string GetECLevel1(string ecl)
+        string GetECLevelName(string ecl)
         {
             switch (ecl)
             {
@@ -110,7 +110,7 @@ namespace DockForms.DisplayAttribute
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
-            object valu = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == c1.Text) ?? c1.Text;
+            object valu = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == c1.Text) ?? c1.Text;
             OnPropertyChanged(key, valu);
 
         }

@@ -58,7 +58,7 @@ namespace DockForms.symeDexAttribute
             // the level has to be set after this line.
             cmbBarcodeType.Text = dgb.QRCodeType;
 
-            cmbFixRate.Text = GetECLevel1(dgb.ECLevel);
+            cmbFixRate.Text = GetECLevelName(dgb.ECLevel);
 
             // Zoom must lie within the control's 2 to 50 range, or NumericUpDown throws.
             updnZoom.Value = (decimal)dgb.Zoom;
@@ -89,7 +89,7 @@ namespace DockForms.symeDexAttribute
         /// Maps the single-letter QR levels to their display names; any other text, such as the
         /// PDF417 levels "L0" to "AUTO", is returned unchanged.
         /// </summary>
-        private string GetECLevel1(string ecl) 
+        private string GetECLevelName(string ecl) 
         {
             switch (ecl)
             {
@@ -125,7 +125,7 @@ namespace DockForms.symeDexAttribute
             Control ctl = (Control)sender;
             string Key = (string)ctl.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
-            object Value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevel1(l) == ctl.Text) ?? ctl.Text;
+            object Value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == ctl.Text) ?? ctl.Text;
             HMarkProperty.OnPropertyChanged(Key, Value);
         }
        
