@@ -153,11 +153,11 @@ namespace DockForms.symeDexAttribute
         {
             // The Tag holds the expanded state as the string "true" or "false"; the designer
             // starts it at "true", so the first click collapses the section.
-            bool falgHide = !System.Convert.ToBoolean(btnContent.Tag);
-            btnContent.Tag = falgHide.ToString();
-            panelDataSources.Visible = falgHide;
+            bool isShow = !System.Convert.ToBoolean(btnContent.Tag);
+            btnContent.Tag = isShow.ToString();
+            panelDataSources.Visible = isShow;
 
-            if (falgHide)
+            if (isShow)
             {
                 btnContent.Image = DockForms.Properties.Resources.symeDex_DropDown_n;
 
@@ -170,9 +170,9 @@ namespace DockForms.symeDexAttribute
             {
                 // The content panels sit outside panelDataSources in the flow layout, so
                 // collapsing the section must hide them separately.
-                panelPlainText.Visible = falgHide;
-                panelSelfIncreasingData.Visible = falgHide;
-                panelDatabaseData.Visible = falgHide;
+                panelPlainText.Visible = isShow;
+                panelSelfIncreasingData.Visible = isShow;
+                panelDatabaseData.Visible = isShow;
 
                 btnContent.Image = DockForms.Properties.Resources.symeDex_DropDown_s;
             }
@@ -210,10 +210,10 @@ namespace DockForms.symeDexAttribute
 
         private void btnStyle_Click(object sender, EventArgs e)
         {
-            bool falgHide = !System.Convert.ToBoolean(btnStyle.Tag);
-            btnStyle.Tag = falgHide.ToString();
-            panelStyle.Visible = falgHide;
-            if (falgHide)
+            bool isShow = !System.Convert.ToBoolean(btnStyle.Tag);
+            btnStyle.Tag = isShow.ToString();
+            panelStyle.Visible = isShow;
+            if (isShow)
                 btnStyle.Image = DockForms.Properties.Resources.symeDex_DropDown_n;
             else
                 btnStyle.Image = DockForms.Properties.Resources.symeDex_DropDown_s;
@@ -225,10 +225,10 @@ namespace DockForms.symeDexAttribute
 
         private void btnPosition_Click(object sender, EventArgs e)
         {
-            bool falgHide = !System.Convert.ToBoolean(btnPosition.Tag);
-            btnPosition.Tag = falgHide.ToString();
-            panelPosition.Visible = falgHide;
-            if (falgHide)
+            bool isShow = !System.Convert.ToBoolean(btnPosition.Tag);
+            btnPosition.Tag = isShow.ToString();
+            panelPosition.Visible = isShow;
+            if (isShow)
                 btnPosition.Image = DockForms.Properties.Resources.symeDex_DropDown_n;
             else
                 btnPosition.Image = DockForms.Properties.Resources.symeDex_DropDown_s;
