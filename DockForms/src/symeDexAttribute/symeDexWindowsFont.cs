@@ -159,10 +159,10 @@ namespace DockForms.symeDexAttribute
         {
             // The Tag holds "true" or "false" as a string for the expanded state; the designer
             // starts it as "true".
-            bool Collapse = !Convert.ToBoolean(btnContent.Tag);
-            btnContent.Tag = Collapse.ToString();
-            this.panelDataSources.Visible = Collapse;
-            if (Collapse)//隱藏時顯示
+            bool IsShow = !Convert.ToBoolean(btnContent.Tag);
+            btnContent.Tag = IsShow.ToString();
+            this.panelDataSources.Visible = IsShow;
+            if (IsShow)//隱藏時顯示
             {
                 // The selection handler runs again so that only the panel matching the current
                 // source reappears.
@@ -173,25 +173,25 @@ namespace DockForms.symeDexAttribute
             {
                 // These panels sit beside panelDataSources in the flow panel rather than inside
                 // it, so they have to be hidden on their own.
-                this.panelPlainText.Visible = Collapse;
-                this.panelSelfIncreasingData.Visible = Collapse;
-                this.panelDatabaseData.Visible = Collapse;
+                this.panelPlainText.Visible = IsShow;
+                this.panelSelfIncreasingData.Visible = IsShow;
+                this.panelDatabaseData.Visible = IsShow;
                 btnContent.Image = Properties.Resources.symeDex_DropDown_s;
             }
         }
         private void btnStyle_Click(object sender, EventArgs e)
         {
-            bool Collapse = !Convert.ToBoolean(btnStyle.Tag);
-            btnStyle.Tag = Collapse.ToString();
-            this.panelStyle.Visible = Collapse;
-            if (Collapse) btnStyle.Image = Properties.Resources.symeDex_DropDown_n; else btnStyle.Image = Properties.Resources.symeDex_DropDown_s;
+            bool IsShow = !Convert.ToBoolean(btnStyle.Tag);
+            btnStyle.Tag = IsShow.ToString();
+            this.panelStyle.Visible = IsShow;
+            if (IsShow) btnStyle.Image = Properties.Resources.symeDex_DropDown_n; else btnStyle.Image = Properties.Resources.symeDex_DropDown_s;
         }
         private void btnPosition_Click(object sender, EventArgs e)
         {
-            bool Collapse = !Convert.ToBoolean(btnPosition.Tag);
-            btnPosition.Tag = Collapse.ToString();
-            this.panelPosition.Visible = Collapse;
-            if (Collapse) btnPosition.Image = Properties.Resources.symeDex_DropDown_n; else btnPosition.Image = Properties.Resources.symeDex_DropDown_s;
+            bool IsShow = !Convert.ToBoolean(btnPosition.Tag);
+            btnPosition.Tag = IsShow.ToString();
+            this.panelPosition.Visible = IsShow;
+            if (IsShow) btnPosition.Image = Properties.Resources.symeDex_DropDown_n; else btnPosition.Image = Properties.Resources.symeDex_DropDown_s;
         }
         #endregion
 
