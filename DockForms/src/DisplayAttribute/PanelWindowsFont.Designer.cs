@@ -121,26 +121,26 @@ namespace DockForms.DisplayAttribute
 
         private void btnContent_Click(object sender, EventArgs e)
         {
-            bool focus = !Convert.ToBoolean(btnContent.Tag);
-            btnContent.Tag = focus.ToString();
-            panelDataSources.Visible = focus;
-            if (focus == true)
+            bool isShow = !Convert.ToBoolean(btnContent.Tag);
+            btnContent.Tag = isShow.ToString();
+            panelDataSources.Visible = isShow;
+            if (isShow == true)
             {
                 cmbDataSources_SelectedIndexChanged(sender, e);
             }
             else
             {
-                panelPlainText.Visible = focus;
-                panelSelfIncreasingData.Visible = focus;
-                panelDatabaseData.Visible = focus;
+                panelPlainText.Visible = isShow;
+                panelSelfIncreasingData.Visible = isShow;
+                panelDatabaseData.Visible = isShow;
             }
         }
 
         private void btnStyle_Click(object sender, EventArgs e)
         {
-            bool focus = !Convert.ToBoolean(btnStyle.Tag);
-            btnStyle.Tag = focus.ToString();
-            panelStyle.Visible = focus;
+            bool isShow = !Convert.ToBoolean(btnStyle.Tag);
+            btnStyle.Tag = isShow.ToString();
+            panelStyle.Visible = isShow;
         }
 
         private void btnbold_Click(object sender, EventArgs e)
@@ -220,9 +220,9 @@ namespace DockForms.DisplayAttribute
 
         private void btnPosition_Click(object sender, EventArgs e)
         {
-            bool focus = !Convert.ToBoolean(btnPosition.Tag);
-            btnPosition.Tag = focus.ToString();
-            panelPosition.Visible = focus;
+            bool isShow = !Convert.ToBoolean(btnPosition.Tag);
+            btnPosition.Tag = isShow.ToString();
+            panelPosition.Visible = isShow;
         }
 
         private void Style_TextChanged(object sender, EventArgs e)
