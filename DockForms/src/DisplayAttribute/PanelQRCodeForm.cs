@@ -132,18 +132,18 @@ namespace DockForms.DisplayAttribute
         private void btnContent_Click(object sender, EventArgs e)
         {
             // Tag holds "true" or "false" as a string, and the designer starts it at "true".
-            bool b = !Convert.ToBoolean(btnContent.Tag);
-            btnContent.Tag = b.ToString();
-            panelDataSources.Visible = b;
+            bool isShow = !Convert.ToBoolean(btnContent.Tag);
+            btnContent.Tag = isShow.ToString();
+            panelDataSources.Visible = isShow;
             // Showing the section again re-runs the selection handler, so only the panel for the
             // current source is shown.
-            if (b)
+            if (isShow)
                 cmbDataSources_SelectedIndexChanged(sender, e);
             else
             {
-                panelPlainText.Visible = b;
-                panelSelfIncreasingData.Visible = b;
-                panelDatabaseData.Visible = b;
+                panelPlainText.Visible = isShow;
+                panelSelfIncreasingData.Visible = isShow;
+                panelDatabaseData.Visible = isShow;
             }
 
         }
@@ -171,17 +171,17 @@ namespace DockForms.DisplayAttribute
         }
         private void btnStyle_Click(object sender, EventArgs e)
         {
-            bool b = !Convert.ToBoolean(btnStyle.Tag);
-            btnStyle.Tag = b.ToString();
-            panelStyle.Visible = b;
+            bool isShow = !Convert.ToBoolean(btnStyle.Tag);
+            btnStyle.Tag = isShow.ToString();
+            panelStyle.Visible = isShow;
         }
 
 
         private void btnPosition_Click(object sender, EventArgs e)
         {
-            bool b = !Convert.ToBoolean(btnPosition.Tag);
-            btnPosition.Tag = b.ToString();
-            panelPosition.Visible = b;
+            bool isShow = !Convert.ToBoolean(btnPosition.Tag);
+            btnPosition.Tag = isShow.ToString();
+            panelPosition.Visible = isShow;
         }
 
         /// <summary>
