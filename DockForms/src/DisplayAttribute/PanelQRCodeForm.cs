@@ -241,11 +241,10 @@ namespace DockForms.DisplayAttribute
         private void cmbBarcodeType_TextChanged(object sender, EventArgs e)
         {
             Control c1 = (Control)sender;
-            var value = c1.Text;
             string key = (string)c1.Tag;
             object valu = c1.Text;
             OnPropertyChanged(key, valu);
-            RefreshFixRate(value.ToString());
+            RefreshFixRate(valu.ToString());
         }
     }
 }
