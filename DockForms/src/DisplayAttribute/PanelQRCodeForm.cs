@@ -101,8 +101,8 @@ namespace DockForms.DisplayAttribute
         {
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
-            object valu = c1.Text;
-            OnPropertyChanged(key, valu);
+            object value = c1.Text;
+            OnPropertyChanged(key, value);
 
         }
         private void ECLevel_TextChanged(object sender, EventArgs e)
@@ -110,8 +110,8 @@ namespace DockForms.DisplayAttribute
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
-            object valu = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == c1.Text) ?? c1.Text;
-            OnPropertyChanged(key, valu);
+            object value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == c1.Text) ?? c1.Text;
+            OnPropertyChanged(key, value);
 
         }
 
@@ -125,8 +125,8 @@ namespace DockForms.DisplayAttribute
             // Rectangle(10, 20, 50, 30).
             System.Drawing.Rectangle r = new System.Drawing.Rectangle(X, Y, wide, Long);
             string key = ((TextBox)sender).Tag.ToString();
-            object valu = r;
-            OnPropertyChanged(key, valu);
+            object value = r;
+            OnPropertyChanged(key, value);
         }
 
         private void btnContent_Click(object sender, EventArgs e)
@@ -242,9 +242,9 @@ namespace DockForms.DisplayAttribute
         {
             Control c1 = (Control)sender;
             string key = (string)c1.Tag;
-            object valu = c1.Text;
-            OnPropertyChanged(key, valu);
-            RefreshFixRate(valu.ToString());
+            object value = c1.Text;
+            OnPropertyChanged(key, value);
+            RefreshFixRate(value.ToString());
         }
     }
 }
