@@ -99,18 +99,18 @@ namespace DockForms.DisplayAttribute
         }
         private void QRCode_TextChanged(object sender, EventArgs e)
         {
-            Control c1 = (Control)sender;
-            string key = (string)c1.Tag;
-            object value = c1.Text;
+            Control ctl = (Control)sender;
+            string key = (string)ctl.Tag;
+            object value = ctl.Text;
             OnPropertyChanged(key, value);
 
         }
         private void ECLevel_TextChanged(object sender, EventArgs e)
         {
-            Control c1 = (Control)sender;
-            string key = (string)c1.Tag;
+            Control ctl = (Control)sender;
+            string key = (string)ctl.Tag;
             // The display name goes back to its level code, e.g. "Medium" to "M".
-            object value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == c1.Text) ?? c1.Text;
+            object value = Array.Find(new[] { "L", "M", "Q", "H" }, l => GetECLevelName(l) == ctl.Text) ?? ctl.Text;
             OnPropertyChanged(key, value);
 
         }
@@ -240,9 +240,9 @@ namespace DockForms.DisplayAttribute
 
         private void cmbBarcodeType_TextChanged(object sender, EventArgs e)
         {
-            Control c1 = (Control)sender;
-            string key = (string)c1.Tag;
-            object value = c1.Text;
+            Control ctl = (Control)sender;
+            string key = (string)ctl.Tag;
+            object value = ctl.Text;
             OnPropertyChanged(key, value);
             RefreshFixRate(value.ToString());
         }
