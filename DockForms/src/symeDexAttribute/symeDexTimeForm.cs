@@ -299,18 +299,18 @@ namespace DockForms.symeDexAttribute
 
         private void updnAutoWrap_ValueChanged(object sender, EventArgs e)
         {
-            string aa = ((NumericUpDown)sender).Tag.ToString();
-            object bb = (int)this.updnAutoWrap.Value;
-            this.HMarkProperty.OnPropertyChanged(aa, bb);
+            string tagData = ((NumericUpDown)sender).Tag.ToString();
+            object valueData = (int)this.updnAutoWrap.Value;
+            this.HMarkProperty.OnPropertyChanged(tagData, valueData);
         }
 
         private void cheAutoWrap_CheckedChanged(object sender, EventArgs e)
         {
             this.updnAutoWrap.Visible = this.cheAutoWrap.Checked;
-            string aa = ((CheckBox)sender).Tag.ToString();
+            string tagData = ((CheckBox)sender).Tag.ToString();
             // Visibility equals Checked at this point, so the checkbox state is sent.
-            object bb = this.updnAutoWrap.Visible;
-            this.HMarkProperty.OnPropertyChanged(aa, bb);
+            object valueData = this.updnAutoWrap.Visible;
+            this.HMarkProperty.OnPropertyChanged(tagData, valueData);
         }
 
     }
