@@ -246,29 +246,29 @@ namespace DockForms.symeDexAttribute
 
         private string FormatNumber(string formatdata)
         {
-            string a = "";
-            string b = "";
-            string[] sa;
+            string integerPart = "";
+            string decimalPart = "";
+            string[] parts;
             string input = txtText.Text.Replace(",", "").Replace(",", "");
             if (input.Contains("."))
             {
-                sa = input.Split('.');
-                a = sa[0].ToString();
-                b = sa[1].ToString();
+                parts = input.Split('.');
+                integerPart = parts[0].ToString();
+                decimalPart = parts[1].ToString();
             }
             else
             {
-                a = input;
+                integerPart = input;
             }
 
-            if (DrawToolLib.Hepler.UtilsHelper.IsNumber(input, a.Length, b.Length))
+            if (DrawToolLib.Hepler.UtilsHelper.IsNumber(input, integerPart.Length, decimalPart.Length))
             {
                 // Groups the integer part from the right. Example: "1234567" reversed is
                 // "7654321", grouped is "765,432,1", reversed back is "1,234,567".
                 if (formatdata.Contains(","))
                 {
                     //因为字符串没有反向查找，所以要将首先将字符串倒过来  
-                    char[] newChar = a.ToCharArray();
+                    char[] newChar = integerPart.ToCharArray();
                     Array.Reverse(newChar);
 
                     //每三位前加个“，”  
@@ -277,16 +277,16 @@ namespace DockForms.symeDexAttribute
                     //转换得到结果  
                     char[] reverseChar = result.ToCharArray();
                     Array.Reverse(reverseChar);
-                    a = new string(reverseChar);
+                    integerPart = new string(reverseChar);
                     //小数点后面的数字
-                    if (b.Length >= 1)
+                    if (decimalPart.Length >= 1)
                     {
                         // The fractional part is grouped from the left. Example: "1234" becomes
                         // "123,4".
-                        return a + "." + System.Text.RegularExpressions.Regex.Replace(b, @"(\w{3})", "$1,").Trim(',');
+                        return integerPart + "." + System.Text.RegularExpressions.Regex.Replace(decimalPart, @"(\w{3})", "$1,").Trim(',');
                     }
                     else
-                        return a;
+                        return integerPart;
                 }
                 else
                 {
