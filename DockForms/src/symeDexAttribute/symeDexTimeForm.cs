@@ -43,7 +43,7 @@ namespace DockForms.symeDexAttribute
 
             font = dtt.Font;
 
-            this.textFont.Text = font.Name.ToString() + ", " + font.Size.ToString() + "pt, " + font.Style.ToString();
+            this.textFont.Text = font.Name + ", " + font.Size.ToString() + "pt, " + font.Style.ToString();
 
             // X and Y are written with their handlers detached, so loading them does not push a
             // rectangle built from the previous width and height.
@@ -213,12 +213,12 @@ namespace DockForms.symeDexAttribute
                     if (this.cmbTimeType.SelectedIndex == 0)//系统当前时间
                     {
                         DateTime now = System.DateTime.Now;
-                        txtText.Text = now.ToString(this.cmbTimeFormat.Text.ToString());
+                        txtText.Text = now.ToString(this.cmbTimeFormat.Text);
                     }
                     else if (this.cmbTimeType.SelectedIndex == 1)//自定义时间
                     {
                         DateTime now = this.AppointHour.Value;
-                        txtText.Text = now.ToString(this.cmbTimeFormat.Text.ToString());
+                        txtText.Text = now.ToString(this.cmbTimeFormat.Text);
                     }
                 }
                 else if (cmbDataType.SelectedIndex == 1)
@@ -235,7 +235,7 @@ namespace DockForms.symeDexAttribute
                     }
 
                     // FormatNumber reads txtText, so it must run after the replacement above.
-                    txtText.Text = FormatNumber(this.cmbNumberFormat.Text.ToString());
+                    txtText.Text = FormatNumber(this.cmbNumberFormat.Text);
                 }
             }
             catch
@@ -253,8 +253,8 @@ namespace DockForms.symeDexAttribute
             if (input.Contains("."))
             {
                 parts = input.Split('.');
-                integerPart = parts[0].ToString();
-                decimalPart = parts[1].ToString();
+                integerPart = parts[0];
+                decimalPart = parts[1];
             }
             else
             {
