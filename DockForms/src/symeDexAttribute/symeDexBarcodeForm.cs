@@ -110,7 +110,7 @@ namespace DockForms.symeDexAttribute
 			txtText.Text = dgb.Data;
 
 			// The caption reads like "Arial, 9pt, Regular".
-			textFont.Text = dgb.Font.Name.ToString() + ", " + dgb.Font.Size.ToString() + "pt, " + dgb.Font.Style.ToString();
+			textFont.Text = dgb.Font.Name + ", " + dgb.Font.Size.ToString() + "pt, " + dgb.Font.Style.ToString();
 
 			font = dgb.Font;
 
