@@ -62,7 +62,7 @@ namespace DockForms.symeDexAttribute
                 this.txtQuantity.Text = "";
             }
             this.txtText.Text = dwt.Data;
-            this.textFont.Text = dwt.Font.Name.ToString() + ", " + dwt.Font.Size.ToString()+"pt, " + dwt.Font.Style.ToString();
+            this.textFont.Text = dwt.Font.Name + ", " + dwt.Font.Size.ToString()+"pt, " + dwt.Font.Style.ToString();
             // The font is kept so btnFont_Click can give it to SetFont as the starting font.
             font = dwt.Font;
             //外觀屬性連動
