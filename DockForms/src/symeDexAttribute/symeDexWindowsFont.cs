@@ -229,15 +229,15 @@ namespace DockForms.symeDexAttribute
             // been set from Checked.
             string sType = cheAutoWrap.Tag.ToString();
             //功能變數
-            object ParameterValue1 = updnAutoWrap.Visible;
-            HMarkProperty.OnPropertyChanged(sType, ParameterValue1);
+            object ParameterValue = updnAutoWrap.Visible;
+            HMarkProperty.OnPropertyChanged(sType, ParameterValue);
         }
         private void updnAutoWrap_ValueChanged(object sender, EventArgs e)//編輯自動換行屬性(寬度)
         {
-            string sType1 = ((System.Windows.Forms.NumericUpDown)sender).Tag.ToString();
+            string sType = ((System.Windows.Forms.NumericUpDown)sender).Tag.ToString();
             //功能變數
-            object ParameterValue1 = (int)updnAutoWrap.Value;
-            HMarkProperty.OnPropertyChanged(sType1, ParameterValue1);
+            object ParameterValue = (int)updnAutoWrap.Value;
+            HMarkProperty.OnPropertyChanged(sType, ParameterValue);
         }
         private void cmbRowSpacing_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -265,8 +265,8 @@ namespace DockForms.symeDexAttribute
             catch { }
             // The box is rewritten, so it always shows the value that was actually sent.
             tmpComboBox.Text = num.ToString();
-            object ParameterValue1 = num;
-            HMarkProperty.OnPropertyChanged(sType, ParameterValue1);
+            object ParameterValue = num;
+            HMarkProperty.OnPropertyChanged(sType, ParameterValue);
         }//字距
         private void Switch_Click(object sender, EventArgs e)
         {
