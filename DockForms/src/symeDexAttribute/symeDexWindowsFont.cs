@@ -123,10 +123,10 @@ namespace DockForms.symeDexAttribute
         /// <summary>
         /// On, the border is 0; off, it is 1.
         /// </summary>
-        private void Switch(System.Windows.Forms.Button button, Color black, Color white, int BorderSize)
+        private void Switch(System.Windows.Forms.Button button, Color backColor, Color foreColor, int BorderSize)
         {
-            button.BackColor = black;
-            button.ForeColor = white;
+            button.BackColor = backColor;
+            button.ForeColor = foreColor;
             button.FlatAppearance.BorderSize = BorderSize;
         }
         private void RotationAngle_TextChanged(object sender, EventArgs e)//編輯基本屬性;
