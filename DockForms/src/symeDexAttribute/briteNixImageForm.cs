@@ -221,19 +221,19 @@ namespace DockForms.symeDexAttribute
                     txtWide.Text = image.Width.ToString();
                     txtLong.Text = image.Height.ToString();
                     Rectangle rect = new Rectangle(x, y, image.Width, image.Height);
-                    string ImageName = "Rectangle";
+                    string dictionaryName = "Rectangle";
                     object obj = rect;
                     // Rectangle goes first, then the image, then its path, the same order as the
                     // cloud loader.
-                    HMarkProperty.OnPropertyChanged(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(dictionaryName, obj);
 
-                    ImageName = "Image";
+                    dictionaryName = "Image";
                     obj = image;
-                    HMarkProperty.OnPropertyChanged(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(dictionaryName, obj);
 
-                    ImageName = "ImageFilePath";
+                    dictionaryName = "ImageFilePath";
                     obj = dialog.FileName;
-                    HMarkProperty.OnPropertyChanged(ImageName, obj);
+                    HMarkProperty.OnPropertyChanged(dictionaryName, obj);
                     // The path is shown once the image is applied.
                     cmbPicturePath.Text = dialog.FileName;
                 }
@@ -325,15 +325,15 @@ namespace DockForms.symeDexAttribute
                             txtWide.Text = image.Width.ToString();
                             txtLong.Text = image.Height.ToString();
                             Rectangle rect = new Rectangle(x, y, image.Width, image.Height);
-                            string ImageName = "Rectangle";
+                            string dictionaryName = "Rectangle";
                             object obj = rect;
-                            HMarkProperty.OnPropertyChanged(ImageName, obj);
-                            ImageName = "Image";
+                            HMarkProperty.OnPropertyChanged(dictionaryName, obj);
+                            dictionaryName = "Image";
                             obj = image;
-                            HMarkProperty.OnPropertyChanged(ImageName, obj);
-                            ImageName = "ImageFilePath";
+                            HMarkProperty.OnPropertyChanged(dictionaryName, obj);
+                            dictionaryName = "ImageFilePath";
                             obj = myForm.ReturnFilePath;
-                            HMarkProperty.OnPropertyChanged(ImageName, obj);
+                            HMarkProperty.OnPropertyChanged(dictionaryName, obj);
                         }
                         catch (Exception)
                         {
