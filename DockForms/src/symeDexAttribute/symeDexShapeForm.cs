@@ -34,7 +34,7 @@ namespace DockForms.symeDexAttribute
             this.txtLong.Text = dgb.GetBoundingBox().Height.ToString();
             this.txtWide.Text = dgb.GetBoundingBox().Width.ToString();
             this.txtX.TextChanged += Shape_TextChanged;
-            cmbBarcodeType.Text = dgb.KeyName;
+            cmbShapeType.Text = dgb.KeyName;
             if (dgb.KeyName == "RoundRectangle")
             {
                 //圆角半径
