@@ -35,7 +35,7 @@ namespace DockForms.DisplayAttribute
             this.cmbDashStyle1 = new System.Windows.Forms.ComboBox();
             this.PenWith1 = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmbBarcodeType = new System.Windows.Forms.ComboBox();
+            this.cmbShapeType = new System.Windows.Forms.ComboBox();
             this.txtLineType = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.panelPosition.SuspendLayout();
@@ -162,7 +162,7 @@ namespace DockForms.DisplayAttribute
             this.panelStyle.Controls.Add(this.cmbDashStyle1);
             this.panelStyle.Controls.Add(this.PenWith1);
             this.panelStyle.Controls.Add(this.label2);
-            this.panelStyle.Controls.Add(this.cmbBarcodeType);
+            this.panelStyle.Controls.Add(this.cmbShapeType);
             this.panelStyle.Controls.Add(this.txtLineType);
             this.panelStyle.Controls.Add(this.label1);
             resources.ApplyResources(this.panelStyle, "panelStyle");
@@ -195,14 +195,14 @@ namespace DockForms.DisplayAttribute
             this.label2.ForeColor = System.Drawing.Color.Black;
             this.label2.Name = "label2";
             // 
-            // cmbBarcodeType
+            // cmbShapeType
             // 
-            resources.ApplyResources(this.cmbBarcodeType, "cmbBarcodeType");
-            this.cmbBarcodeType.ForeColor = System.Drawing.Color.Black;
-            this.cmbBarcodeType.FormattingEnabled = true;
-            this.cmbBarcodeType.Name = "cmbBarcodeType";
-            this.cmbBarcodeType.Tag = "Type";
-            this.cmbBarcodeType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmb_KeyPress);
+            resources.ApplyResources(this.cmbShapeType, "cmbShapeType");
+            this.cmbShapeType.ForeColor = System.Drawing.Color.Black;
+            this.cmbShapeType.FormattingEnabled = true;
+            this.cmbShapeType.Name = "cmbShapeType";
+            this.cmbShapeType.Tag = "Type";
+            this.cmbShapeType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmb_KeyPress);
             // 
             // txtLineType
             // 
@@ -244,7 +244,7 @@ namespace DockForms.DisplayAttribute
         private System.Windows.Forms.Label labelName;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private System.Windows.Forms.Panel panelStyle;
-        private System.Windows.Forms.ComboBox cmbBarcodeType;
+        private System.Windows.Forms.ComboBox cmbShapeType;
         private System.Windows.Forms.Label txtLineType;
         private System.Windows.Forms.Label labelX;
         private System.Windows.Forms.Label labelY;

@@ -37,7 +37,7 @@ namespace DockForms.DisplayAttribute
             this.txtLong.Text = dgb.GetBoundingBox().Height.ToString();
             this.txtWide.Text = dgb.GetBoundingBox().Width.ToString();
             txtX.TextChanged += new System.EventHandler(Shape_TextChanged);
-            this.cmbBarcodeType.Text =dgb.KeyName;
+            this.cmbShapeType.Text =dgb.KeyName;
              this.PenWith1.Text =dgb.PenWidth.ToString();
         }
 
