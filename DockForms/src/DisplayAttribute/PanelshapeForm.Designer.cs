@@ -186,7 +186,7 @@ namespace DockForms.DisplayAttribute
             resources.ApplyResources(this.PenWith1, "PenWith1");
             this.PenWith1.Name = "PenWith1";
             this.PenWith1.Tag = "PenWidth";
-            this.PenWith1.TextChanged += new System.EventHandler(this.shape_TextChanged1);
+            this.PenWith1.TextChanged += new System.EventHandler(this.PenWith_TextChanged);
             this.PenWith1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PenWith_KeyPress);
             // 
             // label2

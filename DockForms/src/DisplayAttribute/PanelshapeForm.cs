@@ -53,7 +53,7 @@ namespace DockForms.DisplayAttribute
             }
         }
 
-        private void shape_TextChanged1(object sender, EventArgs e)
+        private void PenWith_TextChanged(object sender, EventArgs e)
         {
             int penWidth;
             // Empty or unparsable text, such as after erasing every digit, keeps the old width.
