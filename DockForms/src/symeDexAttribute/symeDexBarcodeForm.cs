@@ -520,7 +520,7 @@ namespace DockForms.symeDexAttribute
 		private void txtText_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Character 8 is backspace, which every symbology allows.
-			if (e.KeyChar == 8)
+			if (e.KeyChar == (char)Keys.Back)
 				return;
 
 			// Handled = true rejects the key. Each case below works out its own acceptance rule.
