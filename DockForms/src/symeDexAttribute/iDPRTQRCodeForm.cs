@@ -253,7 +253,7 @@ namespace DockForms.symeDexAttribute
         private void text_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 8 is Backspace, which stays allowed so digits can be deleted.
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
             { return; }
 
             if (e.KeyChar < '0' || e.KeyChar > '9')
