@@ -105,7 +105,7 @@ namespace DockForms.symeDexAttribute
         private void PenWith_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace (char 8) are let through.
-            if (e.KeyChar != (char)8 && !char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
