@@ -565,7 +565,7 @@ namespace DockForms.DisplayAttribute
         private void txtText_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace is accepted for every type.
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
             {
                 return;//8为backspace键代码值
             }
