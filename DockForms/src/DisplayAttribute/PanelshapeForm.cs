@@ -102,7 +102,7 @@ namespace DockForms.DisplayAttribute
         private void PenWith_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 8 is backspace, so digits can still be erased.
-            if (e.KeyChar != 8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
