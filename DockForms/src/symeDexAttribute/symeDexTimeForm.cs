@@ -217,8 +217,8 @@ namespace DockForms.symeDexAttribute
                     }
                     else if (this.cmbTimeType.SelectedIndex == 1)//自定义时间
                     {
-                        DateTime now = this.AppointHour.Value;
-                        txtText.Text = now.ToString(this.cmbTimeFormat.Text);
+                        DateTime time = this.AppointHour.Value;
+                        txtText.Text = time.ToString(this.cmbTimeFormat.Text);
                     }
                 }
                 else if (cmbDataType.SelectedIndex == 1)
