@@ -165,7 +165,6 @@ namespace MultiLingual
                 XmlDocument doc = new XmlDocument();
                 // Prevents the document from resolving external resources while loading.
                 doc.XmlResolver = null;
-                Assembly asm = Assembly.GetExecutingAssembly();
                 String strXmlPath = AppDomain.CurrentDomain.BaseDirectory + "Languge.xml";
                 doc.Load(strXmlPath);
                 XmlElement root = doc.DocumentElement;
