@@ -13,7 +13,7 @@ namespace MultiLingual
     public class LanguageAdmin
     {
         public static String Lang = "CardsLang";
-        private static String LanguageDefine = Application.StartupPath.ToString() + "\\CardsLang\\LanguageDefine.xml";
+        private static String LanguageDefine = Application.StartupPath + "\\CardsLang\\LanguageDefine.xml";
         /// <summary>
         /// 默认语言定义
         /// </summary>
