@@ -184,15 +184,15 @@ namespace MultiLingual
                 {
                     var type = typeof(PublicLanguage);
                     FieldInfo[] fields = type.GetFields();
-                    // Looks up a public field by its exact, case-sensitive name; check is null
+                    // Looks up a public field by its exact, case-sensitive name; field is null
                     // when the file has an element with no matching field.
-                    FieldInfo check = fields.Where(f => f.Name == kvp.Key).FirstOrDefault();
+                    FieldInfo field = fields.Where(f => f.Name == kvp.Key).FirstOrDefault();
                     try
                     {
                         // For a static field the target object passed to SetValue is ignored. Any
-                        // failure, including a null check, is swallowed so that one unmatched
+                        // failure, including a null field, is swallowed so that one unmatched
                         // element does not stop the rest.
-                        check.SetValue(kvp.Value, kvp.Value);
+                        field.SetValue(kvp.Value, kvp.Value);
                     }
                     catch
                     {
