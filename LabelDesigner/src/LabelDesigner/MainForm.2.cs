@@ -46,12 +46,12 @@ namespace LabelDesigner
                     // SaveType.SaveAs, under its current file name. The returned string is then
                     // compared against entries of the string table.
                     string result = docManager.CloseDocument(frm, frm.IsNewDoc ? SaveType.Save : SaveType.SaveAs, frm.FileName);
-                    if (result == LocalizedStrings.StringTable.KffYsygVJv(8726))
+                    if (result == LocalizedStrings.StringTable.GetString(8726))
                     {
                         // Cancelling the close keeps the document open with its changes.
                         e.Cancel = true;
                     }
-                    else if (result == LocalizedStrings.StringTable.KffYsygVJv(8708))
+                    else if (result == LocalizedStrings.StringTable.GetString(8708))
                     {
                         // For this result, the same sender and event arguments are passed on to
                         // CloseChildDocument.
@@ -114,7 +114,7 @@ namespace LabelDesigner
             {
                 // Every button wired to this handler needs a non-null Tag, or ToString throws.
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(9992))
+                if (tag == LocalizedStrings.StringTable.GetString(9992))
                 {
                     this.setMenu.Show();
                     Point pt1 = this.PointToScreen(this.setButton.Location);
@@ -122,7 +122,7 @@ namespace LabelDesigner
                     // example, a button at screen (100,50) places the menu at (110,80).
                     setMenu.Location = new Point(pt1.X + 10, pt1.Y + 30);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10002))
+                else if (tag == LocalizedStrings.StringTable.GetString(10002))
                 {
                     // The sign-in menu is shown only while a cloud user id is set. When signed
                     // out, a left click on this button does nothing here.
@@ -142,25 +142,25 @@ namespace LabelDesigner
             else
             {
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(10022))
+                if (tag == LocalizedStrings.StringTable.GetString(10022))
                 {
                     this.alignMenu.Show();
                     Point pt1 = this.PointToScreen(this.winTextButton.Location);
                     alignMenu.Location = new Point(pt1.X + 82, pt1.Y + 133);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10040))
+                else if (tag == LocalizedStrings.StringTable.GetString(10040))
                 {
                     this.lineMenu.Show();
                     Point pt2 = this.PointToScreen(this.lN7mo3meal.Location);
                     lineMenu.Location = new Point(pt2.X + 82, pt2.Y + 402);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10052))
+                else if (tag == LocalizedStrings.StringTable.GetString(10052))
                 {
                     this.rectangleMenu.Show();
                     Point pt3 = this.PointToScreen(this.rectangleButton.Location);
                     rectangleMenu.Location = new Point(pt3.X + 82, pt3.Y + 471);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10074))
+                else if (tag == LocalizedStrings.StringTable.GetString(10074))
                 {
                     // Any icon window already open is closed first. Closing a modeless form that
                     // was shown disposes it, so the check below builds a fresh window on every
@@ -248,51 +248,51 @@ namespace LabelDesigner
             // deactivated this cached instance earlier.
             toolTip1.Active = true;
             string controlName = ((Control)sender).Name;
-            if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10088))
+            if (controlName == LocalizedStrings.StringTable.GetString(10088))
                 toolTip1.SetToolTip(alignLeftButton, MultiLingual.PublicLanguage._AlignLeft);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10136))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10136))
                 toolTip1.SetToolTip(alignVCenterButton, MultiLingual.PublicLanguage._AlignVCenter);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10190))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10190))
                 toolTip1.SetToolTip(alignRightButton, MultiLingual.PublicLanguage._AlignRight);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10240))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10240))
                 toolTip1.SetToolTip(alignTopButton, MultiLingual.PublicLanguage._AlignTop);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10286))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10286))
                 toolTip1.SetToolTip(alignHCenterButton, MultiLingual.PublicLanguage._AlignHCenter);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10340))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10340))
                 toolTip1.SetToolTip(alignBottomButton, MultiLingual.PublicLanguage._AlignBottom);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10392))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10392))
                 toolTip1.SetToolTip(sameWidthButton, MultiLingual.PublicLanguage._SameWidth);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10440))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10440))
                 toolTip1.SetToolTip(sameHeightButton, MultiLingual.PublicLanguage._SameHeight);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10490))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10490))
                 toolTip1.SetToolTip(spaceAcrossButton, MultiLingual.PublicLanguage._SpaceAcross);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10542))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10542))
                 toolTip1.SetToolTip(spaceDownButton, MultiLingual.PublicLanguage._SpaceDown);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10590))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10590))
                 toolTip1.SetToolTip(horizontallyButton, MultiLingual.PublicLanguage._Horizontally);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10644))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10644))
                 toolTip1.SetToolTip(verticalCenteringButton, MultiLingual.PublicLanguage._VerticalCentering);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10022))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10022))
                 toolTip1.SetToolTip(winTextButton, MultiLingual.PublicLanguage._WinText);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10708))//条形码
+            else if (controlName == LocalizedStrings.StringTable.GetString(10708))//条形码
                 toolTip1.SetToolTip(barcodeButton, MultiLingual.PublicLanguage._Barcode);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10740))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10740))
                 toolTip1.SetToolTip(qrCodeButton, MultiLingual.PublicLanguage._QRCode);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10074))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10074))
                 toolTip1.SetToolTip(imageButton, MultiLingual.PublicLanguage._Image);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10040))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10040))
                 toolTip1.SetToolTip(lN7mo3meal, MultiLingual.PublicLanguage._Line);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10052))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10052))
                 toolTip1.SetToolTip(rectangleButton, MultiLingual.PublicLanguage._Rectangle);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10756))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10756))
             {
                 toolTip1.SetToolTip(signInButton, MultiLingual.PublicLanguage._SignIn);
                 // When a user is signed in, the sign-in button shows no tooltip.
                 if (!string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid)) toolTip1.Active = false;
             }
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10780))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10780))
                 toolTip1.SetToolTip(languageButton, MultiLingual.PublicLanguage._Language);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10808))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10808))
                 toolTip1.SetToolTip(setButton, MultiLingual.PublicLanguage._Set);
         }
         /// <summary>
@@ -307,9 +307,9 @@ namespace LabelDesigner
             {
                 // CreateDirectory does nothing if the folder exists. It guarantees the folder is
                 // there before it is cleared on the next line.
-                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10826));
-                Hepler.Preview.DelectDir(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10826));
-                string picFormat = LocalizedStrings.StringTable.KffYsygVJv(8770);
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10826));
+                Hepler.Preview.DelectDir(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10826));
+                string picFormat = LocalizedStrings.StringTable.GetString(8770);
 
                 // With no active document this cast yields null, and the next line throws. The
                 // catch below then shows the export error.
@@ -357,7 +357,7 @@ namespace LabelDesigner
             if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid))
             {
                 
-                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.KffYsygVJv(10840), LocalizedStrings.StringTable.KffYsygVJv(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
+                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.GetString(10840), LocalizedStrings.StringTable.GetString(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
                 {
                 PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = headphoto;
                 // If sign-in succeeds but yields an empty id, the method stops and the button
@@ -370,7 +370,7 @@ namespace LabelDesigner
                     else
                 {
                         // Any previous file is removed so that the download writes a fresh copy.
-                        string readIconPath = AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10992);
+                        string readIconPath = AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10992);
 
                         if (System.IO.File.Exists(readIconPath))
                         {
@@ -413,7 +413,7 @@ namespace LabelDesigner
             if (PublicTool.HeplerClass.Post.CloudUserid != string.Empty)
             {
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(11094))
+                if (tag == LocalizedStrings.StringTable.GetString(11094))
                 {
                         // The using block disposes the modal dialog after ShowDialog returns. The
                         // dialog's Path is read before that happens.
@@ -428,7 +428,7 @@ namespace LabelDesigner
 
                         }
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(96))
+                else if (tag == LocalizedStrings.StringTable.GetString(96))
                 {
                         using (CloudData cloudData = new CloudData(PublicTool.HeplerClass.Post.CloudUserid))
                         {
@@ -440,7 +440,7 @@ namespace LabelDesigner
                             }
                         }
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(7520))
+                else if (tag == LocalizedStrings.StringTable.GetString(7520))
                 {
                         using (obleTix.AidForm.SharedTemplates sharedTemplates = new obleTix.AidForm.SharedTemplates())
                         {

@@ -58,10 +58,10 @@ namespace LabelDesigner
         {
             InitializeComponent();
             // The buttons whose Tags come from the string table draw these tools.
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10022)] = "Text";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10040)] = "Line";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10052)] = "Rectangle";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10074)] = "Image";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10022)] = "Text";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10040)] = "Line";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10052)] = "Rectangle";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10074)] = "Image";
             docManager = new DocManager(dockPanel);
             docManager.LoadError += ShowLoadError;
             docManager.SaveError += ShowSaveError;

@@ -127,7 +127,7 @@ namespace LabelDesigner
             this.cloudTemplatesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cloudTemplatesButton.Name = "cloudTemplatesButton";
             this.cloudTemplatesButton.Size = new System.Drawing.Size(110, 36);
-            this.cloudTemplatesButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(11094);
+            this.cloudTemplatesButton.Tag = LocalizedStrings.StringTable.GetString(11094);
             this.cloudTemplatesButton.Text = MultiLingual.PublicLanguage._CloudTemplates;
             this.cloudTemplatesButton.Click += new System.EventHandler(this.OpenCloudTemplate);
             // 
@@ -137,7 +137,7 @@ namespace LabelDesigner
             this.cloudDataButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cloudDataButton.Name = "cloudDataButton";
             this.cloudDataButton.Size = new System.Drawing.Size(110, 36);
-            this.cloudDataButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(96);
+            this.cloudDataButton.Tag = LocalizedStrings.StringTable.GetString(96);
             this.cloudDataButton.Text = MultiLingual.PublicLanguage._CloudData;
             this.cloudDataButton.Click += new System.EventHandler(this.OpenCloudTemplate);
             // 
@@ -147,7 +147,7 @@ namespace LabelDesigner
             this.sharedTemplatesButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.sharedTemplatesButton.Name = "sharedTemplatesButton";
             this.sharedTemplatesButton.Size = new System.Drawing.Size(110, 36);
-            this.sharedTemplatesButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(7520);
+            this.sharedTemplatesButton.Tag = LocalizedStrings.StringTable.GetString(7520);
             this.sharedTemplatesButton.Text = MultiLingual.PublicLanguage._SharedTemplates;
             this.sharedTemplatesButton.Click += new System.EventHandler(this.OpenCloudTemplate);
             // 
@@ -164,9 +164,9 @@ namespace LabelDesigner
             // 
             this.signInButton.Dock = System.Windows.Forms.DockStyle.Right;
             this.signInButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.signInButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10756);
+            this.signInButton.Name = LocalizedStrings.StringTable.GetString(10756);
             this.signInButton.Size = new System.Drawing.Size(110, 36);
-            this.signInButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(10002);
+            this.signInButton.Tag = LocalizedStrings.StringTable.GetString(10002);
             this.signInButton.Text = MultiLingual.PublicLanguage._SignIn;
             this.signInButton.Click += new System.EventHandler(this.SignInUser);
             this.signInButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
@@ -176,7 +176,7 @@ namespace LabelDesigner
             // 
             this.languageButton.Dock = System.Windows.Forms.DockStyle.Right;
             this.languageButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.languageButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10780);
+            this.languageButton.Name = LocalizedStrings.StringTable.GetString(10780);
             this.languageButton.Size = new System.Drawing.Size(110, 36);
             this.languageButton.Text = MultiLingual.PublicLanguage._Language;
             this.languageButton.Click += new System.EventHandler(this.ChangeLanguage);
@@ -186,9 +186,9 @@ namespace LabelDesigner
             // 
             this.setButton.Dock = System.Windows.Forms.DockStyle.Right;
             this.setButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.setButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10808);
+            this.setButton.Name = LocalizedStrings.StringTable.GetString(10808);
             this.setButton.Size = new System.Drawing.Size(110, 36);
-            this.setButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(9992);
+            this.setButton.Tag = LocalizedStrings.StringTable.GetString(9992);
             this.setButton.Text = MultiLingual.PublicLanguage._Set;
             this.setButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.setButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
@@ -313,7 +313,7 @@ namespace LabelDesigner
             // alignLeftButton
             // 
             this.alignLeftButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignLeftButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10088);
+            this.alignLeftButton.Name = LocalizedStrings.StringTable.GetString(10088);
             this.alignLeftButton.Size = new System.Drawing.Size(36, 26);
             this.alignLeftButton.Text = "|<";
             this.alignLeftButton.Click += new System.EventHandler(this.OnAlignLeft);
@@ -322,7 +322,7 @@ namespace LabelDesigner
             // alignVCenterButton
             // 
             this.alignVCenterButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignVCenterButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10136);
+            this.alignVCenterButton.Name = LocalizedStrings.StringTable.GetString(10136);
             this.alignVCenterButton.Size = new System.Drawing.Size(36, 26);
             this.alignVCenterButton.Text = "|-|";
             this.alignVCenterButton.Click += new System.EventHandler(this.OnAlignVCenter);
@@ -331,7 +331,7 @@ namespace LabelDesigner
             // alignRightButton
             // 
             this.alignRightButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignRightButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10190);
+            this.alignRightButton.Name = LocalizedStrings.StringTable.GetString(10190);
             this.alignRightButton.Size = new System.Drawing.Size(36, 26);
             this.alignRightButton.Text = ">|";
             this.alignRightButton.Click += new System.EventHandler(this.OnAlignRight);
@@ -340,7 +340,7 @@ namespace LabelDesigner
             // alignTopButton
             // 
             this.alignTopButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignTopButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10240);
+            this.alignTopButton.Name = LocalizedStrings.StringTable.GetString(10240);
             this.alignTopButton.Size = new System.Drawing.Size(36, 26);
             this.alignTopButton.Text = "T";
             this.alignTopButton.Click += new System.EventHandler(this.OnAlignTop);
@@ -349,7 +349,7 @@ namespace LabelDesigner
             // alignHCenterButton
             // 
             this.alignHCenterButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignHCenterButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10286);
+            this.alignHCenterButton.Name = LocalizedStrings.StringTable.GetString(10286);
             this.alignHCenterButton.Size = new System.Drawing.Size(36, 26);
             this.alignHCenterButton.Text = "-+-";
             this.alignHCenterButton.Click += new System.EventHandler(this.OnAlignHCenter);
@@ -358,7 +358,7 @@ namespace LabelDesigner
             // alignBottomButton
             // 
             this.alignBottomButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.alignBottomButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10340);
+            this.alignBottomButton.Name = LocalizedStrings.StringTable.GetString(10340);
             this.alignBottomButton.Size = new System.Drawing.Size(36, 26);
             this.alignBottomButton.Text = "_";
             this.alignBottomButton.Click += new System.EventHandler(this.OnAlignBottom);
@@ -367,7 +367,7 @@ namespace LabelDesigner
             // sameWidthButton
             // 
             this.sameWidthButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.sameWidthButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10392);
+            this.sameWidthButton.Name = LocalizedStrings.StringTable.GetString(10392);
             this.sameWidthButton.Size = new System.Drawing.Size(36, 26);
             this.sameWidthButton.Text = "=W";
             this.sameWidthButton.Click += new System.EventHandler(this.OnSameWidth);
@@ -376,7 +376,7 @@ namespace LabelDesigner
             // sameHeightButton
             // 
             this.sameHeightButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.sameHeightButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10440);
+            this.sameHeightButton.Name = LocalizedStrings.StringTable.GetString(10440);
             this.sameHeightButton.Size = new System.Drawing.Size(36, 26);
             this.sameHeightButton.Text = "=H";
             this.sameHeightButton.Click += new System.EventHandler(this.OnSameHeight);
@@ -385,7 +385,7 @@ namespace LabelDesigner
             // spaceAcrossButton
             // 
             this.spaceAcrossButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.spaceAcrossButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10490);
+            this.spaceAcrossButton.Name = LocalizedStrings.StringTable.GetString(10490);
             this.spaceAcrossButton.Size = new System.Drawing.Size(36, 26);
             this.spaceAcrossButton.Text = "<->";
             this.spaceAcrossButton.Click += new System.EventHandler(this.OnSpaceAcross);
@@ -394,7 +394,7 @@ namespace LabelDesigner
             // spaceDownButton
             // 
             this.spaceDownButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.spaceDownButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10542);
+            this.spaceDownButton.Name = LocalizedStrings.StringTable.GetString(10542);
             this.spaceDownButton.Size = new System.Drawing.Size(36, 26);
             this.spaceDownButton.Text = "<|>";
             this.spaceDownButton.Click += new System.EventHandler(this.OnSpaceDown);
@@ -403,7 +403,7 @@ namespace LabelDesigner
             // horizontallyButton
             // 
             this.horizontallyButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.horizontallyButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10590);
+            this.horizontallyButton.Name = LocalizedStrings.StringTable.GetString(10590);
             this.horizontallyButton.Size = new System.Drawing.Size(36, 26);
             this.horizontallyButton.Text = "H";
             this.horizontallyButton.Click += new System.EventHandler(this.OnAlignHorizontally);
@@ -412,7 +412,7 @@ namespace LabelDesigner
             // verticalCenteringButton
             // 
             this.verticalCenteringButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.verticalCenteringButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10644);
+            this.verticalCenteringButton.Name = LocalizedStrings.StringTable.GetString(10644);
             this.verticalCenteringButton.Size = new System.Drawing.Size(36, 26);
             this.verticalCenteringButton.Text = "V";
             this.verticalCenteringButton.Click += new System.EventHandler(this.OnAlignVerticalCenter);
@@ -450,9 +450,9 @@ namespace LabelDesigner
             // winTextButton
             // 
             this.winTextButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.winTextButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10022);
+            this.winTextButton.Name = LocalizedStrings.StringTable.GetString(10022);
             this.winTextButton.Size = new System.Drawing.Size(76, 40);
-            this.winTextButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(10022);
+            this.winTextButton.Tag = LocalizedStrings.StringTable.GetString(10022);
             this.winTextButton.Text = MultiLingual.PublicLanguage._WinText;
             this.winTextButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.winTextButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
@@ -469,7 +469,7 @@ namespace LabelDesigner
             // barcodeButton
             // 
             this.barcodeButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.barcodeButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10708);
+            this.barcodeButton.Name = LocalizedStrings.StringTable.GetString(10708);
             this.barcodeButton.Size = new System.Drawing.Size(76, 40);
             this.barcodeButton.Tag = "Barcode";
             this.barcodeButton.Text = MultiLingual.PublicLanguage._Barcode;
@@ -479,7 +479,7 @@ namespace LabelDesigner
             // qrCodeButton
             // 
             this.qrCodeButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.qrCodeButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10740);
+            this.qrCodeButton.Name = LocalizedStrings.StringTable.GetString(10740);
             this.qrCodeButton.Size = new System.Drawing.Size(76, 40);
             this.qrCodeButton.Tag = "QRCode";
             this.qrCodeButton.Text = MultiLingual.PublicLanguage._QRCode;
@@ -489,9 +489,9 @@ namespace LabelDesigner
             // imageButton
             // 
             this.imageButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.imageButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10074);
+            this.imageButton.Name = LocalizedStrings.StringTable.GetString(10074);
             this.imageButton.Size = new System.Drawing.Size(76, 40);
-            this.imageButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(10074);
+            this.imageButton.Tag = LocalizedStrings.StringTable.GetString(10074);
             this.imageButton.Text = MultiLingual.PublicLanguage._Image;
             this.imageButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.imageButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
@@ -499,9 +499,9 @@ namespace LabelDesigner
             // lN7mo3meal
             // 
             this.lN7mo3meal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lN7mo3meal.Name = LocalizedStrings.StringTable.KffYsygVJv(10040);
+            this.lN7mo3meal.Name = LocalizedStrings.StringTable.GetString(10040);
             this.lN7mo3meal.Size = new System.Drawing.Size(76, 40);
-            this.lN7mo3meal.Tag = LocalizedStrings.StringTable.KffYsygVJv(10040);
+            this.lN7mo3meal.Tag = LocalizedStrings.StringTable.GetString(10040);
             this.lN7mo3meal.Text = MultiLingual.PublicLanguage._Line;
             this.lN7mo3meal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.lN7mo3meal.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
@@ -509,9 +509,9 @@ namespace LabelDesigner
             // rectangleButton
             // 
             this.rectangleButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.rectangleButton.Name = LocalizedStrings.StringTable.KffYsygVJv(10052);
+            this.rectangleButton.Name = LocalizedStrings.StringTable.GetString(10052);
             this.rectangleButton.Size = new System.Drawing.Size(76, 40);
-            this.rectangleButton.Tag = LocalizedStrings.StringTable.KffYsygVJv(10052);
+            this.rectangleButton.Tag = LocalizedStrings.StringTable.GetString(10052);
             this.rectangleButton.Text = MultiLingual.PublicLanguage._Rectangle;
             this.rectangleButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.rectangleButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);

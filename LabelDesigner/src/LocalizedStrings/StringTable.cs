@@ -4,7 +4,7 @@ namespace LocalizedStrings
 {
     public static class StringTable
     {
-        public static string KffYsygVJv(int key)
+        public static string GetString(int key)
         {
             return key.ToString();
         }
