@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
@@ -28,7 +27,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> FormClosingEventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void HandleClosingDocument(object sender, FormClosingEventArgs e)
         {
             // This handler expects a LabelDoc as sender. Any other sender throws an
@@ -65,7 +63,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void MinimizeOnClick(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
@@ -75,7 +72,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ToggleFullScreen(object sender, EventArgs e)
         {
             // The full-screen state is detected only by the form size exactly matching the working
@@ -104,7 +100,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">MouseEventArgs </param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowToolMenu(object sender, MouseEventArgs e)
         {
 
@@ -187,7 +182,6 @@ namespace LabelDesigner
         /// 繪製工具 Drawing tools
         /// </summary>
         /// <param name="iconName">工具名叫 The name of the tool</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void OnToolSelected(string iconName)
         {
             try
@@ -220,7 +214,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs	</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowButtonToolTip(object sender, EventArgs e)
         {
             // FirstOrDefault on KeyValuePair returns a default pair whose Key is null when no
@@ -300,7 +293,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ExportDocument(object sender, EventArgs e)
         {
             try
@@ -335,7 +327,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void DoNothing(object sender, EventArgs e)
         {
            
@@ -346,7 +337,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void SignInUser(object sender, EventArgs e)
         {
             // These are initialised because they are passed as out arguments.
@@ -401,7 +391,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void OpenCloudTemplate(object sender, EventArgs e)
         {
 
@@ -461,7 +450,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowUpdateDialog(object sender, EventArgs e)
         {
             using (UpdateDialog updateViewer = new UpdateDialog(currentLanguage))
@@ -478,7 +466,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void StartBackgroundTask(object sender, EventArgs e)
         {
             // As in OpenCloudTemplate, a missing user id first prompts for sign-in, and nothing
@@ -501,7 +488,6 @@ namespace LabelDesigner
         /// <summary>
         /// 在UI線程上調用 Invoke on the UI thread
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void InvokeOnUiThread()
         {
             Action<string> action = a67y3q2vup;
@@ -514,7 +500,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void SignOutUser(object sender, EventArgs e)
         {
             // The id must be cleared before SignInUser is called. That method only prompts when no
@@ -530,7 +515,6 @@ namespace LabelDesigner
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // components is null when the designer created no components that need disposal.
