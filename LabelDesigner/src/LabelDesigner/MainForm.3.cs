@@ -27,7 +27,7 @@ namespace LabelDesigner
         /// <summary>
         /// Whether the grid shows; its spacing is gridSize label pixels (a millimetre).
         /// </summary>
-        private bool dRpypo40N3;
+        private bool gridVisible;
         private int gridSize = 8;
         private bool rulerVisible = true;
         private bool ctrlDown;
@@ -70,7 +70,7 @@ namespace LabelDesigner
             labelExplorer.Show(dockPanel, DockState.DockLeft);
             propertyWindow.Show(dockPanel, DockState.DockRight);
             SetCurrentPrinter(null);
-            UpdateGridButton(dRpypo40N3);
+            UpdateGridButton(gridVisible);
             UpdateRulerButton(rulerVisible);
             if (path != null) OpenFile(path);
             SetStateOfControls();

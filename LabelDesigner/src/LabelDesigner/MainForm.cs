@@ -74,7 +74,7 @@ namespace LabelDesigner
                 drawArea.RulerVisible = rulerVisible;
                 // A null grid size means the grid is hidden; otherwise gridSize is the spacing to
                 // draw.
-                drawArea.GridsVisible = dRpypo40N3 ? (int?)gridSize : null;
+                drawArea.GridsVisible = gridVisible ? (int?)gridSize : null;
 
                 BindDocument(currentDoc);
             }
@@ -120,9 +120,9 @@ namespace LabelDesigner
         {
             // The flag is flipped inside the argument, so the button image is updated from the new
             // state. UpdateGridButton reads the field, not its parameter.
-            UpdateGridButton(dRpypo40N3 = !dRpypo40N3);
+            UpdateGridButton(gridVisible = !gridVisible);
 
-            if (drawArea != null) drawArea.GridsVisible = dRpypo40N3 ? (int?)gridSize : null;
+            if (drawArea != null) drawArea.GridsVisible = gridVisible ? (int?)gridSize : null;
         }
 
         private void ToggleRuler(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace LabelDesigner
 
         private void UpdateGridButton(bool visible)
         {
-            if (dRpypo40N3)
+            if (gridVisible)
             {
                 gridsButton.Image = obleTix.Properties.Resources.ImageResource15();
             }
