@@ -34,7 +34,7 @@ namespace LabelDesigner
         /// <summary>
         /// Whether closing keeps the docking layout.
         /// </summary>
-        private bool Ndey0XxI4v;
+        private bool keepDockLayout;
         private Size savedSize;
         private Point savedLocation;
         private FCommonIconsII iconsForm;

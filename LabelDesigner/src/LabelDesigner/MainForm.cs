@@ -768,7 +768,7 @@ namespace LabelDesigner
             var xmlFormat = Path.Combine(
                 Path.GetDirectoryName(Application.ExecutablePath),
                 "DockPanelLayout.xml");
-            if (Ndey0XxI4v)
+            if (keepDockLayout)
                 dockPanel.SaveAsXml(xmlFormat);
             else if (File.Exists(xmlFormat))
                 File.Delete(xmlFormat);
