@@ -412,7 +412,7 @@ namespace LabelDesigner
                             openCloud.Currentlang = currentLanguage;
                             if (openCloud.ShowDialog() == DialogResult.OK)
                             {
-                                OG5PQPwWEQ(openCloud.Path);
+                                OpenTemplate(openCloud.Path);
                             }
 
                         }
@@ -437,7 +437,7 @@ namespace LabelDesigner
                             sharedTemplates.Currentlang = currentLanguage;
                             if (sharedTemplates.ShowDialog() == DialogResult.OK)
                             {
-                                OG5PQPwWEQ(sharedTemplates.Path);
+                                OpenTemplate(sharedTemplates.Path);
                             }
 
                         }

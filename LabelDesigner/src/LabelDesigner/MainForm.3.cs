@@ -172,7 +172,7 @@ namespace LabelDesigner
         /// Opens a template that was fetched to path, a label's 600 dpi picture (CheckTemplates), as a
         /// new label of that label's size that shows the picture.
         /// </summary>
-        private void OG5PQPwWEQ(string path)
+        private void OpenTemplate(string path)
         {
             FormCreateNewDoc();
             using (Bitmap picture = PublicTool.HeplerClass.HttpDown.ReadImageFile(path))
