@@ -478,9 +478,9 @@ namespace LabelDesigner
                 {
                     return;
                 }
-                // mVYyIeavHN runs on a thread-pool thread. Any control access from it must go
+                // WriteAndUploadTemplate runs on a thread-pool thread. Any control access from it must go
                 // through InvokeOnUiThread.
-                Task taskA = new Task(mVYyIeavHN);
+                Task taskA = new Task(WriteAndUploadTemplate);
                 taskA.Start();
             }
         }

@@ -188,7 +188,7 @@ namespace LabelDesigner
         /// <summary>
         /// Writes the pictures of the active label for its upload, then uploads it on the UI thread.
         /// </summary>
-        private void mVYyIeavHN()
+        private void WriteAndUploadTemplate()
         {
             CheckTemplates();
             InvokeOnUiThread();
