@@ -490,8 +490,8 @@ namespace LabelDesigner
         /// </summary>
         private void InvokeOnUiThread()
         {
-            Action<string> action = a67y3q2vup;
-            // Invoke blocks the calling thread until a67y3q2vup has run on the UI thread. If it is
+            Action<string> action = UploadActiveTemplate;
+            // Invoke blocks the calling thread until UploadActiveTemplate has run on the UI thread. If it is
             // called from the UI thread itself, it runs directly.
             this.Invoke(action, new object[] { "" });
         }

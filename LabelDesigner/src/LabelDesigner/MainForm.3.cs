@@ -197,7 +197,7 @@ namespace LabelDesigner
         /// <summary>
         /// Uploads the active label as a cloud template into the folder that the user picks.
         /// </summary>
-        private void a67y3q2vup(string message)
+        private void UploadActiveTemplate(string message)
         {
             if (UploadTemplate.Upload(this, currentLanguage, PublicTool.HeplerClass.Post.CloudUserid, GetActiveDocument().FileName, drawArea.PictureArea.Size))
                 MessageBoxEx.Show(this, MultiLingual.PublicLanguage._UploadSucceeded);
