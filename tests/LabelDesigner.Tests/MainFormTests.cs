@@ -172,7 +172,7 @@ namespace LabelDesigner.Tests
             var cases = new Dictionary<string, Type>
             {
                 { "winTextButton", typeof(DrawWinText) }, { "timeButton", typeof(DrawTimeText) }, { "barcodeButton", typeof(DrawGeneralBarcode) },
-                { "qrCodeButton", typeof(DrawQRCode) }, { "imageButton", typeof(DrawImage) }, { "lN7mo3meal", typeof(DrawLine) },
+                { "qrCodeButton", typeof(DrawQRCode) }, { "imageButton", typeof(DrawImage) }, { "lineButton", typeof(DrawLine) },
                 { "rectangleButton", typeof(DrawRectangle) }, { "textItem", typeof(DrawWinText) }, { "timeTextItem", typeof(DrawTimeText) },
                 { "lineItem", typeof(DrawLine) }, { "rectangleItem", typeof(DrawRectangle) }, { "roundRectangleItem", typeof(DrawRoundRectangle) }
             };

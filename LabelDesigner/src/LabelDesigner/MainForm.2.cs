@@ -146,7 +146,7 @@ namespace LabelDesigner
                 else if (tag == LocalizedStrings.StringTable.GetString(10040))
                 {
                     this.lineMenu.Show();
-                    Point pt2 = this.PointToScreen(this.lN7mo3meal.Location);
+                    Point pt2 = this.PointToScreen(this.lineButton.Location);
                     lineMenu.Location = new Point(pt2.X + 82, pt2.Y + 402);
                 }
                 else if (tag == LocalizedStrings.StringTable.GetString(10052))
@@ -274,7 +274,7 @@ namespace LabelDesigner
             else if (controlName == LocalizedStrings.StringTable.GetString(10074))
                 toolTip1.SetToolTip(imageButton, MultiLingual.PublicLanguage._Image);
             else if (controlName == LocalizedStrings.StringTable.GetString(10040))
-                toolTip1.SetToolTip(lN7mo3meal, MultiLingual.PublicLanguage._Line);
+                toolTip1.SetToolTip(lineButton, MultiLingual.PublicLanguage._Line);
             else if (controlName == LocalizedStrings.StringTable.GetString(10052))
                 toolTip1.SetToolTip(rectangleButton, MultiLingual.PublicLanguage._Rectangle);
             else if (controlName == LocalizedStrings.StringTable.GetString(10756))

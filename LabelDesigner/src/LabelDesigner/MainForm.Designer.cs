@@ -59,7 +59,7 @@ namespace LabelDesigner
             this.barcodeButton = new System.Windows.Forms.Button();
             this.qrCodeButton = new System.Windows.Forms.Button();
             this.imageButton = new System.Windows.Forms.Button();
-            this.lN7mo3meal = new System.Windows.Forms.Button();
+            this.lineButton = new System.Windows.Forms.Button();
             this.rectangleButton = new System.Windows.Forms.Button();
             this.setMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.labelExplorerItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -441,7 +441,7 @@ namespace LabelDesigner
             this.leftPanel.Controls.Add(this.barcodeButton);
             this.leftPanel.Controls.Add(this.qrCodeButton);
             this.leftPanel.Controls.Add(this.imageButton);
-            this.leftPanel.Controls.Add(this.lN7mo3meal);
+            this.leftPanel.Controls.Add(this.lineButton);
             this.leftPanel.Controls.Add(this.rectangleButton);
             this.leftPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.leftPanel.Name = "leftPanel";
@@ -496,15 +496,15 @@ namespace LabelDesigner
             this.imageButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
             this.imageButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
             // 
-            // lN7mo3meal
+            // lineButton
             // 
-            this.lN7mo3meal.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lN7mo3meal.Name = LocalizedStrings.StringTable.GetString(10040);
-            this.lN7mo3meal.Size = new System.Drawing.Size(76, 40);
-            this.lN7mo3meal.Tag = LocalizedStrings.StringTable.GetString(10040);
-            this.lN7mo3meal.Text = MultiLingual.PublicLanguage._Line;
-            this.lN7mo3meal.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
-            this.lN7mo3meal.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
+            this.lineButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.lineButton.Name = LocalizedStrings.StringTable.GetString(10040);
+            this.lineButton.Size = new System.Drawing.Size(76, 40);
+            this.lineButton.Tag = LocalizedStrings.StringTable.GetString(10040);
+            this.lineButton.Text = MultiLingual.PublicLanguage._Line;
+            this.lineButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShowToolMenu);
+            this.lineButton.MouseEnter += new System.EventHandler(this.ShowButtonToolTip);
             // 
             // rectangleButton
             // 
@@ -734,7 +734,7 @@ namespace LabelDesigner
         private System.Windows.Forms.Button barcodeButton;
         private System.Windows.Forms.Button qrCodeButton;
         private System.Windows.Forms.Button imageButton;
-        private System.Windows.Forms.Button lN7mo3meal;
+        private System.Windows.Forms.Button lineButton;
         private System.Windows.Forms.Button rectangleButton;
         private System.Windows.Forms.ContextMenuStrip setMenu;
         private System.Windows.Forms.ToolStripMenuItem labelExplorerItem;
