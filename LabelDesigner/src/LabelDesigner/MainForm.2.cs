@@ -312,7 +312,7 @@ namespace LabelDesigner
                 var saved = this.docManager.SaveDocumen(SaveType.SaveNew, ref path, labelDoc.OpentFilePath, picFormat);
                 if (saved == true)
                 {
-                    ExportRecorder.hSDKCv2cDS(path);
+                    ExportRecorder.WritePicture(path);
                     PublicTool.HeplerClass.MessageBoxEx.Show(this, MultiLingual.PublicLanguage._Exportsuccessful);
                 }
             }

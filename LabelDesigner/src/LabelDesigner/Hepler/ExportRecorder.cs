@@ -8,7 +8,7 @@ namespace LabelDesigner.Hepler
         /// <summary>
         /// Writes the picture of the label last saved (its MaxPic record) to path.
         /// </summary>
-        public static void hSDKCv2cDS(string path)
+        public static void WritePicture(string path)
         {
             File.Copy(AppDomain.CurrentDomain.BaseDirectory + DocManager.BackFileDirName + DocManager.RecordFileName + DocManager.BackGround_MaxPic_RecordFileName, path, true);
         }
