@@ -340,20 +340,20 @@ namespace LabelDesigner
         private void SignInUser(object sender, EventArgs e)
         {
             // These are initialised because they are passed as out arguments.
-            string resp = string.Empty;
-            string headphoto = string.Empty;
-            string errstr = string.Empty;
+            string accountNumber = string.Empty;
+            string userId = string.Empty;
+            string headPic = string.Empty;
             // Sign-in is attempted only when no cloud user id is set.
             if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid))
             {
                 
-                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.GetString(10840), LocalizedStrings.StringTable.GetString(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
+                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.GetString(10840), LocalizedStrings.StringTable.GetString(10916), Color.FromArgb(129, 146, 178), out accountNumber, out userId, out headPic))
                 {
-                PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = headphoto;
+                PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = userId;
                 // If sign-in succeeds but yields an empty id, the method stops and the button
                 // image stays unchanged.
                 if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid)) return;
-                    if (string.IsNullOrEmpty(errstr))
+                    if (string.IsNullOrEmpty(headPic))
                     {
                         signInButton.BackgroundImage = Resources.ImageResource7();
                     }
@@ -366,7 +366,7 @@ namespace LabelDesigner
                         {
                             System.IO.File.Delete(readIconPath);
                         }
-                    bool downloaded = PublicTool.HeplerClass.HttpDown.HttpDownload(errstr, readIconPath);
+                    bool downloaded = PublicTool.HeplerClass.HttpDown.HttpDownload(headPic, readIconPath);
                     if (!downloaded)
                     {
                             System.IO.File.Delete(readIconPath);
