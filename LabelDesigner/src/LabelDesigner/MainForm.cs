@@ -38,10 +38,9 @@ namespace LabelDesigner
             }
             catch (Exception ex)
             {
-                var exmessage = ex.Message;
                 // This exact message text is the only one suppressed, so a change to its wording
                 // in the draw area would make it appear as an error dialog.
-                if (exmessage != "当前没有需修改的图形或文本。")
+                if (ex.Message != "当前没有需修改的图形或文本。")
                 {
                     MessageBox.Show(this, ex.Message);
                     SimpleLog.Log(ex.Message);
@@ -399,7 +398,6 @@ namespace LabelDesigner
 
                 DockForms.LabelDoc currentDoc = (DockForms.LabelDoc)dockPanel.ActiveDocument;
                 string fileName = currentDoc.FileName;
-                string originalpath = currentDoc.OpentFilePath;
                 // The file name is passed by ref, so after a successful call it holds the path the
                 // user picked.
                 bool saved = docManager.SaveDocumen(SaveType.SaveNew, ref fileName, "", "Mark files(*.lab)|*.lab");
@@ -446,7 +444,6 @@ namespace LabelDesigner
 
                 DockForms.LabelDoc currentDoc = (DockForms.LabelDoc)dockPanel.ActiveDocument;
                 string fileName = currentDoc.FileName;
-                string originalpath = currentDoc.OpentFilePath;
                 bool saved = docManager.SaveDocumen(SaveType.SaveNew, ref fileName, "", "MaxPic files(*.png)|*.png");
 
                 if (saved)
