@@ -792,9 +792,8 @@ namespace LabelDesigner
                     {
                         // The labels are the dock panel's documents (no MDI children in its window style).
                         DockForms.LabelDoc active = GetActiveDocument();
-                        foreach (var child in dockPanel.Documents.OfType<DockForms.LabelDoc>().Where(d => d != active && d.Dirty).ToArray())
+                        foreach (var currentDoc in dockPanel.Documents.OfType<DockForms.LabelDoc>().Where(d => d != active && d.Dirty).ToArray())
                         {
-                            var currentDoc = (DockForms.LabelDoc)child;
                             string closeChildResult = docManager.CloseDocument(currentDoc,
                                 currentDoc.IsNewDoc ? SaveType.SaveNew : SaveType.Save, currentDoc.FileName);
                             if (closeChildResult == "Cancel")
