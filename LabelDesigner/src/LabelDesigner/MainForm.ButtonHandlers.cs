@@ -377,8 +377,7 @@ namespace LabelDesigner
                         // Image.FromFile keeps the file locked while the image lives, and this
                         // copy releases it so the file can be deleted on the next sign-in.
                         Image image = Image.FromFile(readIconPath);
-                        Image image1 = new Bitmap(image);
-                        signInButton.BackgroundImage = image1;
+                        signInButton.BackgroundImage = new Bitmap(image);
                         image.Dispose();
                     }
                 }
