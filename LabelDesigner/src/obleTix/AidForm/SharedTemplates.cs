@@ -268,7 +268,7 @@ namespace obleTix.AidForm
                 // As with Enter, the search results come without the category bar.
                 panelButtons.Visible = false;
                 LoadSearchFolder(pageIndex);
-                IsBarcodeCodeOnly = true;
+                IsSearchShown = true;
             }
         }
         private void LoadPanel(PublicTool.HeplerClass.Post.DataItem1 dataitem1, Panel pl)
@@ -463,7 +463,7 @@ namespace obleTix.AidForm
             if (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText)
                 return;
             // Enter (char 13) switches to keyword search: the category bar is hidden and results
-            // restart at page 1. IsBarcodeCodeOnly records that a search hid the category bar.
+            // restart at page 1. IsSearchShown records that a search hid the category bar.
             if (e.KeyChar == (char)13)
             {
                 bgTextBoxEx_searcher.IsEnter = true;
@@ -472,7 +472,7 @@ namespace obleTix.AidForm
 
                 LoadSearchFolder(1);
 
-                IsBarcodeCodeOnly = true;
+                IsSearchShown = true;
             }
         }
         private void bgTextBoxEx1_searcher_TextChanged(object sender, EventArgs e)
@@ -553,13 +553,13 @@ namespace obleTix.AidForm
                     {
                         btnSearch.Select();
                         //搜索隐藏了文件夹列表时才恢复
-                        if (IsBarcodeCodeOnly && (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText || string.IsNullOrEmpty(bgTextBoxEx_searcher.TextBoxText)))
+                        if (IsSearchShown && (bgTextBoxEx_searcher.TextBoxText == bgTextBoxEx_searcher.TextBoxDefaultText || string.IsNullOrEmpty(bgTextBoxEx_searcher.TextBoxText)))
                         {
                             pageIndex = 1;
                             panelButtons.Visible = true;
                             // Cleared first: a click on the failure message that LoadType may show
                             // must not load again.
-                            IsBarcodeCodeOnly = false;
+                            IsSearchShown = false;
                             LoadType();
                         }
                     }
@@ -570,7 +570,7 @@ namespace obleTix.AidForm
             return false;
 
         }
-        private bool IsBarcodeCodeOnly { get; set; }
+        private bool IsSearchShown { get; set; }
 
         protected override void Dispose(bool disposing)
         {
