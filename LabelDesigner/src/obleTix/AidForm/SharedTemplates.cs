@@ -464,7 +464,7 @@ namespace obleTix.AidForm
                 return;
             // Enter (char 13) switches to keyword search: the category bar is hidden and results
             // restart at page 1. IsSearchShown records that a search hid the category bar.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 bgTextBoxEx_searcher.IsEnter = true;
                 pageIndex = 1;
