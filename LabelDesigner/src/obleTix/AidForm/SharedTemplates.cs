@@ -112,19 +112,18 @@ namespace obleTix.AidForm
         //列出类型
         private void LoadButtons(List<PublicTool.HeplerClass.Post.DataItem1> data)
         {
-            List<PublicTool.HeplerClass.Post.DataItem1> list_item1 = data;
             FlowLayoutPanelClear(panelButtons);
             // Rows = ceil(count / 9), which assumes nine category buttons fit per row. For
             // example, 10 categories give 2 rows, so the panel is 70 px high and the top table row
             // is 120 px. With zero categories, rows is 0 and the height works out to 10, but
             // LoadType never calls this with an empty list.
-            int rows = list_item1.Count % 9 == 0 ? list_item1.Count / 9 : list_item1.Count / 9 + 1;
+            int rows = data.Count % 9 == 0 ? data.Count / 9 : data.Count / 9 + 1;
             panelButtons.Height = 40 + 30 * (rows - 1);
             tableLayoutPanel1.RowStyles[0].Height = 50 + panelButtons.Height;
             ThreadPool.QueueUserWorkItem(a =>
             {
                 List<Control> list_button = new List<Control>();
-                foreach (PublicTool.HeplerClass.Post.DataItem1 item1 in list_item1)
+                foreach (PublicTool.HeplerClass.Post.DataItem1 item1 in data)
                 {
                     Button btn = new Button();
                     btn.FlatAppearance.BorderSize = 0;
@@ -181,8 +180,7 @@ namespace obleTix.AidForm
                         List<Control> list_panl = new List<Control>();
                         foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
                         {
-                            Control pl = CreateSubFolder(data);
-                            list_panl.Add(pl);
+                            list_panl.Add(CreateSubFolder(data));
                         }
                         WaitCallBack(panelSheet, list_panl.ToArray());
                     });
@@ -273,8 +271,6 @@ namespace obleTix.AidForm
         }
         private void LoadPanel(PublicTool.HeplerClass.Post.DataItem1 dataitem1, Panel pl)
         {
-            PublicTool.HeplerClass.Post.DataItem1 dataitem1_new = dataitem1;
-            Panel panel = pl;
             try
             {
                 Action<string> up_action = delegate (string up)
@@ -282,11 +278,11 @@ namespace obleTix.AidForm
                     // Each template gets its own folder under the base directory, named by id.
                     // Thumbnails from different templates with the same name therefore don't
                     // overwrite each other.
-                    string path = string.Format(@"{0}\{1}", CacheFile, dataitem1_new.id);
+                    string path = string.Format(@"{0}\{1}", CacheFile, dataitem1.id);
                     if (!Directory.Exists(path))
                         Directory.CreateDirectory(path);
-                    string temp = string.Format(@"{0}\{1}\{2}", CacheFile, dataitem1_new.id, ToFileName(dataitem1_new.name));
-                    bool result = PublicTool.HeplerClass.HttpDown.HttpDownload(dataitem1_new.image_address, temp);
+                    string temp = string.Format(@"{0}\{1}\{2}", CacheFile, dataitem1.id, ToFileName(dataitem1.name));
+                    bool result = PublicTool.HeplerClass.HttpDown.HttpDownload(dataitem1.image_address, temp);
                     if (!result)
                     {
                         File.Delete(temp);
@@ -311,7 +307,7 @@ namespace obleTix.AidForm
                         }
                         // A clone is assigned so that mp_temp can be disposed right away while the
                         // panel keeps its own bitmap. Only this assignment runs on the UI thread.
-                        Invoke(new MethodInvoker(() => panel.BackgroundImage = (Bitmap)mp_temp.Clone()));
+                        Invoke(new MethodInvoker(() => pl.BackgroundImage = (Bitmap)mp_temp.Clone()));
                         mp_temp.Dispose();
                     }
                 };
@@ -453,9 +449,7 @@ namespace obleTix.AidForm
         public static int GetMaxTextLength(Control cl, string strMax)
         {
 
-            int width = TextRenderer.MeasureText(strMax, cl.Font).Width;
-
-            return width;
+            return TextRenderer.MeasureText(strMax, cl.Font).Width;
         }
 
         private void bgTextBoxEx1_searcher_TextBoxKeyPress(object sender, KeyPressEventArgs e)
@@ -513,8 +507,7 @@ namespace obleTix.AidForm
                         List<Control> cnts = new List<Control>();
                         foreach (PublicTool.HeplerClass.Post.DataItem1 data in items)
                         {
-                            Control pl = CreateSubFolder(data);
-                            cnts.Add(pl);
+                            cnts.Add(CreateSubFolder(data));
                         }
                         WaitCallBack(panelSheet, cnts.ToArray());
                     });
