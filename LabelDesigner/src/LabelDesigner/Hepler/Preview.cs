@@ -286,8 +286,7 @@ namespace LabelDesigner.Hepler
                                 //判断文件是否存在
                                 if (File.Exists(ConnectionStr))
                                 {
-                                    DataTable dt = new DataTable();
-                                    dt = GetSheetDataFrom(ConnectionStr, TableName);
+                                    DataTable dt = GetSheetDataFrom(ConnectionStr, TableName);
                                     // Field<string> throws if the column holds non-string values
                                     // or if FieldName is not a column; the outer catch then
                                     // returns null for the whole list.
