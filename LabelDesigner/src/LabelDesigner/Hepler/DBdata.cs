@@ -73,7 +73,7 @@ namespace LabelDesigner.Hepler
             int i = 0;
             foreach (XmlNode node in nodeList)
             {
-                bool bl = false;
+                bool hasPrintableType = false;
                 listprt = new Dictionary<string, string>();
                 for (int j = 0; j < node.ChildNodes.Count; j++)
                 {
@@ -99,12 +99,12 @@ namespace LabelDesigner.Hepler
                     if (node.ChildNodes[j].Name == "Type" && (node.ChildNodes[j].InnerText == "DrawQRCode" ||
                        node.ChildNodes[j].InnerText == "DrawGeneralBarcode" || node.ChildNodes[j].InnerText == "DrawText"))
                     {
-                        bl = true;
+                        hasPrintableType = true;
                     }
                 }
                 // Graphics without a printable Type are dropped and do not use up a key, so keys
                 // stay consecutive.
-                if (bl)
+                if (hasPrintableType)
                 {
                     i++;
                     dicprt.Add(i, listprt);
