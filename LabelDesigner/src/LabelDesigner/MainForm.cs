@@ -38,10 +38,9 @@ namespace LabelDesigner
             }
             catch (Exception ex)
             {
-                var exmessage = ex.Message;
                 // This exact message text is the only one suppressed, so a change to its wording
                 // in the draw area would make it appear as an error dialog.
-                if (exmessage != "当前没有需修改的图形或文本。")
+                if (ex.Message != "当前没有需修改的图形或文本。")
                 {
                     MessageBox.Show(this, ex.Message);
                     SimpleLog.Log(ex.Message);
@@ -74,7 +73,7 @@ namespace LabelDesigner
                 drawArea.RulerVisible = rulerVisible;
                 // A null grid size means the grid is hidden; otherwise gridSize is the spacing to
                 // draw.
-                drawArea.GridsVisible = dRpypo40N3 ? (int?)gridSize : null;
+                drawArea.GridsVisible = gridVisible ? (int?)gridSize : null;
 
                 BindDocument(currentDoc);
             }
@@ -120,9 +119,9 @@ namespace LabelDesigner
         {
             // The flag is flipped inside the argument, so the button image is updated from the new
             // state. UpdateGridButton reads the field, not its parameter.
-            UpdateGridButton(dRpypo40N3 = !dRpypo40N3);
+            UpdateGridButton(gridVisible = !gridVisible);
 
-            if (drawArea != null) drawArea.GridsVisible = dRpypo40N3 ? (int?)gridSize : null;
+            if (drawArea != null) drawArea.GridsVisible = gridVisible ? (int?)gridSize : null;
         }
 
         private void ToggleRuler(object sender, EventArgs e)
@@ -150,7 +149,7 @@ namespace LabelDesigner
 
         private void UpdateGridButton(bool visible)
         {
-            if (dRpypo40N3)
+            if (gridVisible)
             {
                 gridsButton.Image = obleTix.Properties.Resources.ImageResource15();
             }
@@ -399,7 +398,6 @@ namespace LabelDesigner
 
                 DockForms.LabelDoc currentDoc = (DockForms.LabelDoc)dockPanel.ActiveDocument;
                 string fileName = currentDoc.FileName;
-                string originalpath = currentDoc.OpentFilePath;
                 // The file name is passed by ref, so after a successful call it holds the path the
                 // user picked.
                 bool saved = docManager.SaveDocumen(SaveType.SaveNew, ref fileName, "", "Mark files(*.lab)|*.lab");
@@ -446,7 +444,6 @@ namespace LabelDesigner
 
                 DockForms.LabelDoc currentDoc = (DockForms.LabelDoc)dockPanel.ActiveDocument;
                 string fileName = currentDoc.FileName;
-                string originalpath = currentDoc.OpentFilePath;
                 bool saved = docManager.SaveDocumen(SaveType.SaveNew, ref fileName, "", "MaxPic files(*.png)|*.png");
 
                 if (saved)
@@ -768,7 +765,7 @@ namespace LabelDesigner
             var xmlFormat = Path.Combine(
                 Path.GetDirectoryName(Application.ExecutablePath),
                 "DockPanelLayout.xml");
-            if (Ndey0XxI4v)
+            if (keepDockLayout)
                 dockPanel.SaveAsXml(xmlFormat);
             else if (File.Exists(xmlFormat))
                 File.Delete(xmlFormat);
@@ -795,9 +792,8 @@ namespace LabelDesigner
                     {
                         // The labels are the dock panel's documents (no MDI children in its window style).
                         DockForms.LabelDoc active = GetActiveDocument();
-                        foreach (var child in dockPanel.Documents.OfType<DockForms.LabelDoc>().Where(d => d != active && d.Dirty).ToArray())
+                        foreach (var currentDoc in dockPanel.Documents.OfType<DockForms.LabelDoc>().Where(d => d != active && d.Dirty).ToArray())
                         {
-                            var currentDoc = (DockForms.LabelDoc)child;
                             string closeChildResult = docManager.CloseDocument(currentDoc,
                                 currentDoc.IsNewDoc ? SaveType.SaveNew : SaveType.Save, currentDoc.FileName);
                             if (closeChildResult == "Cancel")

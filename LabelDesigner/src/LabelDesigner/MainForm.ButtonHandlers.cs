@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
@@ -28,7 +27,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> FormClosingEventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void HandleClosingDocument(object sender, FormClosingEventArgs e)
         {
             // This handler expects a LabelDoc as sender. Any other sender throws an
@@ -46,12 +44,12 @@ namespace LabelDesigner
                     // SaveType.SaveAs, under its current file name. The returned string is then
                     // compared against entries of the string table.
                     string result = docManager.CloseDocument(frm, frm.IsNewDoc ? SaveType.Save : SaveType.SaveAs, frm.FileName);
-                    if (result == LocalizedStrings.StringTable.KffYsygVJv(8726))
+                    if (result == LocalizedStrings.StringTable.GetString(8726))
                     {
                         // Cancelling the close keeps the document open with its changes.
                         e.Cancel = true;
                     }
-                    else if (result == LocalizedStrings.StringTable.KffYsygVJv(8708))
+                    else if (result == LocalizedStrings.StringTable.GetString(8708))
                     {
                         // For this result, the same sender and event arguments are passed on to
                         // CloseChildDocument.
@@ -65,7 +63,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void MinimizeOnClick(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Minimized;
@@ -75,7 +72,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e"> EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ToggleFullScreen(object sender, EventArgs e)
         {
             // The full-screen state is detected only by the form size exactly matching the working
@@ -104,7 +100,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">MouseEventArgs </param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowToolMenu(object sender, MouseEventArgs e)
         {
 
@@ -114,7 +109,7 @@ namespace LabelDesigner
             {
                 // Every button wired to this handler needs a non-null Tag, or ToString throws.
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(9992))
+                if (tag == LocalizedStrings.StringTable.GetString(9992))
                 {
                     this.setMenu.Show();
                     Point pt1 = this.PointToScreen(this.setButton.Location);
@@ -122,7 +117,7 @@ namespace LabelDesigner
                     // example, a button at screen (100,50) places the menu at (110,80).
                     setMenu.Location = new Point(pt1.X + 10, pt1.Y + 30);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10002))
+                else if (tag == LocalizedStrings.StringTable.GetString(10002))
                 {
                     // The sign-in menu is shown only while a cloud user id is set. When signed
                     // out, a left click on this button does nothing here.
@@ -142,25 +137,25 @@ namespace LabelDesigner
             else
             {
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(10022))
+                if (tag == LocalizedStrings.StringTable.GetString(10022))
                 {
                     this.alignMenu.Show();
                     Point pt1 = this.PointToScreen(this.winTextButton.Location);
                     alignMenu.Location = new Point(pt1.X + 82, pt1.Y + 133);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10040))
+                else if (tag == LocalizedStrings.StringTable.GetString(10040))
                 {
                     this.lineMenu.Show();
-                    Point pt2 = this.PointToScreen(this.lN7mo3meal.Location);
+                    Point pt2 = this.PointToScreen(this.lineButton.Location);
                     lineMenu.Location = new Point(pt2.X + 82, pt2.Y + 402);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10052))
+                else if (tag == LocalizedStrings.StringTable.GetString(10052))
                 {
                     this.rectangleMenu.Show();
                     Point pt3 = this.PointToScreen(this.rectangleButton.Location);
                     rectangleMenu.Location = new Point(pt3.X + 82, pt3.Y + 471);
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(10074))
+                else if (tag == LocalizedStrings.StringTable.GetString(10074))
                 {
                     // Any icon window already open is closed first. Closing a modeless form that
                     // was shown disposes it, so the check below builds a fresh window on every
@@ -187,7 +182,6 @@ namespace LabelDesigner
         /// 繪製工具 Drawing tools
         /// </summary>
         /// <param name="iconName">工具名叫 The name of the tool</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void OnToolSelected(string iconName)
         {
             try
@@ -220,7 +214,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs	</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowButtonToolTip(object sender, EventArgs e)
         {
             // FirstOrDefault on KeyValuePair returns a default pair whose Key is null when no
@@ -248,51 +241,51 @@ namespace LabelDesigner
             // deactivated this cached instance earlier.
             toolTip1.Active = true;
             string controlName = ((Control)sender).Name;
-            if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10088))
+            if (controlName == LocalizedStrings.StringTable.GetString(10088))
                 toolTip1.SetToolTip(alignLeftButton, MultiLingual.PublicLanguage._AlignLeft);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10136))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10136))
                 toolTip1.SetToolTip(alignVCenterButton, MultiLingual.PublicLanguage._AlignVCenter);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10190))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10190))
                 toolTip1.SetToolTip(alignRightButton, MultiLingual.PublicLanguage._AlignRight);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10240))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10240))
                 toolTip1.SetToolTip(alignTopButton, MultiLingual.PublicLanguage._AlignTop);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10286))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10286))
                 toolTip1.SetToolTip(alignHCenterButton, MultiLingual.PublicLanguage._AlignHCenter);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10340))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10340))
                 toolTip1.SetToolTip(alignBottomButton, MultiLingual.PublicLanguage._AlignBottom);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10392))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10392))
                 toolTip1.SetToolTip(sameWidthButton, MultiLingual.PublicLanguage._SameWidth);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10440))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10440))
                 toolTip1.SetToolTip(sameHeightButton, MultiLingual.PublicLanguage._SameHeight);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10490))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10490))
                 toolTip1.SetToolTip(spaceAcrossButton, MultiLingual.PublicLanguage._SpaceAcross);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10542))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10542))
                 toolTip1.SetToolTip(spaceDownButton, MultiLingual.PublicLanguage._SpaceDown);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10590))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10590))
                 toolTip1.SetToolTip(horizontallyButton, MultiLingual.PublicLanguage._Horizontally);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10644))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10644))
                 toolTip1.SetToolTip(verticalCenteringButton, MultiLingual.PublicLanguage._VerticalCentering);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10022))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10022))
                 toolTip1.SetToolTip(winTextButton, MultiLingual.PublicLanguage._WinText);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10708))//条形码
+            else if (controlName == LocalizedStrings.StringTable.GetString(10708))//条形码
                 toolTip1.SetToolTip(barcodeButton, MultiLingual.PublicLanguage._Barcode);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10740))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10740))
                 toolTip1.SetToolTip(qrCodeButton, MultiLingual.PublicLanguage._QRCode);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10074))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10074))
                 toolTip1.SetToolTip(imageButton, MultiLingual.PublicLanguage._Image);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10040))
-                toolTip1.SetToolTip(lN7mo3meal, MultiLingual.PublicLanguage._Line);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10052))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10040))
+                toolTip1.SetToolTip(lineButton, MultiLingual.PublicLanguage._Line);
+            else if (controlName == LocalizedStrings.StringTable.GetString(10052))
                 toolTip1.SetToolTip(rectangleButton, MultiLingual.PublicLanguage._Rectangle);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10756))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10756))
             {
                 toolTip1.SetToolTip(signInButton, MultiLingual.PublicLanguage._SignIn);
                 // When a user is signed in, the sign-in button shows no tooltip.
                 if (!string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid)) toolTip1.Active = false;
             }
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10780))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10780))
                 toolTip1.SetToolTip(languageButton, MultiLingual.PublicLanguage._Language);
-            else if (controlName == LocalizedStrings.StringTable.KffYsygVJv(10808))
+            else if (controlName == LocalizedStrings.StringTable.GetString(10808))
                 toolTip1.SetToolTip(setButton, MultiLingual.PublicLanguage._Set);
         }
         /// <summary>
@@ -300,16 +293,15 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ExportDocument(object sender, EventArgs e)
         {
             try
             {
                 // CreateDirectory does nothing if the folder exists. It guarantees the folder is
                 // there before it is cleared on the next line.
-                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10826));
-                Hepler.Preview.DelectDir(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10826));
-                string picFormat = LocalizedStrings.StringTable.KffYsygVJv(8770);
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10826));
+                Hepler.Preview.DelectDir(AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10826));
+                string picFormat = LocalizedStrings.StringTable.GetString(8770);
 
                 // With no active document this cast yields null, and the next line throws. The
                 // catch below then shows the export error.
@@ -320,7 +312,7 @@ namespace LabelDesigner
                 var saved = this.docManager.SaveDocumen(SaveType.SaveNew, ref path, labelDoc.OpentFilePath, picFormat);
                 if (saved == true)
                 {
-                    ExportRecorder.hSDKCv2cDS(path);
+                    ExportRecorder.WritePicture(path);
                     PublicTool.HeplerClass.MessageBoxEx.Show(this, MultiLingual.PublicLanguage._Exportsuccessful);
                 }
             }
@@ -335,7 +327,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void DoNothing(object sender, EventArgs e)
         {
            
@@ -346,37 +337,36 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void SignInUser(object sender, EventArgs e)
         {
             // These are initialised because they are passed as out arguments.
-            string resp = string.Empty;
-            string headphoto = string.Empty;
-            string errstr = string.Empty;
+            string accountNumber = string.Empty;
+            string userId = string.Empty;
+            string headPic = string.Empty;
             // Sign-in is attempted only when no cloud user id is set.
             if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid))
             {
                 
-                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.KffYsygVJv(10840), LocalizedStrings.StringTable.KffYsygVJv(10916), Color.FromArgb(129, 146, 178), out resp, out headphoto, out errstr))
+                if (SignInPhone.MainForm.Signin(currentLanguage, LocalizedStrings.StringTable.GetString(10840), LocalizedStrings.StringTable.GetString(10916), Color.FromArgb(129, 146, 178), out accountNumber, out userId, out headPic))
                 {
-                PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = headphoto;
+                PublicTool.HeplerClass.Post.CloudUserid = cloudUserId = userId;
                 // If sign-in succeeds but yields an empty id, the method stops and the button
                 // image stays unchanged.
                 if (string.IsNullOrEmpty(PublicTool.HeplerClass.Post.CloudUserid)) return;
-                    if (string.IsNullOrEmpty(errstr))
+                    if (string.IsNullOrEmpty(headPic))
                     {
                         signInButton.BackgroundImage = Resources.ImageResource7();
                     }
                     else
                 {
                         // Any previous file is removed so that the download writes a fresh copy.
-                        string readIconPath = AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.KffYsygVJv(10992);
+                        string readIconPath = AppDomain.CurrentDomain.BaseDirectory + LocalizedStrings.StringTable.GetString(10992);
 
                         if (System.IO.File.Exists(readIconPath))
                         {
                             System.IO.File.Delete(readIconPath);
                         }
-                    bool downloaded = PublicTool.HeplerClass.HttpDown.HttpDownload(errstr, readIconPath);
+                    bool downloaded = PublicTool.HeplerClass.HttpDown.HttpDownload(headPic, readIconPath);
                     if (!downloaded)
                     {
                             System.IO.File.Delete(readIconPath);
@@ -387,8 +377,7 @@ namespace LabelDesigner
                         // Image.FromFile keeps the file locked while the image lives, and this
                         // copy releases it so the file can be deleted on the next sign-in.
                         Image image = Image.FromFile(readIconPath);
-                        Image image1 = new Bitmap(image);
-                        signInButton.BackgroundImage = image1;
+                        signInButton.BackgroundImage = new Bitmap(image);
                         image.Dispose();
                     }
                 }
@@ -401,7 +390,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void OpenCloudTemplate(object sender, EventArgs e)
         {
 
@@ -413,7 +401,7 @@ namespace LabelDesigner
             if (PublicTool.HeplerClass.Post.CloudUserid != string.Empty)
             {
                 string tag = ((Button)sender).Tag.ToString();
-                if (tag == LocalizedStrings.StringTable.KffYsygVJv(11094))
+                if (tag == LocalizedStrings.StringTable.GetString(11094))
                 {
                         // The using block disposes the modal dialog after ShowDialog returns. The
                         // dialog's Path is read before that happens.
@@ -423,12 +411,12 @@ namespace LabelDesigner
                             openCloud.Currentlang = currentLanguage;
                             if (openCloud.ShowDialog() == DialogResult.OK)
                             {
-                                OG5PQPwWEQ(openCloud.Path);
+                                OpenTemplate(openCloud.Path);
                             }
 
                         }
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(96))
+                else if (tag == LocalizedStrings.StringTable.GetString(96))
                 {
                         using (CloudData cloudData = new CloudData(PublicTool.HeplerClass.Post.CloudUserid))
                         {
@@ -440,7 +428,7 @@ namespace LabelDesigner
                             }
                         }
                 }
-                else if (tag == LocalizedStrings.StringTable.KffYsygVJv(7520))
+                else if (tag == LocalizedStrings.StringTable.GetString(7520))
                 {
                         using (obleTix.AidForm.SharedTemplates sharedTemplates = new obleTix.AidForm.SharedTemplates())
                         {
@@ -448,7 +436,7 @@ namespace LabelDesigner
                             sharedTemplates.Currentlang = currentLanguage;
                             if (sharedTemplates.ShowDialog() == DialogResult.OK)
                             {
-                                OG5PQPwWEQ(sharedTemplates.Path);
+                                OpenTemplate(sharedTemplates.Path);
                             }
 
                         }
@@ -461,7 +449,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void ShowUpdateDialog(object sender, EventArgs e)
         {
             using (UpdateDialog updateViewer = new UpdateDialog(currentLanguage))
@@ -478,7 +465,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void StartBackgroundTask(object sender, EventArgs e)
         {
             // As in OpenCloudTemplate, a missing user id first prompts for sign-in, and nothing
@@ -491,9 +477,9 @@ namespace LabelDesigner
                 {
                     return;
                 }
-                // mVYyIeavHN runs on a thread-pool thread. Any control access from it must go
+                // WriteAndUploadTemplate runs on a thread-pool thread. Any control access from it must go
                 // through InvokeOnUiThread.
-                Task taskA = new Task(mVYyIeavHN);
+                Task taskA = new Task(WriteAndUploadTemplate);
                 taskA.Start();
             }
         }
@@ -501,11 +487,10 @@ namespace LabelDesigner
         /// <summary>
         /// 在UI線程上調用 Invoke on the UI thread
         /// </summary>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void InvokeOnUiThread()
         {
-            Action<string> action = a67y3q2vup;
-            // Invoke blocks the calling thread until a67y3q2vup has run on the UI thread. If it is
+            Action<string> action = UploadActiveTemplate;
+            // Invoke blocks the calling thread until UploadActiveTemplate has run on the UI thread. If it is
             // called from the UI thread itself, it runs directly.
             this.Invoke(action, new object[] { "" });
         }
@@ -514,7 +499,6 @@ namespace LabelDesigner
         /// </summary>
         /// <param name="sender">object sender</param>
         /// <param name="e">EventArgs</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         private void SignOutUser(object sender, EventArgs e)
         {
             // The id must be cleared before SignInUser is called. That method only prompts when no
@@ -530,7 +514,6 @@ namespace LabelDesigner
         /// Clean up any resources being used.
         /// </summary>
         /// <param name="disposing">true if managed resources should be disposed</param>
-        [MethodImplAttribute(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // components is null when the designer created no components that need disposal.

@@ -27,14 +27,14 @@ namespace LabelDesigner
         /// <summary>
         /// Whether the grid shows; its spacing is gridSize label pixels (a millimetre).
         /// </summary>
-        private bool dRpypo40N3;
+        private bool gridVisible;
         private int gridSize = 8;
         private bool rulerVisible = true;
         private bool ctrlDown;
         /// <summary>
         /// Whether closing keeps the docking layout.
         /// </summary>
-        private bool Ndey0XxI4v;
+        private bool keepDockLayout;
         private Size savedSize;
         private Point savedLocation;
         private FCommonIconsII iconsForm;
@@ -58,10 +58,10 @@ namespace LabelDesigner
         {
             InitializeComponent();
             // The buttons whose Tags come from the string table draw these tools.
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10022)] = "Text";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10040)] = "Line";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10052)] = "Rectangle";
-            DrawArea.ToolAliases[LocalizedStrings.StringTable.KffYsygVJv(10074)] = "Image";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10022)] = "Text";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10040)] = "Line";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10052)] = "Rectangle";
+            DrawArea.ToolAliases[LocalizedStrings.StringTable.GetString(10074)] = "Image";
             docManager = new DocManager(dockPanel);
             docManager.LoadError += ShowLoadError;
             docManager.SaveError += ShowSaveError;
@@ -70,7 +70,7 @@ namespace LabelDesigner
             labelExplorer.Show(dockPanel, DockState.DockLeft);
             propertyWindow.Show(dockPanel, DockState.DockRight);
             SetCurrentPrinter(null);
-            UpdateGridButton(dRpypo40N3);
+            UpdateGridButton(gridVisible);
             UpdateRulerButton(rulerVisible);
             if (path != null) OpenFile(path);
             SetStateOfControls();
@@ -172,7 +172,7 @@ namespace LabelDesigner
         /// Opens a template that was fetched to path, a label's 600 dpi picture (CheckTemplates), as a
         /// new label of that label's size that shows the picture.
         /// </summary>
-        private void OG5PQPwWEQ(string path)
+        private void OpenTemplate(string path)
         {
             FormCreateNewDoc();
             using (Bitmap picture = PublicTool.HeplerClass.HttpDown.ReadImageFile(path))
@@ -188,7 +188,7 @@ namespace LabelDesigner
         /// <summary>
         /// Writes the pictures of the active label for its upload, then uploads it on the UI thread.
         /// </summary>
-        private void mVYyIeavHN()
+        private void WriteAndUploadTemplate()
         {
             CheckTemplates();
             InvokeOnUiThread();
@@ -197,7 +197,7 @@ namespace LabelDesigner
         /// <summary>
         /// Uploads the active label as a cloud template into the folder that the user picks.
         /// </summary>
-        private void a67y3q2vup(string message)
+        private void UploadActiveTemplate(string message)
         {
             if (UploadTemplate.Upload(this, currentLanguage, PublicTool.HeplerClass.Post.CloudUserid, GetActiveDocument().FileName, drawArea.PictureArea.Size))
                 MessageBoxEx.Show(this, MultiLingual.PublicLanguage._UploadSucceeded);
