@@ -151,7 +151,7 @@ namespace LabelDesigner.AidForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void DownTerminal_Load(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             DataTable Realtable = new DataTable();
             Realtable.Columns.Add(Oblara.obleTix.HMark.stra[3201]);
@@ -1570,7 +1570,7 @@ namespace LabelDesigner.AidForm
             this.btnDelete.TabIndex = 7;
             this.btnDelete.Text = "";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.DownTerminal_Load);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnDownload
             // 
