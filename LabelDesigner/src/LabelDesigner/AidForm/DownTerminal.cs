@@ -216,7 +216,7 @@ namespace LabelDesigner.AidForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnDownload_Click(object sender, EventArgs e)
         {
             //存放需要下载的前两个文件
             string path1;
@@ -1581,7 +1581,7 @@ namespace LabelDesigner.AidForm
             this.btnDownload.TabIndex = 8;
             this.btnDownload.Text = "";
             this.btnDownload.UseVisualStyleBackColor = true;
-            this.btnDownload.Click += new System.EventHandler(this.button2_Click);
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
             // 
             // DownTerminal
             // 
