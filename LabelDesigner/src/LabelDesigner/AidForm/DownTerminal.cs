@@ -27,7 +27,7 @@ namespace LabelDesigner.AidForm
         {
             public string col { get; set; }
         }
-        private int i;
+        private int nextID;
         public List<string> param = new List<string>();
         private MainForm form;
         public string ChooseID = null;       //选中的终端ID
@@ -44,14 +44,14 @@ namespace LabelDesigner.AidForm
 
         public DownTerminal()
         {
-            // i is the next terminal ID. IDs start at 1 and equal row position plus one.
-            i = 1;
+            // nextID is the next terminal ID. IDs start at 1 and equal row position plus one.
+            nextID = 1;
             InitializeComponent();
             CreateDataGridView();
         }
         public DownTerminal(MainForm form)
         {
-            i = 1;
+            nextID = 1;
             // Order matters: CreateDataGridView must bind the empty table first, because
             // reCreateDataGridView calls Add, which casts DataSource to DataTable.
             InitializeComponent();
@@ -171,10 +171,10 @@ namespace LabelDesigner.AidForm
             }
             else
             {
-                // Surviving rows are renumbered 1, 2, 3… and i ends one past the last ID, so Add
-                // continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
-                // and 4 become 1, 2 and 3, and i becomes 4.
-                i = 1;
+                // Surviving rows are renumbered 1, 2, 3… and nextID ends one past the last ID, so
+                // Add continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
+                // and 4 become 1, 2 and 3, and nextID becomes 4.
+                nextID = 1;
                 NameValueCollection renumbered = new NameValueCollection();
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
                 {
@@ -194,15 +194,15 @@ namespace LabelDesigner.AidForm
                     {
                         // The ID column is renumbered, and the terminal's files in nvc move to
                         // the new ID with it.
-                        tableRow[0] = i;
+                        tableRow[0] = nextID;
                         foreach (string file in nvc.GetValues(dr.Cells[0].Value.ToString()) ?? new string[0])
-                            renumbered.Add(i.ToString(), file);
+                            renumbered.Add(nextID.ToString(), file);
                         for (int k = 1; k < dr.Cells.Count; k++)
                         {
                             tableRow[k] = dr.Cells[k].Value;
                         }
                         Realtable.Rows.Add(tableRow);
-                        i++;
+                        nextID++;
                     }
                 }
 
@@ -456,15 +456,15 @@ namespace LabelDesigner.AidForm
 
             // The row gets the next sequential ID and the default status. The ID must match the
             // row's index plus one for Edit and reDataGridView.
-            Realtable.Rows.Add(i, name, type, comunication, port, portNum, Oblara.obleTix.HMark.stra[3224]);
+            Realtable.Rows.Add(nextID, name, type, comunication, port, portNum, Oblara.obleTix.HMark.stra[3224]);
 
-            // When the list is reloaded from file, nvc was filled under this same i just before,
-            // so the status switches to the downloaded mark.
-            if (nvc.GetValues(i.ToString()) != null)
+            // When the list is reloaded from file, nvc was filled under this same nextID just
+            // before, so the status switches to the downloaded mark.
+            if (nvc.GetValues(nextID.ToString()) != null)
             {
-                reDataGridView(i.ToString());
+                reDataGridView(nextID.ToString());
             }
-            i++;
+            nextID++;
         }
 
         /// <summary>
@@ -976,12 +976,12 @@ namespace LabelDesigner.AidForm
                                 XmlNode ipnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3698]);
                                 XmlNode pdfnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3730]);
                                 // Empty elements written for terminals without files are skipped,
-                                // so those terminals get no nvc entry. The key is i, the ID Add is
-                                // about to assign to this row.
+                                // so those terminals get no nvc entry. The key is nextID, the ID Add
+                                // is about to assign to this row.
                                 if (ipnode.InnerText.ToString().Length > 1)
                                 {
-                                    nvc.Add(i.ToString(), ipnode.InnerText);
-                                    nvc.Add(i.ToString(), pdfnode.InnerText);
+                                    nvc.Add(nextID.ToString(), ipnode.InnerText);
+                                    nvc.Add(nextID.ToString(), pdfnode.InnerText);
                                 }
                             }
                             else if (s == Oblara.obleTix.HMark.stra[3560])
