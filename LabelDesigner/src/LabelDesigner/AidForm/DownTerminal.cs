@@ -410,21 +410,21 @@ namespace LabelDesigner.AidForm
                     }
                 }
                 //通知终端下载的文件数量
-                string ss = Oblara.obleTix.HMark.stra[3254] + download;
-                byte[] bufferrr = Encoding.UTF8.GetBytes(ss);
-                Socket clientggSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                string countMessage = Oblara.obleTix.HMark.stra[3254] + download;
+                byte[] countBuffer = Encoding.UTF8.GetBytes(countMessage);
+                Socket countSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 try
                 {
-                    clientggSocket.Connect(iep);
-                    clientggSocket.Send(bufferrr);
-                    clientggSocket.Close();
+                    countSocket.Connect(iep);
+                    countSocket.Send(countBuffer);
+                    countSocket.Close();
                     MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
                 }
                 catch
                 {
                     // An unreachable terminal gets the message of a failed file instead of an
                     // unhandled exception.
-                    clientggSocket.Close();
+                    countSocket.Close();
                     MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
                 }
             }
