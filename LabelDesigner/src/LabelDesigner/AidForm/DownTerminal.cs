@@ -1191,13 +1191,13 @@ namespace LabelDesigner.AidForm
 
                 for (int tablePage = 0; tablePage < book.NumberOfSheets; tablePage++)
                 {
-                    ISheet ss = book.GetSheetAt(tablePage);
+                    ISheet sheet = book.GetSheetAt(tablePage);
                     // ConnectionItem must already be set, because each sheet name is written into
                     // it in turn. After the loop it holds the last sheet's name.
-                    ConnectionItem.TableName = ss.SheetName;
+                    ConnectionItem.TableName = sheet.SheetName;
 
                     //默认按第一行是标题行处理
-                    IRow header = ss.GetRow(0);
+                    IRow header = sheet.GetRow(0);
                     if (header == null)
                         continue;
 
