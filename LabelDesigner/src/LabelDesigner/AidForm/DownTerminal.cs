@@ -1424,7 +1424,7 @@ namespace LabelDesigner.AidForm
         }
 
         //递归压缩文件 
-        private static bool ZipDirectory(string dirPath, ZipOutputStream zipStream,String str1)
+        private static bool ZipDirectory(string dirPath, ZipOutputStream zipStream,String rootPath)
         {
             bool result = true;
 
@@ -1445,7 +1445,7 @@ namespace LabelDesigner.AidForm
                         // Subfolders are walked recursively with the same root, so their entries
                         // keep their folder path. The child's result is not checked; only
                         // exceptions stop the walk.
-                        ZipDirectory(file, zipStream, str1);
+                        ZipDirectory(file, zipStream, rootPath);
                     }
                     else
                     {
@@ -1458,7 +1458,7 @@ namespace LabelDesigner.AidForm
                             stream.Read(buffer, 0, buffer.Length);
 
                             //相对于根目录的文件名
-                            string name = file.Substring(str1.LastIndexOf(Oblara.obleTix.HMark.stra[3928]) + 1);
+                            string name = file.Substring(rootPath.LastIndexOf(Oblara.obleTix.HMark.stra[3928]) + 1);
                             var entry = new ZipEntry(name);
                             entry.DateTime = DateTime.Now;
                             entry.Size = stream.Length;
