@@ -973,15 +973,15 @@ namespace LabelDesigner.AidForm
 
                             if (s == Oblara.obleTix.HMark.stra[3676])
                             {
-                                XmlNode ipnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3698]);
-                                XmlNode pdfnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3730]);
+                                XmlNode labelNode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3698]);
+                                XmlNode paramNode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3730]);
                                 // Empty elements written for terminals without files are skipped,
                                 // so those terminals get no nvc entry. The key is nextID, the ID Add
                                 // is about to assign to this row.
-                                if (ipnode.InnerText.ToString().Length > 1)
+                                if (labelNode.InnerText.ToString().Length > 1)
                                 {
-                                    nvc.Add(nextID.ToString(), ipnode.InnerText);
-                                    nvc.Add(nextID.ToString(), pdfnode.InnerText);
+                                    nvc.Add(nextID.ToString(), labelNode.InnerText);
+                                    nvc.Add(nextID.ToString(), paramNode.InnerText);
                                 }
                             }
                             else if (s == Oblara.obleTix.HMark.stra[3560])
