@@ -219,7 +219,7 @@ namespace LabelDesigner.AidForm
         private void btnDownload_Click(object sender, EventArgs e)
         {
             //存放需要下载的前两个文件
-            string path1;
+            string filePath;
             int count = 0;
             int download = 0;
             if (dataGridView1.Rows.Count == 0 || dataGridView1.SelectedRows.Count == 0)
@@ -251,11 +251,11 @@ namespace LabelDesigner.AidForm
                             // nvc holds exactly two values per ID, in the order AddDownLoad adds
                             // them: index 0 is the label file and index 1 is the parameter file.
                             // count walks 0 then 1.
-                            path1 = nvc.GetValues(row.Cells[0].Value.ToString())[count];
+                            filePath = nvc.GetValues(row.Cells[0].Value.ToString())[count];
                             Socket clientSocket = null;
                             try
                             {
-                                FileInfo fileRow1 = new FileInfo(path1);
+                                FileInfo fileRow1 = new FileInfo(filePath);
                                 string fileName = fileRow1.Name;
 
 
@@ -272,7 +272,7 @@ namespace LabelDesigner.AidForm
                                 // the same connection. Without it they may arrive merged.
                                 Thread.Sleep(100);
                                 string text;
-                                using (StreamReader reader = new StreamReader(path1))
+                                using (StreamReader reader = new StreamReader(filePath))
                                 {
                                     text = reader.ReadToEnd();
                                 }
@@ -286,7 +286,7 @@ namespace LabelDesigner.AidForm
                                 {
                                     LabelName = fileName;
                                     XmlDocument doc = new XmlDocument();
-                                    doc.Load(path1);
+                                    doc.Load(filePath);
                                     XmlElement docRoot = doc.DocumentElement;
 
                                     XmlNode labelattribute = docRoot.SelectSingleNode(Oblara.obleTix.HMark.stra[3240]);
@@ -295,7 +295,7 @@ namespace LabelDesigner.AidForm
                                     // makes it stop early or read past the blocks.
                                     int labelcount = Int32.Parse(labelattribute.Attributes[Oblara.obleTix.HMark.stra[3238]].Value);
 
-                                    StreamReader xmlread = new StreamReader(path1);
+                                    StreamReader xmlread = new StreamReader(filePath);
                                     using (XmlReader xmlreader = XmlReader.Create(xmlread, new XmlReaderSettings { CloseInput = true }))
                                     {
                                         for (int i = 0; i < labelcount; i++)
