@@ -255,8 +255,7 @@ namespace LabelDesigner.AidForm
                             Socket clientSocket = null;
                             try
                             {
-                                FileInfo fileRow1 = new FileInfo(filePath);
-                                string fileName = fileRow1.Name;
+                                string fileName = new FileInfo(filePath).Name;
 
 
 
