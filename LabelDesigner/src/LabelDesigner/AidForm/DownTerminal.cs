@@ -361,14 +361,14 @@ namespace LabelDesigner.AidForm
                                             clientSocket.Send(buffer2);
                                             Thread.Sleep(100);
 
-                                            string paramName = string.Empty;
+                                            string recordText = string.Empty;
                                             // This file is the one WriteData just saved. It must
                                             // exist before this point, or the open throws and the
                                             // outer catch stops the whole download.
-                                            using (System.IO.StreamReader labelTest = new System.IO.StreamReader(File.OpenRead(Oblara.obleTix.HMark.stra[3244])))
+                                            using (System.IO.StreamReader recordReader = new System.IO.StreamReader(File.OpenRead(Oblara.obleTix.HMark.stra[3244])))
                                             {
-                                                paramName = labelTest.ReadToEnd();
-                                                byte[] buffer3 = Encoding.UTF8.GetBytes(paramName);
+                                                recordText = recordReader.ReadToEnd();
+                                                byte[] buffer3 = Encoding.UTF8.GetBytes(recordText);
                                                 clientSocket.Send(buffer3);
                                                 // download counts every file sent, two or three per
                                                 // terminal, and is reported to the terminal at the
