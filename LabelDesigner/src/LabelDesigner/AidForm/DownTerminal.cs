@@ -737,7 +737,7 @@ namespace LabelDesigner.AidForm
                                 XmlAttribute attr = rowData.OwnerDocument.CreateAttribute(Oblara.obleTix.HMark.stra[3203]);
                                 attr.Value = row.col;
                                 colData.Attributes.Append(attr);
-                                colData.InnerText = arr[j][i].ToString();
+                                colData.InnerText = arr[j][i];
 
                                 rowData.AppendChild(colData);
                             }
@@ -977,7 +977,7 @@ namespace LabelDesigner.AidForm
                                 // Empty elements written for terminals without files are skipped,
                                 // so those terminals get no nvc entry. The key is nextID, the ID Add
                                 // is about to assign to this row.
-                                if (labelNode.InnerText.ToString().Length > 1)
+                                if (labelNode.InnerText.Length > 1)
                                 {
                                     nvc.Add(nextID.ToString(), labelNode.InnerText);
                                     nvc.Add(nextID.ToString(), paramNode.InnerText);
@@ -1239,9 +1239,9 @@ namespace LabelDesigner.AidForm
             String[] strs = str.Split(new string[] { s, e }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < strs.Length; i++)
             {
-                if (isLong(strs[i].ToString()) == true)
+                if (isLong(strs[i]) == true)
                 {
-                    return strs[i].ToString();
+                    return strs[i];
                 }
             }
             return "";
