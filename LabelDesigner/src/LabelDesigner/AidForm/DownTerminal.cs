@@ -1288,12 +1288,12 @@ namespace LabelDesigner.AidForm
                 XmlElement root = doc.CreateElement(Oblara.obleTix.HMark.stra[3278]);
                 doc.AppendChild(root);
 
-                XmlElement Roooot = doc.CreateElement(Oblara.obleTix.HMark.stra[3870]);      
-                root.AppendChild(Roooot);
+                XmlElement configElement = doc.CreateElement(Oblara.obleTix.HMark.stra[3870]);      
+                root.AppendChild(configElement);
 
                 //写入标签设计器部分的细节
-                XmlElement Rivaal = doc.CreateElement(Oblara.obleTix.HMark.stra[3882]);
-                Roooot.AppendChild(Rivaal);
+                XmlElement designerElement = doc.CreateElement(Oblara.obleTix.HMark.stra[3882]);
+                configElement.AppendChild(designerElement);
                 //写入标签设计器部分的XML文件
 
 
