@@ -1047,7 +1047,7 @@ namespace LabelDesigner.AidForm
             if (RootXml != null)
             {
                 XmlNode var_node = RootXml.SelectSingleNode(Oblara.obleTix.HMark.stra[3796]);
-                XmlNodeList var = RootXml.SelectNodes(Oblara.obleTix.HMark.stra[3796]);
+                XmlNodeList varNodes = RootXml.SelectNodes(Oblara.obleTix.HMark.stra[3796]);
                 string filePath = "";
                 string user = "";
                 string key = "";
@@ -1106,11 +1106,11 @@ namespace LabelDesigner.AidForm
                         name = new List<string>();
                         // Blank or missing names are skipped, so name and content can differ in
                         // length and no longer pair up by index.
-                        for (int i = 0; i < var.Count; i++)
+                        for (int i = 0; i < varNodes.Count; i++)
                         {
                             try
                             {
-                                string s = var[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3228]).InnerXml;
+                                string s = varNodes[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3228]).InnerXml;
                                 if (s != "" && s != null)
                                 {
                                     name.Add(s);
@@ -1130,11 +1130,11 @@ namespace LabelDesigner.AidForm
                     try
                     {
                         content = new List<string>();
-                        for (int i = 0; i < var.Count; i++)
+                        for (int i = 0; i < varNodes.Count; i++)
                         {
                             try
                             {
-                                string s = var[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3242]).InnerXml;
+                                string s = varNodes[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3242]).InnerXml;
                                 if (s != "" && s != null)
                                 {
                                     content.Add(s);
