@@ -436,8 +436,7 @@ namespace LabelDesigner.AidForm
         /// <param name="e"></param>
         private void DownTerminal_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DataTable dt = (DataTable)dataGridView1.DataSource;
-            saveDataGirdViewTOFile(dt);
+            saveDataGirdViewTOFile((DataTable)dataGridView1.DataSource);
         }
 
 
@@ -716,8 +715,7 @@ namespace LabelDesigner.AidForm
                                 li.Add(dr.GetValue(0).ToString());
                                 iopackage++;
                             }
-                            string[] a = li.ToArray();
-                            arr.Add(a);
+                            arr.Add(li.ToArray());
                             iopackage = 1;
                             sc.Close();
                         }
@@ -1305,8 +1303,7 @@ namespace LabelDesigner.AidForm
                     sfd.Filter = Oblara.obleTix.HMark.stra[3916];
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
-                        string FileName = sfd.FileName;
-                        doc.Save(FileName);
+                        doc.Save(sfd.FileName);
                     }
                     else
                     {
