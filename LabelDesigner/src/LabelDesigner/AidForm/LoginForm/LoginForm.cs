@@ -25,7 +25,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private string phone;
 
-		private string pwErro;
+		private string password;
 
 		private string pwHui;
 
@@ -66,7 +66,7 @@ namespace LabelDesigner.AidForm.LoginForm
 		public LoginForm(string path)
 		{
 			phone = string.Empty;
-			pwErro = string.Empty;
+			password = string.Empty;
 			pwHui = string.Empty;
 			phoneHui = string.Empty;
 			components = null;
@@ -110,9 +110,9 @@ namespace LabelDesigner.AidForm.LoginForm
 				MessageBox.Show(Res.GetString("Token_280"));
 				return;
 			}
-			if (!string.IsNullOrEmpty(pwErro))
+			if (!string.IsNullOrEmpty(password))
 			{
-				sendRegisterPost.password = pwErro;
+				sendRegisterPost.password = password;
 			}
 			else
 			{
@@ -199,14 +199,14 @@ namespace LabelDesigner.AidForm.LoginForm
 			{
 				txtPW.Text = pwHui;
 				// The placeholder shown again is no password.
-				pwErro = string.Empty;
+				password = string.Empty;
 				txtPW.ForeColor = Color.Gray;
 			}
 		}
 
 		private void txtPW_TextChanged(object sender, EventArgs e)
 		{
-			pwErro = txtPW.Text;
+			password = txtPW.Text;
 		}
 
 		private void txtPhone_Enter(object sender, EventArgs e)
