@@ -33,7 +33,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private IContainer components;
 
-		private Button btnLogin;
+		private Button btnRegister;
 
 		private Label label4;
 
@@ -236,19 +236,19 @@ namespace LabelDesigner.AidForm.LoginForm
 		}
 
 		/// <summary>
-		/// Hovering swaps the black and white colours of btnLogin and rett together, so both must
-		/// be restored on leave.
+		/// Hovering swaps the black and white colours of btnRegister and rett together, so both
+		/// must be restored on leave.
 		/// </summary>
-		private void btnLogin_MouseLeave(object sender, EventArgs e)
+		private void btnRegister_MouseLeave(object sender, EventArgs e)
 		{
-			btnLogin.ForeColor = Color.Black;
+			btnRegister.ForeColor = Color.Black;
 			rett.BackColor = Color.Black;
 			rett.ForeColor = Color.White;
 		}
 
-		private void btnLogin_MouseEnter(object sender, EventArgs e)
+		private void btnRegister_MouseEnter(object sender, EventArgs e)
 		{
-			btnLogin.ForeColor = Color.White;
+			btnRegister.ForeColor = Color.White;
 			rett.BackColor = Color.White;
 			rett.ForeColor = Color.Black;
 		}
@@ -268,7 +268,7 @@ namespace LabelDesigner.AidForm.LoginForm
 			rett = new Button();
 			label8 = new Label();
 			label4 = new Label();
-			btnLogin = new Button();
+			btnRegister = new Button();
 			label9 = new Label();
 			label6 = new Button();
 			btnBack = new Button();
@@ -302,17 +302,17 @@ namespace LabelDesigner.AidForm.LoginForm
 			label6.ForeColor = Color.Gray;
 			label6.Name = "label6";
 			label6.UseVisualStyleBackColor = true;
-			componentResourceManager.ApplyResources(btnLogin, "btnLogin");
-			btnLogin.BackColor = Color.White;
-			btnLogin.FlatAppearance.BorderColor = Color.Black;
-			btnLogin.FlatAppearance.MouseDownBackColor = Color.Black;
-			btnLogin.FlatAppearance.MouseOverBackColor = Color.Black;
-			btnLogin.ForeColor = Color.Black;
-			btnLogin.Name = "btnLogin";
-			btnLogin.UseVisualStyleBackColor = false;
-			btnLogin.Click += new EventHandler(toRegister);
-			btnLogin.MouseEnter += new EventHandler(btnLogin_MouseEnter);
-			btnLogin.MouseLeave += new EventHandler(btnLogin_MouseLeave);
+			componentResourceManager.ApplyResources(btnRegister, "btnRegister");
+			btnRegister.BackColor = Color.White;
+			btnRegister.FlatAppearance.BorderColor = Color.Black;
+			btnRegister.FlatAppearance.MouseDownBackColor = Color.Black;
+			btnRegister.FlatAppearance.MouseOverBackColor = Color.Black;
+			btnRegister.ForeColor = Color.Black;
+			btnRegister.Name = "btnRegister";
+			btnRegister.UseVisualStyleBackColor = false;
+			btnRegister.Click += new EventHandler(toRegister);
+			btnRegister.MouseEnter += new EventHandler(btnRegister_MouseEnter);
+			btnRegister.MouseLeave += new EventHandler(btnRegister_MouseLeave);
 			componentResourceManager.ApplyResources(btnBack, "btnBack");
 			btnBack.BackgroundImage = Resources.zc;
 			btnBack.FlatAppearance.BorderSize = 0;
@@ -366,7 +366,7 @@ namespace LabelDesigner.AidForm.LoginForm
 			Controls.Add(btnBack);
 			Controls.Add(label6);
 			Controls.Add(label9);
-			Controls.Add(btnLogin);
+			Controls.Add(btnRegister);
 			Controls.Add(panel7);
 			Controls.Add(panel4);
 			Controls.Add(label4);
