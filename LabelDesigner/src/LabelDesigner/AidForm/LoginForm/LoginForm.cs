@@ -43,7 +43,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private Panel panel10;
 
-		private Button rett;
+		private Button btnLogin;
 
 		private Label label9;
 
@@ -236,21 +236,21 @@ namespace LabelDesigner.AidForm.LoginForm
 		}
 
 		/// <summary>
-		/// Hovering swaps the black and white colours of btnRegister and rett together, so both
-		/// must be restored on leave.
+		/// Hovering swaps the black and white colours of btnRegister and btnLogin together, so
+		/// both must be restored on leave.
 		/// </summary>
 		private void btnRegister_MouseLeave(object sender, EventArgs e)
 		{
 			btnRegister.ForeColor = Color.Black;
-			rett.BackColor = Color.Black;
-			rett.ForeColor = Color.White;
+			btnLogin.BackColor = Color.Black;
+			btnLogin.ForeColor = Color.White;
 		}
 
 		private void btnRegister_MouseEnter(object sender, EventArgs e)
 		{
 			btnRegister.ForeColor = Color.White;
-			rett.BackColor = Color.White;
-			rett.ForeColor = Color.Black;
+			btnLogin.BackColor = Color.White;
+			btnLogin.ForeColor = Color.Black;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -265,7 +265,7 @@ namespace LabelDesigner.AidForm.LoginForm
 		private void InitializeComponent()
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(LoginForm));
-			rett = new Button();
+			btnLogin = new Button();
 			label8 = new Label();
 			label4 = new Label();
 			btnRegister = new Button();
@@ -283,15 +283,15 @@ namespace LabelDesigner.AidForm.LoginForm
 			panel4.SuspendLayout();
 			panel7.SuspendLayout();
 			SuspendLayout();
-			componentResourceManager.ApplyResources(rett, "rett");
-			rett.BackColor = Color.Black;
-			rett.FlatAppearance.BorderColor = Color.Black;
-			rett.FlatAppearance.MouseDownBackColor = Color.Black;
-			rett.FlatAppearance.MouseOverBackColor = Color.Black;
-			rett.ForeColor = Color.White;
-			rett.Name = "rett";
-			rett.UseVisualStyleBackColor = false;
-			rett.Click += new EventHandler(m_Login);
+			componentResourceManager.ApplyResources(btnLogin, "btnLogin");
+			btnLogin.BackColor = Color.Black;
+			btnLogin.FlatAppearance.BorderColor = Color.Black;
+			btnLogin.FlatAppearance.MouseDownBackColor = Color.Black;
+			btnLogin.FlatAppearance.MouseOverBackColor = Color.Black;
+			btnLogin.ForeColor = Color.White;
+			btnLogin.Name = "btnLogin";
+			btnLogin.UseVisualStyleBackColor = false;
+			btnLogin.Click += new EventHandler(m_Login);
 			componentResourceManager.ApplyResources(label8, "label8");
 			label8.Name = "label8";
 			componentResourceManager.ApplyResources(label4, "label4");
@@ -370,7 +370,7 @@ namespace LabelDesigner.AidForm.LoginForm
 			Controls.Add(panel7);
 			Controls.Add(panel4);
 			Controls.Add(label4);
-			Controls.Add(rett);
+			Controls.Add(btnLogin);
 			Controls.Add(label8);
 			Name = "LoginForm";
 			panel4.ResumeLayout(false);
