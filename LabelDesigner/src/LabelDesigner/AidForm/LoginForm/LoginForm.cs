@@ -157,8 +157,7 @@ namespace LabelDesigner.AidForm.LoginForm
 				{
 					bytes = webClient.UploadValues(uriString, "POST", nameValueCollection);
 				}
-				string @string = Encoding.UTF8.GetString(bytes);
-				RootRegisterBean rootRegisterBean = JsonConvert.DeserializeObject<RootRegisterBean>(@string);
+				RootRegisterBean rootRegisterBean = JsonConvert.DeserializeObject<RootRegisterBean>(Encoding.UTF8.GetString(bytes));
 				if (rootRegisterBean.ret == Res.GetString("Token_357"))
 				{
 					// The window is hidden, not closed, once the main window is shown.
