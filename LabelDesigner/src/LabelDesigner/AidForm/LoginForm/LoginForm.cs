@@ -148,9 +148,9 @@ namespace LabelDesigner.AidForm.LoginForm
 				// The fields are read a second time so the posted form carries the new sign and
 				// the real values of every field.
 				fields = sendRegisterPost.GetType().GetFields();
-				foreach (FieldInfo fieldInfo2 in fields)
+				foreach (FieldInfo fieldInfo in fields)
 				{
-					nameValueCollection.Add(fieldInfo2.Name, fieldInfo2.GetValue(sendRegisterPost).ToString());
+					nameValueCollection.Add(fieldInfo.Name, fieldInfo.GetValue(sendRegisterPost).ToString());
 				}
 				byte[] bytes;
 				using (WebClient webClient = new WebClient())
