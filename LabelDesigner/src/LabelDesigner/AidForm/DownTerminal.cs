@@ -518,7 +518,7 @@ namespace LabelDesigner.AidForm
             DataTable Realtable = (DataTable)dataGridView1.DataSource;
             // The ID is turned into a row index as ID-1. That holds only while IDs stay contiguous
             // from 1.
-            DataRowExtensions.SetField<string>(Realtable.Rows[int.Parse(st) - 1], 6, Oblara.obleTix.HMark.stra[3260]);
+            Realtable.Rows[int.Parse(st) - 1].SetField<string>(6, Oblara.obleTix.HMark.stra[3260]);
             dataGridView1.DataSource = Realtable;
         }
 
