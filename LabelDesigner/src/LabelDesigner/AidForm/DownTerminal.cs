@@ -27,7 +27,7 @@ namespace LabelDesigner.AidForm
         {
             public string col { get; set; }
         }
-        private int i;
+        private int nextID;
         public List<string> param = new List<string>();
         private MainForm form;
         public string ChooseID = null;       //选中的终端ID
@@ -44,14 +44,14 @@ namespace LabelDesigner.AidForm
 
         public DownTerminal()
         {
-            // i is the next terminal ID. IDs start at 1 and equal row position plus one.
-            i = 1;
+            // nextID is the next terminal ID. IDs start at 1 and equal row position plus one.
+            nextID = 1;
             InitializeComponent();
             CreateDataGridView();
         }
         public DownTerminal(MainForm form)
         {
-            i = 1;
+            nextID = 1;
             // Order matters: CreateDataGridView must bind the empty table first, because
             // reCreateDataGridView calls Add, which casts DataSource to DataTable.
             InitializeComponent();
@@ -151,7 +151,7 @@ namespace LabelDesigner.AidForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void DownTerminal_Load(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             DataTable Realtable = new DataTable();
             Realtable.Columns.Add(Oblara.obleTix.HMark.stra[3201]);
@@ -171,10 +171,10 @@ namespace LabelDesigner.AidForm
             }
             else
             {
-                // Surviving rows are renumbered 1, 2, 3… and i ends one past the last ID, so Add
-                // continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
-                // and 4 become 1, 2 and 3, and i becomes 4.
-                i = 1;
+                // Surviving rows are renumbered 1, 2, 3… and nextID ends one past the last ID, so
+                // Add continues the sequence. For example, with 4 rows and row 2 deleted, rows 1, 3
+                // and 4 become 1, 2 and 3, and nextID becomes 4.
+                nextID = 1;
                 NameValueCollection renumbered = new NameValueCollection();
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
                 {
@@ -194,15 +194,15 @@ namespace LabelDesigner.AidForm
                     {
                         // The ID column is renumbered, and the terminal's files in nvc move to
                         // the new ID with it.
-                        tableRow[0] = i;
+                        tableRow[0] = nextID;
                         foreach (string file in nvc.GetValues(dr.Cells[0].Value.ToString()) ?? new string[0])
-                            renumbered.Add(i.ToString(), file);
+                            renumbered.Add(nextID.ToString(), file);
                         for (int k = 1; k < dr.Cells.Count; k++)
                         {
                             tableRow[k] = dr.Cells[k].Value;
                         }
                         Realtable.Rows.Add(tableRow);
-                        i++;
+                        nextID++;
                     }
                 }
 
@@ -216,10 +216,10 @@ namespace LabelDesigner.AidForm
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnDownload_Click(object sender, EventArgs e)
         {
             //存放需要下载的前两个文件
-            string path1;
+            string filePath;
             int count = 0;
             int download = 0;
             if (dataGridView1.Rows.Count == 0 || dataGridView1.SelectedRows.Count == 0)
@@ -251,12 +251,11 @@ namespace LabelDesigner.AidForm
                             // nvc holds exactly two values per ID, in the order AddDownLoad adds
                             // them: index 0 is the label file and index 1 is the parameter file.
                             // count walks 0 then 1.
-                            path1 = nvc.GetValues(row.Cells[0].Value.ToString())[count];
+                            filePath = nvc.GetValues(row.Cells[0].Value.ToString())[count];
                             Socket clientSocket = null;
                             try
                             {
-                                FileInfo fileRow1 = new FileInfo(path1);
-                                string fileName = fileRow1.Name;
+                                string fileName = new FileInfo(filePath).Name;
 
 
 
@@ -272,7 +271,7 @@ namespace LabelDesigner.AidForm
                                 // the same connection. Without it they may arrive merged.
                                 Thread.Sleep(100);
                                 string text;
-                                using (StreamReader reader = new StreamReader(path1))
+                                using (StreamReader reader = new StreamReader(filePath))
                                 {
                                     text = reader.ReadToEnd();
                                 }
@@ -286,7 +285,7 @@ namespace LabelDesigner.AidForm
                                 {
                                     LabelName = fileName;
                                     XmlDocument doc = new XmlDocument();
-                                    doc.Load(path1);
+                                    doc.Load(filePath);
                                     XmlElement docRoot = doc.DocumentElement;
 
                                     XmlNode labelattribute = docRoot.SelectSingleNode(Oblara.obleTix.HMark.stra[3240]);
@@ -295,7 +294,7 @@ namespace LabelDesigner.AidForm
                                     // makes it stop early or read past the blocks.
                                     int labelcount = Int32.Parse(labelattribute.Attributes[Oblara.obleTix.HMark.stra[3238]].Value);
 
-                                    StreamReader xmlread = new StreamReader(path1);
+                                    StreamReader xmlread = new StreamReader(filePath);
                                     using (XmlReader xmlreader = XmlReader.Create(xmlread, new XmlReaderSettings { CloseInput = true }))
                                     {
                                         for (int i = 0; i < labelcount; i++)
@@ -362,14 +361,14 @@ namespace LabelDesigner.AidForm
                                             clientSocket.Send(buffer2);
                                             Thread.Sleep(100);
 
-                                            string paramName = string.Empty;
+                                            string recordText = string.Empty;
                                             // This file is the one WriteData just saved. It must
                                             // exist before this point, or the open throws and the
                                             // outer catch stops the whole download.
-                                            using (System.IO.StreamReader labelTest = new System.IO.StreamReader(File.OpenRead(Oblara.obleTix.HMark.stra[3244])))
+                                            using (System.IO.StreamReader recordReader = new System.IO.StreamReader(File.OpenRead(Oblara.obleTix.HMark.stra[3244])))
                                             {
-                                                paramName = labelTest.ReadToEnd();
-                                                byte[] buffer3 = Encoding.UTF8.GetBytes(paramName);
+                                                recordText = recordReader.ReadToEnd();
+                                                byte[] buffer3 = Encoding.UTF8.GetBytes(recordText);
                                                 clientSocket.Send(buffer3);
                                                 // download counts every file sent, two or three per
                                                 // terminal, and is reported to the terminal at the
@@ -410,21 +409,21 @@ namespace LabelDesigner.AidForm
                     }
                 }
                 //通知终端下载的文件数量
-                string ss = Oblara.obleTix.HMark.stra[3254] + download;
-                byte[] bufferrr = Encoding.UTF8.GetBytes(ss);
-                Socket clientggSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                string countMessage = Oblara.obleTix.HMark.stra[3254] + download;
+                byte[] countBuffer = Encoding.UTF8.GetBytes(countMessage);
+                Socket countSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 try
                 {
-                    clientggSocket.Connect(iep);
-                    clientggSocket.Send(bufferrr);
-                    clientggSocket.Close();
+                    countSocket.Connect(iep);
+                    countSocket.Send(countBuffer);
+                    countSocket.Close();
                     MessageBox.Show(Oblara.obleTix.HMark.stra[3258]);
                 }
                 catch
                 {
                     // An unreachable terminal gets the message of a failed file instead of an
                     // unhandled exception.
-                    clientggSocket.Close();
+                    countSocket.Close();
                     MessageBox.Show(Oblara.obleTix.HMark.stra[3246]);
                 }
             }
@@ -437,8 +436,7 @@ namespace LabelDesigner.AidForm
         /// <param name="e"></param>
         private void DownTerminal_FormClosing(object sender, FormClosingEventArgs e)
         {
-            DataTable dt = (DataTable)dataGridView1.DataSource;
-            saveDataGirdViewTOFile(dt);
+            saveDataGirdViewTOFile((DataTable)dataGridView1.DataSource);
         }
 
 
@@ -456,15 +454,15 @@ namespace LabelDesigner.AidForm
 
             // The row gets the next sequential ID and the default status. The ID must match the
             // row's index plus one for Edit and reDataGridView.
-            Realtable.Rows.Add(i, name, type, comunication, port, portNum, Oblara.obleTix.HMark.stra[3224]);
+            Realtable.Rows.Add(nextID, name, type, comunication, port, portNum, Oblara.obleTix.HMark.stra[3224]);
 
-            // When the list is reloaded from file, nvc was filled under this same i just before,
-            // so the status switches to the downloaded mark.
-            if (nvc.GetValues(i.ToString()) != null)
+            // When the list is reloaded from file, nvc was filled under this same nextID just
+            // before, so the status switches to the downloaded mark.
+            if (nvc.GetValues(nextID.ToString()) != null)
             {
-                reDataGridView(i.ToString());
+                reDataGridView(nextID.ToString());
             }
-            i++;
+            nextID++;
         }
 
         /// <summary>
@@ -520,7 +518,7 @@ namespace LabelDesigner.AidForm
             DataTable Realtable = (DataTable)dataGridView1.DataSource;
             // The ID is turned into a row index as ID-1. That holds only while IDs stay contiguous
             // from 1.
-            DataRowExtensions.SetField<string>(Realtable.Rows[int.Parse(st) - 1], 6, Oblara.obleTix.HMark.stra[3260]);
+            Realtable.Rows[int.Parse(st) - 1].SetField<string>(6, Oblara.obleTix.HMark.stra[3260]);
             dataGridView1.DataSource = Realtable;
         }
 
@@ -717,8 +715,7 @@ namespace LabelDesigner.AidForm
                                 li.Add(dr.GetValue(0).ToString());
                                 iopackage++;
                             }
-                            string[] a = li.ToArray();
-                            arr.Add(a);
+                            arr.Add(li.ToArray());
                             iopackage = 1;
                             sc.Close();
                         }
@@ -738,7 +735,7 @@ namespace LabelDesigner.AidForm
                                 XmlAttribute attr = rowData.OwnerDocument.CreateAttribute(Oblara.obleTix.HMark.stra[3203]);
                                 attr.Value = row.col;
                                 colData.Attributes.Append(attr);
-                                colData.InnerText = arr[j][i].ToString();
+                                colData.InnerText = arr[j][i];
 
                                 rowData.AppendChild(colData);
                             }
@@ -973,15 +970,15 @@ namespace LabelDesigner.AidForm
 
                             if (s == Oblara.obleTix.HMark.stra[3676])
                             {
-                                XmlNode ipnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3698]);
-                                XmlNode pdfnode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3730]);
+                                XmlNode labelNode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3698]);
+                                XmlNode paramNode = node1.SelectSingleNode(Oblara.obleTix.HMark.stra[3730]);
                                 // Empty elements written for terminals without files are skipped,
-                                // so those terminals get no nvc entry. The key is i, the ID Add is
-                                // about to assign to this row.
-                                if (ipnode.InnerText.ToString().Length > 1)
+                                // so those terminals get no nvc entry. The key is nextID, the ID Add
+                                // is about to assign to this row.
+                                if (labelNode.InnerText.Length > 1)
                                 {
-                                    nvc.Add(i.ToString(), ipnode.InnerText);
-                                    nvc.Add(i.ToString(), pdfnode.InnerText);
+                                    nvc.Add(nextID.ToString(), labelNode.InnerText);
+                                    nvc.Add(nextID.ToString(), paramNode.InnerText);
                                 }
                             }
                             else if (s == Oblara.obleTix.HMark.stra[3560])
@@ -1048,7 +1045,7 @@ namespace LabelDesigner.AidForm
             if (RootXml != null)
             {
                 XmlNode var_node = RootXml.SelectSingleNode(Oblara.obleTix.HMark.stra[3796]);
-                XmlNodeList var = RootXml.SelectNodes(Oblara.obleTix.HMark.stra[3796]);
+                XmlNodeList varNodes = RootXml.SelectNodes(Oblara.obleTix.HMark.stra[3796]);
                 string filePath = "";
                 string user = "";
                 string key = "";
@@ -1107,11 +1104,11 @@ namespace LabelDesigner.AidForm
                         name = new List<string>();
                         // Blank or missing names are skipped, so name and content can differ in
                         // length and no longer pair up by index.
-                        for (int i = 0; i < var.Count; i++)
+                        for (int i = 0; i < varNodes.Count; i++)
                         {
                             try
                             {
-                                string s = var[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3228]).InnerXml;
+                                string s = varNodes[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3228]).InnerXml;
                                 if (s != "" && s != null)
                                 {
                                     name.Add(s);
@@ -1131,11 +1128,11 @@ namespace LabelDesigner.AidForm
                     try
                     {
                         content = new List<string>();
-                        for (int i = 0; i < var.Count; i++)
+                        for (int i = 0; i < varNodes.Count; i++)
                         {
                             try
                             {
-                                string s = var[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3242]).InnerXml;
+                                string s = varNodes[i].SelectSingleNode(Oblara.obleTix.HMark.stra[3242]).InnerXml;
                                 if (s != "" && s != null)
                                 {
                                     content.Add(s);
@@ -1191,13 +1188,13 @@ namespace LabelDesigner.AidForm
 
                 for (int tablePage = 0; tablePage < book.NumberOfSheets; tablePage++)
                 {
-                    ISheet ss = book.GetSheetAt(tablePage);
+                    ISheet sheet = book.GetSheetAt(tablePage);
                     // ConnectionItem must already be set, because each sheet name is written into
                     // it in turn. After the loop it holds the last sheet's name.
-                    ConnectionItem.TableName = ss.SheetName;
+                    ConnectionItem.TableName = sheet.SheetName;
 
                     //默认按第一行是标题行处理
-                    IRow header = ss.GetRow(0);
+                    IRow header = sheet.GetRow(0);
                     if (header == null)
                         continue;
 
@@ -1240,9 +1237,9 @@ namespace LabelDesigner.AidForm
             String[] strs = str.Split(new string[] { s, e }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < strs.Length; i++)
             {
-                if (isLong(strs[i].ToString()) == true)
+                if (isLong(strs[i]) == true)
                 {
-                    return strs[i].ToString();
+                    return strs[i];
                 }
             }
             return "";
@@ -1289,12 +1286,12 @@ namespace LabelDesigner.AidForm
                 XmlElement root = doc.CreateElement(Oblara.obleTix.HMark.stra[3278]);
                 doc.AppendChild(root);
 
-                XmlElement Roooot = doc.CreateElement(Oblara.obleTix.HMark.stra[3870]);      
-                root.AppendChild(Roooot);
+                XmlElement configElement = doc.CreateElement(Oblara.obleTix.HMark.stra[3870]);      
+                root.AppendChild(configElement);
 
                 //写入标签设计器部分的细节
-                XmlElement Rivaal = doc.CreateElement(Oblara.obleTix.HMark.stra[3882]);
-                Roooot.AppendChild(Rivaal);
+                XmlElement designerElement = doc.CreateElement(Oblara.obleTix.HMark.stra[3882]);
+                configElement.AppendChild(designerElement);
                 //写入标签设计器部分的XML文件
 
 
@@ -1306,8 +1303,7 @@ namespace LabelDesigner.AidForm
                     sfd.Filter = Oblara.obleTix.HMark.stra[3916];
                     if (sfd.ShowDialog() == DialogResult.OK)
                     {
-                        string FileName = sfd.FileName;
-                        doc.Save(FileName);
+                        doc.Save(sfd.FileName);
                     }
                     else
                     {
@@ -1424,7 +1420,7 @@ namespace LabelDesigner.AidForm
         }
 
         //递归压缩文件 
-        private static bool ZipDirectory(string dirPath, ZipOutputStream zipStream,String str1)
+        private static bool ZipDirectory(string dirPath, ZipOutputStream zipStream,String rootPath)
         {
             bool result = true;
 
@@ -1445,7 +1441,7 @@ namespace LabelDesigner.AidForm
                         // Subfolders are walked recursively with the same root, so their entries
                         // keep their folder path. The child's result is not checked; only
                         // exceptions stop the walk.
-                        ZipDirectory(file, zipStream, str1);
+                        ZipDirectory(file, zipStream, rootPath);
                     }
                     else
                     {
@@ -1458,7 +1454,7 @@ namespace LabelDesigner.AidForm
                             stream.Read(buffer, 0, buffer.Length);
 
                             //相对于根目录的文件名
-                            string name = file.Substring(str1.LastIndexOf(Oblara.obleTix.HMark.stra[3928]) + 1);
+                            string name = file.Substring(rootPath.LastIndexOf(Oblara.obleTix.HMark.stra[3928]) + 1);
                             var entry = new ZipEntry(name);
                             entry.DateTime = DateTime.Now;
                             entry.Size = stream.Length;
@@ -1570,7 +1566,7 @@ namespace LabelDesigner.AidForm
             this.btnDelete.TabIndex = 7;
             this.btnDelete.Text = "";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.DownTerminal_Load);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnDownload
             // 
@@ -1581,7 +1577,7 @@ namespace LabelDesigner.AidForm
             this.btnDownload.TabIndex = 8;
             this.btnDownload.Text = "";
             this.btnDownload.UseVisualStyleBackColor = true;
-            this.btnDownload.Click += new System.EventHandler(this.button2_Click);
+            this.btnDownload.Click += new System.EventHandler(this.btnDownload_Click);
             // 
             // DownTerminal
             // 

@@ -25,7 +25,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private string phone;
 
-		private string pwErro;
+		private string password;
 
 		private string pwHui;
 
@@ -33,7 +33,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private IContainer components;
 
-		private Button btnLogin;
+		private Button btnRegister;
 
 		private Label label4;
 
@@ -43,7 +43,7 @@ namespace LabelDesigner.AidForm.LoginForm
 
 		private Panel panel10;
 
-		private Button rett;
+		private Button btnLogin;
 
 		private Label label9;
 
@@ -66,7 +66,7 @@ namespace LabelDesigner.AidForm.LoginForm
 		public LoginForm(string path)
 		{
 			phone = string.Empty;
-			pwErro = string.Empty;
+			password = string.Empty;
 			pwHui = string.Empty;
 			phoneHui = string.Empty;
 			components = null;
@@ -110,9 +110,9 @@ namespace LabelDesigner.AidForm.LoginForm
 				MessageBox.Show(Res.GetString("Token_280"));
 				return;
 			}
-			if (!string.IsNullOrEmpty(pwErro))
+			if (!string.IsNullOrEmpty(password))
 			{
-				sendRegisterPost.password = pwErro;
+				sendRegisterPost.password = password;
 			}
 			else
 			{
@@ -148,17 +148,16 @@ namespace LabelDesigner.AidForm.LoginForm
 				// The fields are read a second time so the posted form carries the new sign and
 				// the real values of every field.
 				fields = sendRegisterPost.GetType().GetFields();
-				foreach (FieldInfo fieldInfo2 in fields)
+				foreach (FieldInfo fieldInfo in fields)
 				{
-					nameValueCollection.Add(fieldInfo2.Name, fieldInfo2.GetValue(sendRegisterPost).ToString());
+					nameValueCollection.Add(fieldInfo.Name, fieldInfo.GetValue(sendRegisterPost).ToString());
 				}
 				byte[] bytes;
 				using (WebClient webClient = new WebClient())
 				{
 					bytes = webClient.UploadValues(uriString, "POST", nameValueCollection);
 				}
-				string @string = Encoding.UTF8.GetString(bytes);
-				RootRegisterBean rootRegisterBean = JsonConvert.DeserializeObject<RootRegisterBean>(@string);
+				RootRegisterBean rootRegisterBean = JsonConvert.DeserializeObject<RootRegisterBean>(Encoding.UTF8.GetString(bytes));
 				if (rootRegisterBean.ret == Res.GetString("Token_357"))
 				{
 					// The window is hidden, not closed, once the main window is shown.
@@ -199,14 +198,14 @@ namespace LabelDesigner.AidForm.LoginForm
 			{
 				txtPW.Text = pwHui;
 				// The placeholder shown again is no password.
-				pwErro = string.Empty;
+				password = string.Empty;
 				txtPW.ForeColor = Color.Gray;
 			}
 		}
 
 		private void txtPW_TextChanged(object sender, EventArgs e)
 		{
-			pwErro = txtPW.Text;
+			password = txtPW.Text;
 		}
 
 		private void txtPhone_Enter(object sender, EventArgs e)
@@ -236,21 +235,21 @@ namespace LabelDesigner.AidForm.LoginForm
 		}
 
 		/// <summary>
-		/// Hovering swaps the black and white colours of btnLogin and rett together, so both must
-		/// be restored on leave.
+		/// Hovering swaps the black and white colours of btnRegister and btnLogin together, so
+		/// both must be restored on leave.
 		/// </summary>
-		private void btnLogin_MouseLeave(object sender, EventArgs e)
+		private void btnRegister_MouseLeave(object sender, EventArgs e)
 		{
-			btnLogin.ForeColor = Color.Black;
-			rett.BackColor = Color.Black;
-			rett.ForeColor = Color.White;
+			btnRegister.ForeColor = Color.Black;
+			btnLogin.BackColor = Color.Black;
+			btnLogin.ForeColor = Color.White;
 		}
 
-		private void btnLogin_MouseEnter(object sender, EventArgs e)
+		private void btnRegister_MouseEnter(object sender, EventArgs e)
 		{
-			btnLogin.ForeColor = Color.White;
-			rett.BackColor = Color.White;
-			rett.ForeColor = Color.Black;
+			btnRegister.ForeColor = Color.White;
+			btnLogin.BackColor = Color.White;
+			btnLogin.ForeColor = Color.Black;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -265,10 +264,10 @@ namespace LabelDesigner.AidForm.LoginForm
 		private void InitializeComponent()
 		{
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(LoginForm));
-			rett = new Button();
+			btnLogin = new Button();
 			label8 = new Label();
 			label4 = new Label();
-			btnLogin = new Button();
+			btnRegister = new Button();
 			label9 = new Label();
 			label6 = new Button();
 			btnBack = new Button();
@@ -283,15 +282,15 @@ namespace LabelDesigner.AidForm.LoginForm
 			panel4.SuspendLayout();
 			panel7.SuspendLayout();
 			SuspendLayout();
-			componentResourceManager.ApplyResources(rett, "rett");
-			rett.BackColor = Color.Black;
-			rett.FlatAppearance.BorderColor = Color.Black;
-			rett.FlatAppearance.MouseDownBackColor = Color.Black;
-			rett.FlatAppearance.MouseOverBackColor = Color.Black;
-			rett.ForeColor = Color.White;
-			rett.Name = "rett";
-			rett.UseVisualStyleBackColor = false;
-			rett.Click += new EventHandler(m_Login);
+			componentResourceManager.ApplyResources(btnLogin, "btnLogin");
+			btnLogin.BackColor = Color.Black;
+			btnLogin.FlatAppearance.BorderColor = Color.Black;
+			btnLogin.FlatAppearance.MouseDownBackColor = Color.Black;
+			btnLogin.FlatAppearance.MouseOverBackColor = Color.Black;
+			btnLogin.ForeColor = Color.White;
+			btnLogin.Name = "btnLogin";
+			btnLogin.UseVisualStyleBackColor = false;
+			btnLogin.Click += new EventHandler(m_Login);
 			componentResourceManager.ApplyResources(label8, "label8");
 			label8.Name = "label8";
 			componentResourceManager.ApplyResources(label4, "label4");
@@ -302,17 +301,17 @@ namespace LabelDesigner.AidForm.LoginForm
 			label6.ForeColor = Color.Gray;
 			label6.Name = "label6";
 			label6.UseVisualStyleBackColor = true;
-			componentResourceManager.ApplyResources(btnLogin, "btnLogin");
-			btnLogin.BackColor = Color.White;
-			btnLogin.FlatAppearance.BorderColor = Color.Black;
-			btnLogin.FlatAppearance.MouseDownBackColor = Color.Black;
-			btnLogin.FlatAppearance.MouseOverBackColor = Color.Black;
-			btnLogin.ForeColor = Color.Black;
-			btnLogin.Name = "btnLogin";
-			btnLogin.UseVisualStyleBackColor = false;
-			btnLogin.Click += new EventHandler(toRegister);
-			btnLogin.MouseEnter += new EventHandler(btnLogin_MouseEnter);
-			btnLogin.MouseLeave += new EventHandler(btnLogin_MouseLeave);
+			componentResourceManager.ApplyResources(btnRegister, "btnRegister");
+			btnRegister.BackColor = Color.White;
+			btnRegister.FlatAppearance.BorderColor = Color.Black;
+			btnRegister.FlatAppearance.MouseDownBackColor = Color.Black;
+			btnRegister.FlatAppearance.MouseOverBackColor = Color.Black;
+			btnRegister.ForeColor = Color.Black;
+			btnRegister.Name = "btnRegister";
+			btnRegister.UseVisualStyleBackColor = false;
+			btnRegister.Click += new EventHandler(toRegister);
+			btnRegister.MouseEnter += new EventHandler(btnRegister_MouseEnter);
+			btnRegister.MouseLeave += new EventHandler(btnRegister_MouseLeave);
 			componentResourceManager.ApplyResources(btnBack, "btnBack");
 			btnBack.BackgroundImage = Resources.zc;
 			btnBack.FlatAppearance.BorderSize = 0;
@@ -366,11 +365,11 @@ namespace LabelDesigner.AidForm.LoginForm
 			Controls.Add(btnBack);
 			Controls.Add(label6);
 			Controls.Add(label9);
-			Controls.Add(btnLogin);
+			Controls.Add(btnRegister);
 			Controls.Add(panel7);
 			Controls.Add(panel4);
 			Controls.Add(label4);
-			Controls.Add(rett);
+			Controls.Add(btnLogin);
 			Controls.Add(label8);
 			Name = "LoginForm";
 			panel4.ResumeLayout(false);
