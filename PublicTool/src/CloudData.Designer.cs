@@ -59,14 +59,14 @@ namespace PublicTool.Forms
             this.pl_content1_Top.Controls.Add(this.panel1);
             resources.ApplyResources(this.pl_content1_Top, "pl_content1_Top");
             this.pl_content1_Top.Name = "pl_content1_Top";
-            this.pl_content1_Top.Click += new System.EventHandler(this.CloudShareTemplates_Click);
+            this.pl_content1_Top.Click += new System.EventHandler(this.CloudData_Click);
             // 
             // flp_content1
             // 
             resources.ApplyResources(this.flp_content1, "flp_content1");
             this.flp_content1.Controls.Add(this.btn_default);
             this.flp_content1.Name = "flp_content1";
-            this.flp_content1.Click += new System.EventHandler(this.CloudShareTemplates_Click);
+            this.flp_content1.Click += new System.EventHandler(this.CloudData_Click);
             // 
             // btn_default
             // 
@@ -171,14 +171,14 @@ namespace PublicTool.Forms
             this.pl_Content2.Controls.Add(this.flp_content2);
             resources.ApplyResources(this.pl_Content2, "pl_Content2");
             this.pl_Content2.Name = "pl_Content2";
-            this.pl_Content2.Click += new System.EventHandler(this.CloudShareTemplates_Click);
+            this.pl_Content2.Click += new System.EventHandler(this.CloudData_Click);
             // 
             // flp_content2
             // 
             resources.ApplyResources(this.flp_content2, "flp_content2");
             this.flp_content2.BackgroundImage = global::PublicTool.Properties.Resources.Temporarilynodata;
             this.flp_content2.Name = "flp_content2";
-            this.flp_content2.Click += new System.EventHandler(this.CloudShareTemplates_Click);
+            this.flp_content2.Click += new System.EventHandler(this.CloudData_Click);
             // 
             // toolTip
             // 

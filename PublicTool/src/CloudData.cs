@@ -453,7 +453,7 @@ namespace PublicTool.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CloudShareTemplates_Click(object sender, EventArgs e)
+        private void CloudData_Click(object sender, EventArgs e)
         {
             lbl_hide.Select();
         }
