@@ -315,8 +315,8 @@ namespace PublicTool.Forms
                 if (string.IsNullOrEmpty(url)) return;
                 Action<string> action = new Action<string>(x =>
                 {
-                    string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}";
-                    if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+                    string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}";
+                    if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
                     string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}\\{name}.png";
                     bool issuc = HttpDown.HttpDownload(url, filepath);
@@ -589,8 +589,8 @@ namespace PublicTool.Forms
         {
             CloudDataLableItem item = (CloudDataLableItem)sender;
             //判断目录
-            string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
-            if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+            string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
             string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}\\{item.SetLableName}";
             if (!File.Exists(filepath))
@@ -616,8 +616,8 @@ namespace PublicTool.Forms
         {
             CloudDataLableItem item = (CloudDataLableItem)sender;
             //判断目录
-            string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
-            if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+            string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
             string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}\\{item.SetLableName}";
             if (!File.Exists(filepath))
