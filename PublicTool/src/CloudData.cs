@@ -175,13 +175,13 @@ namespace PublicTool.Forms
         /// <summary>
         /// 创建所有文件
         /// </summary>
-        private void InitFiles(int pguid = 0, string searchstr = "",int sorname=0,int sortdate=0)
+        private void InitFiles(int pguid = 0, string searchstr = "",int sortname=0,int sortdate=0)
         {
             try
             {
                 List<FileClass> tfiles = files.Where(o => (pguid == 0 || (pguid != 0 && o.ParentGuid == pguid)) && (searchstr == "" || (!String.IsNullOrEmpty(searchstr) && o.FName.Contains(searchstr)))).ToList();
                 //排序：1 升序，2 降序，0 不排序；名称和日期都选时先按日期
-                if (sorname != 0) tfiles = (sorname == 1 ? tfiles.OrderBy(o => o.FName) : tfiles.OrderByDescending(o => o.FName)).ToList();
+                if (sortname != 0) tfiles = (sortname == 1 ? tfiles.OrderBy(o => o.FName) : tfiles.OrderByDescending(o => o.FName)).ToList();
                 if (sortdate != 0) tfiles = (sortdate == 1 ? tfiles.OrderBy(o => o.FTime) : tfiles.OrderByDescending(o => o.FTime)).ToList();
                 List<Control> btns = new List<Control>();
 
