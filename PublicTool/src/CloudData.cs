@@ -152,8 +152,7 @@ namespace PublicTool.Forms
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.TextAlign = ContentAlignment.MiddleCenter;
-                    string resultname = stringFormat(btn, f.FName, btn.Width);
-                    btn.Text = resultname;
+                    btn.Text = stringFormat(btn, f.FName, btn.Width);
                     btnSelect = btnSelect == null ? btn : btnSelect;
                     toolTip.SetToolTip(btn, btn.realname);
                     btn.ButtonSingleClick += ButtonExButtonSingleClick;
@@ -298,8 +297,7 @@ namespace PublicTool.Forms
         {
             using (Graphics g = cl.CreateGraphics())
             {
-                int strWidth = (int)g.MeasureString(strMax + "...", cl.Font).Width;
-                return strWidth;
+                return (int)g.MeasureString(strMax + "...", cl.Font).Width;
             }
         }
 
@@ -946,12 +944,11 @@ Exclamation))
             if (btn.Tag == null) return;
             int tag = 0;
             int.TryParse(btn.Tag.ToString(), out tag);
-            Button btnname = btn;
             switch (tag)
             {
-                case 0: btnname.Tag = 1; break;
-                case 1: btnname.Tag = 2; break;
-                default: btnname.Tag = 0; break;
+                case 0: btn.Tag = 1; break;
+                case 1: btn.Tag = 2; break;
+                default: btn.Tag = 0; break;
             }
             //执行查询
             SearchFile();
