@@ -81,7 +81,6 @@ namespace PublicTool.Forms
         {
             try
             {
-                PublicTool.HeplerClass.Post.Type t =new PublicTool.HeplerClass.Post.Type(){ language=Currentlang, user_id=CloudUserid };
                 var values = new NameValueCollection();
                 WebClient wc = new WebClient();
                 wc.Headers.Add("language",Currentlang);
