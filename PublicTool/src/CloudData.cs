@@ -570,7 +570,7 @@ namespace PublicTool.Forms
         private void txt_search_TextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             if (txt_search.TextBoxText == txt_search.TextBoxDefaultText) return;
-            if (e.KeyChar == 0x0d)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txt_search.IsEnter = true;
                 CloudRefreshFiles();
