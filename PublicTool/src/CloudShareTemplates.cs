@@ -222,8 +222,7 @@ namespace PublicTool.Forms
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.TextAlign = ContentAlignment.MiddleCenter;
-                    string name = stringFormat(btn, fi.FName, btn.Width);
-                    btn.Text = name;
+                    btn.Text = stringFormat(btn, fi.FName, btn.Width);
                     // When nothing is selected, the first folder becomes the selection.
                     btnSelect = btnSelect == null ? btn : btnSelect;
                     toolTip.SetToolTip(btn, btn.realname);
@@ -364,8 +363,7 @@ namespace PublicTool.Forms
             // the DPI.
             using (Graphics g = cl.CreateGraphics())
             {
-                int temp = (int)g.MeasureString(strMax + "...", cl.Font).Width;
-                return temp;
+                return (int)g.MeasureString(strMax + "...", cl.Font).Width;
             }
         }
 
