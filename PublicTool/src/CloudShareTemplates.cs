@@ -419,7 +419,7 @@ namespace PublicTool.Forms
                               // 0.5, a drawn size of 140×100 and an offset of (0, 20). A 100×60
                               // image keeps per = 1 and is drawn at (20, 40).
                               int ts = tpng.Width >= tpng.Height ? tpng.Width : tpng.Height;
-                              float per = ts >= bit.Width ? (float)Math.Round((float)(bit.Width / (float)ts), 2) : 1;
+                              float per = ts >= bit.Width ? (float)Math.Round(bit.Width / (float)ts, 2) : 1;
                               int ws = (int)(tpng.Width * per);
                               int hs = (int)(tpng.Height * per);
                               g.DrawImage(tpng, (bit.Width - ws) / 2, (bit.Height - hs) / 2, ws, hs);
