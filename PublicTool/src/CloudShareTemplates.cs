@@ -580,7 +580,7 @@ namespace PublicTool.Forms
             // 3 ms after the click.
             if (WhetherToExecute)
                 return;
-            System.Threading.Timer t = new System.Threading.Timer(p => WhetherToExecute = false, null, 3 * 1, Timeout.Infinite);
+            System.Threading.Timer t = new System.Threading.Timer(p => WhetherToExecute = false, null, 3, Timeout.Infinite);
             WhetherToExecute = true;
             CloudRefreshAll();
         }
