@@ -395,17 +395,17 @@ namespace PublicTool.Forms
                       string dir = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}", path, cloud.LabelGuid);
                       if (!Directory.Exists(dir))
                           Directory.CreateDirectory(dir);
-                      string ip = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}\\{2}.png", path, cloud.LabelGuid, name);
+                      string filepath = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}\\{2}.png", path, cloud.LabelGuid, name);
                       // The name comes from the server. A name containing a relative path could
                       // point outside the directory, so nothing is written unless the full path
                       // stays inside it.
-                      if (!IsPathInFolder(dir, ip))
+                      if (!IsPathInFolder(dir, filepath))
                           return;
-                      bool s = PublicTool.HeplerClass.HttpDown.HttpDownload(url, ip);
+                      bool s = PublicTool.HeplerClass.HttpDown.HttpDownload(url, filepath);
                       // A failed download removes whatever partial file it left behind.
                       if (!s)
                       {
-                          File.Delete(ip);
+                          File.Delete(filepath);
                       }
                       if (s)
                       {
@@ -413,7 +413,7 @@ namespace PublicTool.Forms
                           using (Graphics g = Graphics.FromImage(bit))
                           {
                               g.FillRectangle(new SolidBrush(Color.FromArgb(234, 234, 234)), 0, 0, bit.Width, bit.Height);
-                              Bitmap tpng = PublicTool.HeplerClass.HttpDown.ReadImageFile(ip);
+                              Bitmap tpng = PublicTool.HeplerClass.HttpDown.ReadImageFile(filepath);
                               // The longer side is scaled to fit the 140 px square, and the image
                               // is centered. For example, 280×200 gives per = round(140/280, 2) =
                               // 0.5, a drawn size of 140×100 and an offset of (0, 20). A 100×60
