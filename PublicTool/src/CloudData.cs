@@ -81,7 +81,6 @@ namespace PublicTool.Forms
         {
             try
             {
-                PublicTool.HeplerClass.Post.Type t =new PublicTool.HeplerClass.Post.Type(){ language=Currentlang, user_id=CloudUserid };
                 var values = new NameValueCollection();
                 WebClient wc = new WebClient();
                 wc.Headers.Add("language",Currentlang);
@@ -152,8 +151,7 @@ namespace PublicTool.Forms
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.TextAlign = ContentAlignment.MiddleCenter;
-                    string resultname = stringFormat(btn, f.FName, btn.Width);
-                    btn.Text = resultname;
+                    btn.Text = stringFormat(btn, f.FName, btn.Width);
                     btnSelect = btnSelect == null ? btn : btnSelect;
                     toolTip.SetToolTip(btn, btn.realname);
                     btn.ButtonSingleClick += ButtonExButtonSingleClick;
@@ -175,13 +173,13 @@ namespace PublicTool.Forms
         /// <summary>
         /// 创建所有文件
         /// </summary>
-        private void InitFiles(int pguid = 0, string searchstr = "",int sorname=0,int sortdate=0)
+        private void InitFiles(int pguid = 0, string searchstr = "",int sortname=0,int sortdate=0)
         {
             try
             {
                 List<FileClass> tfiles = files.Where(o => (pguid == 0 || (pguid != 0 && o.ParentGuid == pguid)) && (searchstr == "" || (!String.IsNullOrEmpty(searchstr) && o.FName.Contains(searchstr)))).ToList();
                 //排序：1 升序，2 降序，0 不排序；名称和日期都选时先按日期
-                if (sorname != 0) tfiles = (sorname == 1 ? tfiles.OrderBy(o => o.FName) : tfiles.OrderByDescending(o => o.FName)).ToList();
+                if (sortname != 0) tfiles = (sortname == 1 ? tfiles.OrderBy(o => o.FName) : tfiles.OrderByDescending(o => o.FName)).ToList();
                 if (sortdate != 0) tfiles = (sortdate == 1 ? tfiles.OrderBy(o => o.FTime) : tfiles.OrderByDescending(o => o.FTime)).ToList();
                 List<Control> btns = new List<Control>();
 
@@ -298,8 +296,7 @@ namespace PublicTool.Forms
         {
             using (Graphics g = cl.CreateGraphics())
             {
-                int strWidth = (int)g.MeasureString(strMax + "...", cl.Font).Width;
-                return strWidth;
+                return (int)g.MeasureString(strMax + "...", cl.Font).Width;
             }
         }
 
@@ -315,8 +312,8 @@ namespace PublicTool.Forms
                 if (string.IsNullOrEmpty(url)) return;
                 Action<string> action = new Action<string>(x =>
                 {
-                    string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}";
-                    if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+                    string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}";
+                    if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
                     string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{cloud.ItemGuid}\\{name}.png";
                     bool issuc = HttpDown.HttpDownload(url, filepath);
@@ -453,7 +450,7 @@ namespace PublicTool.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CloudShareTemplates_Click(object sender, EventArgs e)
+        private void CloudData_Click(object sender, EventArgs e)
         {
             lbl_hide.Select();
         }
@@ -573,7 +570,7 @@ namespace PublicTool.Forms
         private void txt_search_TextBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             if (txt_search.TextBoxText == txt_search.TextBoxDefaultText) return;
-            if (e.KeyChar == 0x0d)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txt_search.IsEnter = true;
                 CloudRefreshFiles();
@@ -589,8 +586,8 @@ namespace PublicTool.Forms
         {
             CloudDataLableItem item = (CloudDataLableItem)sender;
             //判断目录
-            string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
-            if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+            string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
             string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}\\{item.SetLableName}";
             if (!File.Exists(filepath))
@@ -616,8 +613,8 @@ namespace PublicTool.Forms
         {
             CloudDataLableItem item = (CloudDataLableItem)sender;
             //判断目录
-            string path1 = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
-            if (!Directory.Exists(path1)) Directory.CreateDirectory(path1);
+            string dir = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}";
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
             string filepath = $"{path}PrinterSetting\\Thumbnails\\CloudData\\{item.ItemGuid}\\{item.SetLableName}";
             if (!File.Exists(filepath))
@@ -946,12 +943,11 @@ Exclamation))
             if (btn.Tag == null) return;
             int tag = 0;
             int.TryParse(btn.Tag.ToString(), out tag);
-            Button btnname = btn;
             switch (tag)
             {
-                case 0: btnname.Tag = 1; break;
-                case 1: btnname.Tag = 2; break;
-                default: btnname.Tag = 0; break;
+                case 0: btn.Tag = 1; break;
+                case 1: btn.Tag = 2; break;
+                default: btn.Tag = 0; break;
             }
             //执行查询
             SearchFile();

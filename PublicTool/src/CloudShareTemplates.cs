@@ -222,8 +222,7 @@ namespace PublicTool.Forms
                     btn.FlatStyle = FlatStyle.Flat;
                     btn.FlatAppearance.BorderSize = 0;
                     btn.TextAlign = ContentAlignment.MiddleCenter;
-                    string name = stringFormat(btn, fi.FName, btn.Width);
-                    btn.Text = name;
+                    btn.Text = stringFormat(btn, fi.FName, btn.Width);
                     // When nothing is selected, the first folder becomes the selection.
                     btnSelect = btnSelect == null ? btn : btnSelect;
                     toolTip.SetToolTip(btn, btn.realname);
@@ -364,8 +363,7 @@ namespace PublicTool.Forms
             // the DPI.
             using (Graphics g = cl.CreateGraphics())
             {
-                int temp = (int)g.MeasureString(strMax + "...", cl.Font).Width;
-                return temp;
+                return (int)g.MeasureString(strMax + "...", cl.Font).Width;
             }
         }
 
@@ -397,17 +395,17 @@ namespace PublicTool.Forms
                       string dir = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}", path, cloud.LabelGuid);
                       if (!Directory.Exists(dir))
                           Directory.CreateDirectory(dir);
-                      string ip = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}\\{2}.png", path, cloud.LabelGuid, name);
+                      string filepath = string.Format("{0}PrinterSetting\\Thumbnails\\Cloud\\{1}\\{2}.png", path, cloud.LabelGuid, name);
                       // The name comes from the server. A name containing a relative path could
                       // point outside the directory, so nothing is written unless the full path
                       // stays inside it.
-                      if (!IsPathInFolder(dir, ip))
+                      if (!IsPathInFolder(dir, filepath))
                           return;
-                      bool s = PublicTool.HeplerClass.HttpDown.HttpDownload(url, ip);
+                      bool s = PublicTool.HeplerClass.HttpDown.HttpDownload(url, filepath);
                       // A failed download removes whatever partial file it left behind.
                       if (!s)
                       {
-                          File.Delete(ip);
+                          File.Delete(filepath);
                       }
                       if (s)
                       {
@@ -415,13 +413,13 @@ namespace PublicTool.Forms
                           using (Graphics g = Graphics.FromImage(bit))
                           {
                               g.FillRectangle(new SolidBrush(Color.FromArgb(234, 234, 234)), 0, 0, bit.Width, bit.Height);
-                              Bitmap tpng = PublicTool.HeplerClass.HttpDown.ReadImageFile(ip);
+                              Bitmap tpng = PublicTool.HeplerClass.HttpDown.ReadImageFile(filepath);
                               // The longer side is scaled to fit the 140 px square, and the image
                               // is centered. For example, 280×200 gives per = round(140/280, 2) =
                               // 0.5, a drawn size of 140×100 and an offset of (0, 20). A 100×60
                               // image keeps per = 1 and is drawn at (20, 40).
                               int ts = tpng.Width >= tpng.Height ? tpng.Width : tpng.Height;
-                              float per = ts >= bit.Width ? (float)Math.Round((float)(bit.Width / (float)ts), 2) : 1;
+                              float per = ts >= bit.Width ? (float)Math.Round(bit.Width / (float)ts, 2) : 1;
                               int ws = (int)(tpng.Width * per);
                               int hs = (int)(tpng.Height * per);
                               g.DrawImage(tpng, (bit.Width - ws) / 2, (bit.Height - hs) / 2, ws, hs);
@@ -582,7 +580,7 @@ namespace PublicTool.Forms
             // 3 ms after the click.
             if (WhetherToExecute)
                 return;
-            System.Threading.Timer t = new System.Threading.Timer(p => WhetherToExecute = false, null, 3 * 1, Timeout.Infinite);
+            System.Threading.Timer t = new System.Threading.Timer(p => WhetherToExecute = false, null, 3, Timeout.Infinite);
             WhetherToExecute = true;
             CloudRefreshAll();
         }
