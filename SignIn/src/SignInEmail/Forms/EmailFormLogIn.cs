@@ -204,7 +204,7 @@ namespace SignInEmail.Forms
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
         {
             signIn.email = this.txtPhoneNumber.Text;
-            TextChanged(this.txtPhoneNumber, language.Account.Length, language.Account);
+            AccountTextChanged(this.txtPhoneNumber, language.Account.Length, language.Account);
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace SignInEmail.Forms
         /// <param name="TB"></param>       //输入框
         /// <param name="Length"></param>   //输入字节长度
         /// <param name="text"></param>     //文本内容
-        private void TextChanged(TextBox TB, int Length, string text)
+        private void AccountTextChanged(TextBox TB, int Length, string text)
         {
             #region 账户
             if (TB.Text.Length < 1)                                                 //还原编辑框中的初始化文字

@@ -145,7 +145,7 @@ namespace SignInPhone.Forms
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
         {
             signIn.phone = txtPhoneNumber.Text;
-            TextChanged(txtPhoneNumber, language.Phone.Length, language.Phone);
+            AccountTextChanged(txtPhoneNumber, language.Phone.Length, language.Phone);
         }
         /// <summary>  Enter the password has changed </summary>
         private void txtPassword_TextChanged(object sender, EventArgs e)
@@ -155,7 +155,7 @@ namespace SignInPhone.Forms
         }
 
         /// <summary>  The phone number and email account Changed  The input box sets the prompt text </summary>
-        void TextChanged(TextBox TB, int Length, string text)
+        void AccountTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
