@@ -215,7 +215,7 @@ namespace SignInEmail.Forms
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             signIn.password = this.txtPassword.Text;
-            TextChanged1(this.txtPassword, language.Password.Length, language.Password);
+            PasswordTextChanged(this.txtPassword, language.Password.Length, language.Password);
         }
         /// <summary>
         /// 账户输入框函数
@@ -246,7 +246,7 @@ namespace SignInEmail.Forms
         /// <param name="TB"></param>       //输入框
         /// <param name="Length"></param>   //输入字节长度
         /// <param name="text"></param>     //文本内容
-        private void TextChanged1(TextBox TB, int Length, string text)
+        private void PasswordTextChanged(TextBox TB, int Length, string text)
         {
             #region 密码
             if (TB.Text.Length < 1)                                                 //还原编辑框中的初始化文字

@@ -151,7 +151,7 @@ namespace SignInPhone.Forms
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             signIn.password = txtPassword.Text;
-            TextChanged1(txtPassword, language.Password.Length, language.Password);
+            PasswordTextChanged(txtPassword, language.Password.Length, language.Password);
         }
 
         /// <summary>  The phone number and email account Changed  The input box sets the prompt text </summary>
@@ -169,7 +169,7 @@ namespace SignInPhone.Forms
                 TB.ForeColor = Color.Black;
             }
         }
-        void TextChanged1(TextBox TB, int Length, string text)
+        void PasswordTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
