@@ -101,7 +101,7 @@ namespace LabelDesigner.Tests
                 ComboBox fileName = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                 if (f is EmailFormLogIn && signIn)
                 {
-                    f.Controls.Find("txtPhoneNumber", true)[0].Text = Email;
+                    f.Controls.Find("txtAccount", true)[0].Text = Email;
                     f.Controls.Find("txtPassword", true)[0].Text = Password;
                     f.BeginInvoke((Action)(() => Press(f.Controls.Find("btnSignIn", true)[0])));
                 }

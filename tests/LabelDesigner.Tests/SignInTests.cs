@@ -96,7 +96,7 @@ namespace LabelDesigner.Tests
             Submit(login, "auto@example.com", "secret1");
             Assert.DoesNotContain("secret1", File.ReadAllText(TestEnv.Dir + "AccountPassword.xml"));
             var next = new EmailFormLogIn();
-            Assert.Equal("auto@example.com", Find(next, "txtPhoneNumber").Text);
+            Assert.Equal("auto@example.com", Find(next, "txtAccount").Text);
             Assert.Equal("secret1", Find(next, "txtPassword").Text);
             Submit(new PhoneFormRegister(), "13700137000", "secret2");
             var phone = new PhoneFormLogIn();
@@ -107,7 +107,7 @@ namespace LabelDesigner.Tests
             Assert.Equal("secret2", Find(new EmailFormLogIn(), "txtPassword").Text);
             ((CheckBox)Find(next, "AutomaticLogon")).Checked = false;
             Press(next, "btnSignIn");
-            Assert.Equal("", Find(new EmailFormLogIn(), "txtPhoneNumber").Text);
+            Assert.Equal("", Find(new EmailFormLogIn(), "txtAccount").Text);
         }
 
         [Fact]

@@ -4,7 +4,7 @@ namespace SignInEmail.Forms
     {
         private System.Windows.Forms.Panel CloseWindow;
         private System.Windows.Forms.TextBox txtPassword;
-        private System.Windows.Forms.TextBox txtPhoneNumber;
+        private System.Windows.Forms.TextBox txtAccount;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.CheckBox AutomaticLogon;
@@ -54,7 +54,7 @@ namespace SignInEmail.Forms
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.txtPhoneNumber = new System.Windows.Forms.TextBox();
+            this.txtAccount = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.butPhoneLogIn = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
@@ -137,7 +137,7 @@ namespace SignInEmail.Forms
             this.panel3.BackgroundImage = global::SignIn.Properties.Resources.SignIn_ComBg;
             resources.ApplyResources(this.panel3, "panel3");
             this.panel3.Controls.Add(this.panel4);
-            this.panel3.Controls.Add(this.txtPhoneNumber);
+            this.panel3.Controls.Add(this.txtAccount);
             this.panel3.Name = "panel3";
             // 
             // panel4
@@ -146,15 +146,15 @@ namespace SignInEmail.Forms
             resources.ApplyResources(this.panel4, "panel4");
             this.panel4.Name = "panel4";
             // 
-            // txtPhoneNumber
+            // txtAccount
             // 
-            this.txtPhoneNumber.BackColor = System.Drawing.Color.White;
-            this.txtPhoneNumber.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            resources.ApplyResources(this.txtPhoneNumber, "txtPhoneNumber");
-            this.txtPhoneNumber.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(150)))), ((int)(((byte)(150)))));
-            this.txtPhoneNumber.Name = "txtPhoneNumber";
-            this.txtPhoneNumber.Click += new System.EventHandler(this.txtPhoneNumber_Click);
-            this.txtPhoneNumber.TextChanged += new System.EventHandler(this.txtPhoneNumber_TextChanged);
+            this.txtAccount.BackColor = System.Drawing.Color.White;
+            this.txtAccount.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            resources.ApplyResources(this.txtAccount, "txtAccount");
+            this.txtAccount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(150)))), ((int)(((byte)(150)))), ((int)(((byte)(150)))));
+            this.txtAccount.Name = "txtAccount";
+            this.txtAccount.Click += new System.EventHandler(this.txtAccount_Click);
+            this.txtAccount.TextChanged += new System.EventHandler(this.txtAccount_TextChanged);
             // 
             // panel1
             // 

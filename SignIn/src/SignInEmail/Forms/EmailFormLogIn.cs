@@ -54,7 +54,7 @@ namespace SignInEmail.Forms
             {
                 this.AutomaticLogon.Checked = true; 
                 txtPassword.PasswordChar = '*';
-                this.txtPhoneNumber.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
+                this.txtAccount.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
                 this.txtPassword.Text = LanguageAdmin.Unprotect(LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", ""));
             }
         }
@@ -77,9 +77,9 @@ namespace SignInEmail.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtPhoneNumber_Click(object sender, EventArgs e)
+        private void txtAccount_Click(object sender, EventArgs e)
         {
-            if (txtPhoneNumber.Text == language.Account) txtPhoneNumber.Text = "";
+            if (txtAccount.Text == language.Account) txtAccount.Text = "";
         }
 
         /// <summary>
@@ -201,10 +201,10 @@ namespace SignInEmail.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
+        private void txtAccount_TextChanged(object sender, EventArgs e)
         {
-            signIn.email = this.txtPhoneNumber.Text;
-            AccountTextChanged(this.txtPhoneNumber, language.Account.Length, language.Account);
+            signIn.email = this.txtAccount.Text;
+            AccountTextChanged(this.txtAccount, language.Account.Length, language.Account);
         }
 
         /// <summary>
