@@ -185,12 +185,12 @@ namespace SignInEmail.Forms
         /// 修改默认值
         /// </summary>
         /// <param name="check"></param>                 //是否记住密码
-        /// <param name="PhoneNumber"></param>            //账户
+        /// <param name="Account"></param>                //账户
         /// <param name="Password"></param>               //密码（为当前用户加密后保存）
-        private void SetDefaultAccountPassword(string check, string PhoneNumber, string Password)
+        private void SetDefaultAccountPassword(string check, string Account, string Password)
         {
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/AutomaticLogon", "", check);
-            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", PhoneNumber);
+            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", Account);
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", LanguageAdmin.Protect(Password));
         }
         #endregion
