@@ -119,15 +119,15 @@ namespace SignInEmail.Forms
                 #region 组建签名
                 IDictionary<string, string> sData = new System.Collections.Generic.SortedDictionary<string, string>();       //用来签名的参数
                 NameValueCollection form1 = new NameValueCollection();                                                        //用来组成混血表格的参数
-                foreach (FieldInfo info3 in signIn.GetType().GetFields())
+                foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
-                    if (info3.Name == "signature")
+                    if (info.Name == "signature")
                     {
                         sData.Add("appKey", Struct.appKey);                   //key,只是用在签名不参与打包
                     }
                     else
                     {
-                        sData.Add(info3.Name, info3.GetValue(signIn).ToString());     //value
+                        sData.Add(info.Name, info.GetValue(signIn).ToString());     //value
                     }
                 }
 
@@ -136,9 +136,9 @@ namespace SignInEmail.Forms
                 signIn.signature = Public.SHA(Public.GetSignContent(sData));
                 //组成table表格
                 form1 = new NameValueCollection();
-                foreach (FieldInfo info4 in signIn.GetType().GetFields())
+                foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
-                    form1.Add(info4.Name, info4.GetValue(signIn).ToString());
+                    form1.Add(info.Name, info.GetValue(signIn).ToString());
                 }
                 #endregion
 
