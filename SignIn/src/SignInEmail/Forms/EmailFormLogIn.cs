@@ -118,7 +118,7 @@ namespace SignInEmail.Forms
 
                 #region 组建签名
                 IDictionary<string, string> sData = new System.Collections.Generic.SortedDictionary<string, string>();       //用来签名的参数
-                NameValueCollection form1 = new NameValueCollection();                                                        //用来组成混血表格的参数
+                NameValueCollection form = new NameValueCollection();                                                         //用来组成混血表格的参数
                 foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
                     if (info.Name == "signature")
@@ -135,10 +135,10 @@ namespace SignInEmail.Forms
                 //signature
                 signIn.signature = Public.SHA(Public.GetSignContent(sData));
                 //组成table表格
-                form1 = new NameValueCollection();
+                form = new NameValueCollection();
                 foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
-                    form1.Add(info.Name, info.GetValue(signIn).ToString());
+                    form.Add(info.Name, info.GetValue(signIn).ToString());
                 }
                 #endregion
 
@@ -147,7 +147,7 @@ namespace SignInEmail.Forms
                 using (System.Net.WebClient wc = new System.Net.WebClient())
                 {
                     wc.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
-                    responseArray = wc.UploadValues(method_url, "POST", form1);
+                    responseArray = wc.UploadValues(method_url, "POST", form);
                 }
 
                 string returnValue = System.Text.Encoding.UTF8.GetString(responseArray);
