@@ -85,23 +85,23 @@ namespace SignInPhone.Forms
                 string apiUrl = Public.urlRegister;//Request for an interface 
                 signIn.timestamp = Public.GettimeStamp(DateTime.Now);//deliver timeStamp
                 IDictionary<string, string> ApiRequest = new SortedDictionary<string, string>();//The interface used 
-                foreach (var id in signIn.GetType().GetFields())
+                foreach (var info in signIn.GetType().GetFields())
                 {//The record 
-                    if (id.Name == "signature")
+                    if (info.Name == "signature")
                     {//Remove signature and add appKey cooperate 
                         ApiRequest.Add("appKey", Struct.appKey);
                     }
                     else
                     {
-                        ApiRequest.Add(id.Name, id.GetValue(signIn).ToString());
+                        ApiRequest.Add(info.Name, info.GetValue(signIn).ToString());
                     }
                 }
                 signIn.signature = Public.SHA(Public.GetSignContent(ApiRequest));
                 //List to add parameters 
                 NameValueCollection collection = new NameValueCollection();
-                foreach (var id in signIn.GetType().GetFields())
+                foreach (var info in signIn.GetType().GetFields())
                 {
-                    collection.Add(id.Name, id.GetValue(signIn).ToString());
+                    collection.Add(info.Name, info.GetValue(signIn).ToString());
                 }
                 //Send the sign-in request through POST 
                 byte[] responseArray;
