@@ -38,8 +38,8 @@ namespace SignInPhone.Forms
             signIn.appId = Struct.appId;
             signIn.accountType = "1";
             signIn.password = "";
-            string DefaultAccountPassword = LanguageAdmin.Read(AccountPassword, "/AccountPassword/AutomaticLogon", "");//Judge  Automatic Logon Status
-            if (bool.Parse(DefaultAccountPassword))
+            string check = LanguageAdmin.Read(AccountPassword, "/AccountPassword/AutomaticLogon", "");//Judge  Automatic Logon Status
+            if (bool.Parse(check))
             {//If the  Automatic Logon  Have been opened , The content of the corresponding feedback and Password
                 AutomaticLogon.Checked = true;
                 txtPassword.PasswordChar = '*';
