@@ -15,7 +15,7 @@ namespace SignInPhone
         private void button1_Click(object sender,EventArgs e)
         {
             string accountNumber = string.Empty;
-            string userId = string.Empty; ;
+            string userId = string.Empty;
             string headPic = string.Empty;
             Signin("pt", "YOUR_APP_KEY", "YOUR_APP_ID", Color.FromArgb(129, 146, 178), out accountNumber, out userId, out headPic);
         }
