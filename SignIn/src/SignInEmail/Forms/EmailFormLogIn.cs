@@ -54,7 +54,7 @@ namespace SignInEmail.Forms
             {
                 this.AutomaticLogon.Checked = true; 
                 txtPassword.PasswordChar = '*';
-                this.txtPhoneNumber.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
+                this.txtAccount.Text = LanguageAdmin.Read(AccountPassword, "/AccountPassword/Account", "");
                 this.txtPassword.Text = LanguageAdmin.Unprotect(LanguageAdmin.Read(AccountPassword, "/AccountPassword/Password", ""));
             }
         }
@@ -77,9 +77,9 @@ namespace SignInEmail.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtPhoneNumber_Click(object sender, EventArgs e)
+        private void txtAccount_Click(object sender, EventArgs e)
         {
-            if (txtPhoneNumber.Text == language.Account) txtPhoneNumber.Text = "";
+            if (txtAccount.Text == language.Account) txtAccount.Text = "";
         }
 
         /// <summary>
@@ -118,16 +118,16 @@ namespace SignInEmail.Forms
 
                 #region 组建签名
                 IDictionary<string, string> sData = new System.Collections.Generic.SortedDictionary<string, string>();       //用来签名的参数
-                NameValueCollection form1 = new NameValueCollection();                                                        //用来组成混血表格的参数
-                foreach (FieldInfo info3 in signIn.GetType().GetFields())
+                NameValueCollection form = new NameValueCollection();                                                         //用来组成混血表格的参数
+                foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
-                    if (info3.Name == "signature")
+                    if (info.Name == "signature")
                     {
                         sData.Add("appKey", Struct.appKey);                   //key,只是用在签名不参与打包
                     }
                     else
                     {
-                        sData.Add(info3.Name, info3.GetValue(signIn).ToString());     //value
+                        sData.Add(info.Name, info.GetValue(signIn).ToString());     //value
                     }
                 }
 
@@ -135,10 +135,10 @@ namespace SignInEmail.Forms
                 //signature
                 signIn.signature = Public.SHA(Public.GetSignContent(sData));
                 //组成table表格
-                form1 = new NameValueCollection();
-                foreach (FieldInfo info4 in signIn.GetType().GetFields())
+                form = new NameValueCollection();
+                foreach (FieldInfo info in signIn.GetType().GetFields())
                 {
-                    form1.Add(info4.Name, info4.GetValue(signIn).ToString());
+                    form.Add(info.Name, info.GetValue(signIn).ToString());
                 }
                 #endregion
 
@@ -147,7 +147,7 @@ namespace SignInEmail.Forms
                 using (System.Net.WebClient wc = new System.Net.WebClient())
                 {
                     wc.Headers.Add("language", LanguageAdmin.LanguageMappingTable(LanguageAdmin._DefaultLanguage));
-                    responseArray = wc.UploadValues(method_url, "POST", form1);
+                    responseArray = wc.UploadValues(method_url, "POST", form);
                 }
 
                 string returnValue = System.Text.Encoding.UTF8.GetString(responseArray);
@@ -185,12 +185,12 @@ namespace SignInEmail.Forms
         /// 修改默认值
         /// </summary>
         /// <param name="check"></param>                 //是否记住密码
-        /// <param name="PhoneNumber"></param>            //账户
+        /// <param name="Account"></param>                //账户
         /// <param name="Password"></param>               //密码（为当前用户加密后保存）
-        private void SetDefaultAccountPassword(string check, string PhoneNumber, string Password)
+        private void SetDefaultAccountPassword(string check, string Account, string Password)
         {
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/AutomaticLogon", "", check);
-            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", PhoneNumber);
+            LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Account", "", Account);
             LanguageAdmin.updateinfo(AccountPassword, "/AccountPassword/Password", "", LanguageAdmin.Protect(Password));
         }
         #endregion
@@ -201,10 +201,10 @@ namespace SignInEmail.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
+        private void txtAccount_TextChanged(object sender, EventArgs e)
         {
-            signIn.email = this.txtPhoneNumber.Text;
-            TextChanged(this.txtPhoneNumber, language.Account.Length, language.Account);
+            signIn.email = this.txtAccount.Text;
+            AccountTextChanged(this.txtAccount, language.Account.Length, language.Account);
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace SignInEmail.Forms
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             signIn.password = this.txtPassword.Text;
-            TextChanged1(this.txtPassword, language.Password.Length, language.Password);
+            PasswordTextChanged(this.txtPassword, language.Password.Length, language.Password);
         }
         /// <summary>
         /// 账户输入框函数
@@ -223,7 +223,7 @@ namespace SignInEmail.Forms
         /// <param name="TB"></param>       //输入框
         /// <param name="Length"></param>   //输入字节长度
         /// <param name="text"></param>     //文本内容
-        private void TextChanged(TextBox TB, int Length, string text)
+        private void AccountTextChanged(TextBox TB, int Length, string text)
         {
             #region 账户
             if (TB.Text.Length < 1)                                                 //还原编辑框中的初始化文字
@@ -246,7 +246,7 @@ namespace SignInEmail.Forms
         /// <param name="TB"></param>       //输入框
         /// <param name="Length"></param>   //输入字节长度
         /// <param name="text"></param>     //文本内容
-        private void TextChanged1(TextBox TB, int Length, string text)
+        private void PasswordTextChanged(TextBox TB, int Length, string text)
         {
             #region 密码
             if (TB.Text.Length < 1)                                                 //还原编辑框中的初始化文字

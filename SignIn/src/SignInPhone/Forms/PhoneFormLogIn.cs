@@ -38,8 +38,8 @@ namespace SignInPhone.Forms
             signIn.appId = Struct.appId;
             signIn.accountType = "1";
             signIn.password = "";
-            string DefaultAccountPassword = LanguageAdmin.Read(AccountPassword, "/AccountPassword/AutomaticLogon", "");//Judge  Automatic Logon Status
-            if (bool.Parse(DefaultAccountPassword))
+            string check = LanguageAdmin.Read(AccountPassword, "/AccountPassword/AutomaticLogon", "");//Judge  Automatic Logon Status
+            if (bool.Parse(check))
             {//If the  Automatic Logon  Have been opened , The content of the corresponding feedback and Password
                 AutomaticLogon.Checked = true;
                 txtPassword.PasswordChar = '*';
@@ -85,23 +85,23 @@ namespace SignInPhone.Forms
                 string apiUrl = Public.urlRegister;//Request for an interface 
                 signIn.timestamp = Public.GettimeStamp(DateTime.Now);//deliver timeStamp
                 IDictionary<string, string> ApiRequest = new SortedDictionary<string, string>();//The interface used 
-                foreach (var id in signIn.GetType().GetFields())
+                foreach (var info in signIn.GetType().GetFields())
                 {//The record 
-                    if (id.Name == "signature")
+                    if (info.Name == "signature")
                     {//Remove signature and add appKey cooperate 
                         ApiRequest.Add("appKey", Struct.appKey);
                     }
                     else
                     {
-                        ApiRequest.Add(id.Name, id.GetValue(signIn).ToString());
+                        ApiRequest.Add(info.Name, info.GetValue(signIn).ToString());
                     }
                 }
                 signIn.signature = Public.SHA(Public.GetSignContent(ApiRequest));
                 //List to add parameters 
                 NameValueCollection collection = new NameValueCollection();
-                foreach (var id in signIn.GetType().GetFields())
+                foreach (var info in signIn.GetType().GetFields())
                 {
-                    collection.Add(id.Name, id.GetValue(signIn).ToString());
+                    collection.Add(info.Name, info.GetValue(signIn).ToString());
                 }
                 //Send the sign-in request through POST 
                 byte[] responseArray;
@@ -145,17 +145,17 @@ namespace SignInPhone.Forms
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
         {
             signIn.phone = txtPhoneNumber.Text;
-            TextChanged(txtPhoneNumber, language.Phone.Length, language.Phone);
+            AccountTextChanged(txtPhoneNumber, language.Phone.Length, language.Phone);
         }
         /// <summary>  Enter the password has changed </summary>
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             signIn.password = txtPassword.Text;
-            TextChanged1(txtPassword, language.Password.Length, language.Password);
+            PasswordTextChanged(txtPassword, language.Password.Length, language.Password);
         }
 
         /// <summary>  The phone number and email account Changed  The input box sets the prompt text </summary>
-        void TextChanged(TextBox TB, int Length, string text)
+        void AccountTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
@@ -169,7 +169,7 @@ namespace SignInPhone.Forms
                 TB.ForeColor = Color.Black;
             }
         }
-        void TextChanged1(TextBox TB, int Length, string text)
+        void PasswordTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
