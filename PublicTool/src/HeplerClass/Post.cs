@@ -90,12 +90,6 @@ namespace PublicTool.HeplerClass
             }
         }
 
-        public struct Type
-        {
-            public string language;
-            public string user_id;
-        }
-
         public class FolderClass
         {
             public int FGuid { get; set; }
